@@ -1,0 +1,830 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+
+namespace Melvirix
+{
+	public partial class frmMain : Form
+	{
+		public void mnuNewProject()
+		{
+			newProject = projectSpace.NewProject();
+			if (newProject != null)
+			{
+				frmNewProject newProjectForm = new frmNewProject();
+				try
+				{
+					newProjectForm.newProject = true;
+					newProjectForm.NewProject = newProject;
+					newProjectForm.pSpace = projectSpace;
+					newSystem = newProject.NewSystem();
+					if (pallete != null && pallete.Visible)
+					{
+						pallete.Hide();
+					}
+					if (newProjectForm.ShowDialog() != DialogResult.OK)
+					{
+						return;
+					}
+					newProject = newProjectForm.NewProject;
+					updateMainFormCaption((eProjectMode)newProject.ProjectMode);
+					frmSelectSuperlink superlinkForm = new frmSelectSuperlink();
+					try
+					{
+						superlinkForm.Text = projectSpace.translator.getString(662);
+						superlinkForm.btnOk.Text = projectSpace.translator.getString(2);
+						superlinkForm.ShowDialog();
+						if (superlinkForm.rdSuperlink1.Checked)
+						{
+							newProject.superLinkVersion = 1;
+						}
+						else if (superlinkForm.rdSuperlink2.Checked)
+						{
+							newProject.superLinkVersion = 2;
+						}
+						frmDesignCondition designConditionForm = new frmDesignCondition();
+						try
+						{
+							designConditionForm.projectSpace = projectSpace;
+							designConditionForm.isProjectConditions = true;
+							designConditionForm.btnAdd.Visible = false;
+							designConditionForm.btnDelete.Visible = false;
+							designConditionForm.NewProject = newProject;
+							designConditionForm.displayRegion = newProject.projectRegion;
+							designConditionForm.btnOk.Left = designConditionForm.btnCancel.Left;
+							designConditionForm.btnCancel.Left = designConditionForm.btnDelete.Left;
+							if (designConditionForm.ShowDialog() != DialogResult.OK)
+							{
+								return;
+							}
+							newProject = designConditionForm.NewProject;
+							newSystem.designConditions.cooling.indoorDryBulb = newProject.designConditions.cooling.indoorDryBulb;
+							newSystem.designConditions.cooling.indoorWetBulb = newProject.designConditions.cooling.indoorWetBulb;
+							newSystem.designConditions.cooling.outdoorDryBulb = newProject.designConditions.cooling.outdoorDryBulb;
+							newSystem.designConditions.cooling.outdoorWetBulb = newProject.designConditions.cooling.outdoorWetBulb;
+							newSystem.designConditions.heating.indoorDryBulb = newProject.designConditions.heating.indoorDryBulb;
+							newSystem.designConditions.heating.outdoorDryBulb = newProject.designConditions.heating.outdoorDryBulb;
+							newSystem.designConditions.heating.outdoorWetBulb = newProject.designConditions.heating.outdoorWetBulb;
+							newSystem.designConditions.heating.indoorWetBulb = newProject.designConditions.heating.indoorWetBulb;
+							newSystem.designConditions.diversityFactor = newProject.designConditions.diversityFactor;
+							newSystem.designConditions.designConditionsName = newProject.designConditions.designConditionsName;
+							frmComponentSelect componentSelectForm = new frmComponentSelect(projectSpace.peltetixData);
+							try
+							{
+								componentSelectForm.btnSkip.Visible = true;
+								componentSelectForm.btnImportexcel.Visible = true;
+								componentSelectForm.newProject = true;
+								componentSelectForm.project = newProject;
+								if (base.DisplayRectangle.Width > 800)
+								{
+									componentSelectForm.Width = base.DisplayRectangle.Width;
+								}
+								if (componentSelectForm.ShowDialog() == DialogResult.OK)
+								{
+									newProject = componentSelectForm.project;
+									frmProject projectForm = new frmProject();
+									projectForm.MRU = MRU;
+									projectForm.WindowState = FormWindowState.Maximized;
+									projectForm.PprojectSpace = projectSpace;
+									projectForm.MdiParent = this;
+									projectForm.initalizeProject(newProject);
+									projectForm.project = newProject;
+									projectForm.Show();
+									projectForm.updateStatus();
+									TCanvas canvas = new TCanvas(projectForm);
+									canvas.system = (TSystem)newProject.systems[0];
+									projectForm.scSystem.Panel2.Controls.Add(canvas);
+									canvas._paletteForm = pallete;
+									canvas.project = newProject;
+									canvas._paletteForm.buildPalleteItem();
+									canvas.loadSystem(newProject, (TSystem)newProject.systems[0]);
+									projectForm.initComponentSelection();
+									showPalette(canvas, false);
+								}
+							}
+							finally
+							{
+								componentSelectForm.Dispose();
+							}
+						}
+						finally
+						{
+							designConditionForm.Dispose();
+						}
+					}
+					finally
+					{
+						superlinkForm.Dispose();
+					}
+				}
+				finally
+				{
+					newProjectForm.Dispose();
+				}
+			}
+		}
+
+		private void projectToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			mnuNewProject();
+		}
+
+		private void syToolStripMenuItem_Click_1(object sender, EventArgs e)
+		{
+			mnuNewSystem();
+		}
+
+		private void optionsToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			showDesignConditions();
+		}
+
+		private void designConditionSettingToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			showDesignConditions();
+		}
+
+		public void showDesignConditions()
+		{
+			if (activeProject != null)
+			{
+				frmDesignCondition designConditionForm = new frmDesignCondition();
+				try
+				{
+					designConditionForm.projectSpace = projectSpace;
+					designConditionForm.displayRegion = activeProject.project.projectRegion;
+					designConditionForm.NewProject = activeProject.project;
+					designConditionForm.btnAdd.Visible = false;
+					designConditionForm.btnDelete.Visible = false;
+					designConditionForm.btnOk.Left = designConditionForm.btnCancel.Left;
+					designConditionForm.btnCancel.Left = designConditionForm.btnDelete.Left;
+					designConditionForm.isSystemConditions = true;
+					designConditionForm.system = ActiveProject.ActiveSystem.system;
+					if (designConditionForm.ShowDialog() == DialogResult.OK)
+					{
+						activeProject.project.designConditions = designConditionForm.NewProject.designConditions;
+						activeProject.initalizeProject(activeProject.project);
+						foreach (TCanvas control in activeProject.scSystem.Panel2.Controls)
+						{
+							control.reBuild(false, -1);
+						}
+						try
+						{
+							pallete.buildPalleteItem();
+						}
+						catch (Exception)
+						{
+						}
+						activeProject.updateStatus();
+						activeProject.ActiveSystem.reBuild(false, -1);
+					}
+				}
+				finally
+				{
+					designConditionForm.Dispose();
+				}
+			}
+			else
+			{
+				MessageBox.Show("No active Project");
+			}
+		}
+
+		private void newToolStripButton_Click(object sender, EventArgs e)
+		{
+			mnuNewProject();
+		}
+
+		private void correctionOptionsToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void paletteToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void mnuSystemBar_Click(object sender, EventArgs e)
+		{
+			if (ActiveProject.scSystemInfo.Panel1Collapsed)
+			{
+				ActiveProject.scSystemInfo.Panel1Collapsed = false;
+			}
+			else
+			{
+				ActiveProject.scSystemInfo.Panel1Collapsed = true;
+			}
+		}
+
+		private void barButtonItem3_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			mnuNewProject();
+		}
+
+		private void barButtonItem4_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			mnuNewSystem();
+		}
+
+		private void mnuOpen_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			OpenFile(null, null, "");
+		}
+
+		private void mnuSaveButtonClick()
+		{
+			if (activeProject != null)
+			{
+				if (activeProject.project.superLinkVersion == 1)
+				{
+					MessageBox.Show("You can't save Superlink 1 projects in v3.0");
+					return;
+				}
+				if (activeProject.project.projectFilename == "")
+				{
+					projectSpace.SaveProjectAs(activeProject.project, MRU);
+					refreshMRUItems();
+				}
+				else
+				{
+					projectSpace.SaveProject(activeProject.project.projectFilename, activeProject.project);
+				}
+				if (activeProject.project.projectFilename == null || activeProject.project.projectFilename == "")
+				{
+					if (activeProject.project.superLinkVersion == 1)
+					{
+						activeProject.Text = activeProject.project.projectName + "  SuperLink I";
+					}
+					else if (activeProject.project.superLinkVersion == 2)
+					{
+						activeProject.Text = activeProject.project.projectName + "  SuperLink II";
+					}
+					else
+					{
+						activeProject.Text = activeProject.project.projectName;
+					}
+				}
+				else if (activeProject.project.superLinkVersion == 1)
+				{
+					activeProject.Text = activeProject.project.projectName + " (" + extractFileName(activeProject.project.projectFilename) + ")  SuperLink I";
+				}
+				else if (activeProject.project.superLinkVersion == 2)
+				{
+					activeProject.Text = activeProject.project.projectName + " (" + extractFileName(activeProject.project.projectFilename) + ")  SuperLink II";
+				}
+				else
+				{
+					activeProject.Text = activeProject.project.projectName + " (" + extractFileName(activeProject.project.projectFilename) + ")";
+				}
+			}
+			else
+			{
+				MessageBox.Show("No Active Projects!");
+			}
+		}
+
+		public string extractFileName(string fileName)
+		{
+			string result = "";
+			int separatorIndex = fileName.LastIndexOf('\\');
+			if (separatorIndex == -1)
+			{
+				result = fileName;
+			}
+			else
+			{
+				int startIndex = separatorIndex + 1;
+				int length = fileName.Length - startIndex;
+				result = fileName.Substring(startIndex, length);
+			}
+			return result;
+		}
+
+		private void mnuSave_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			mnuSaveButtonClick();
+		}
+
+		private void mnuExit_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			Application.Exit();
+		}
+
+		private void barButtonItem21_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			LayoutMdi(MdiLayout.Cascade);
+		}
+
+		private void barButtonItem22_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			LayoutMdi(MdiLayout.TileVertical);
+		}
+
+		private void barButtonItem23_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			LayoutMdi(MdiLayout.TileHorizontal);
+		}
+
+		private void barButtonItem25_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			LayoutMdi(MdiLayout.ArrangeIcons);
+		}
+
+		private void barButtonItem24_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			Form[] mdiChildren = base.MdiChildren;
+			foreach (Form form in mdiChildren)
+			{
+				form.Close();
+			}
+		}
+
+		private void barButtonItem14_ItemClick(object sender, ItemClickEventArgs e)
+		{
+		}
+
+		private void btnNewProject_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			mnuNewProject();
+		}
+
+		private void btnOpenProject_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			OpenFile(null, null, "");
+		}
+
+		private void btnUndo_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			mnuUndo();
+		}
+
+		private void btnRedo_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			mnuRedo();
+		}
+
+		private void btnNewSystem_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			mnuNewSystem();
+		}
+
+		private void btnSaveProject_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			mnuSave_ItemClick(null, null);
+		}
+
+		private void barButtonItem20_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			if (activeProject != null)
+			{
+				frmCorrectionOptions correctionOptionsForm = new frmCorrectionOptions();
+				try
+				{
+					correctionOptionsForm.project = activeProject.project;
+					correctionOptionsForm.projectSpace = activeProject.project.projectSpace;
+					correctionOptionsForm.chkTemperature.Checked = activeProject.project.correctionOptions.temperature;
+					correctionOptionsForm.chkPipeLength.Checked = activeProject.project.correctionOptions.pipeLength;
+					correctionOptionsForm.chkConnectedIndoorUnits.Checked = activeProject.project.correctionOptions.connectedIndoorUnits;
+					correctionOptionsForm.chkBends.Checked = activeProject.project.correctionOptions.bends;
+					if (correctionOptionsForm.ShowDialog() != DialogResult.OK)
+					{
+						return;
+					}
+					correctionOptionsForm.Dispose();
+					activeProject.project.correctionOptions.temperature = correctionOptionsForm.chkTemperature.Checked;
+					activeProject.project.correctionOptions.pipeLength = correctionOptionsForm.chkPipeLength.Checked;
+					activeProject.project.correctionOptions.connectedIndoorUnits = correctionOptionsForm.chkConnectedIndoorUnits.Checked;
+					activeProject.project.correctionOptions.bends = correctionOptionsForm.chkBends.Checked;
+					foreach (TCanvas control in activeProject.scSystem.Panel2.Controls)
+					{
+						control.reBuild(false, -1);
+					}
+				}
+				finally
+				{
+					correctionOptionsForm.Dispose();
+				}
+			}
+		}
+
+		private void barButtonItem19_ItemClick(object sender, ItemClickEventArgs e)
+		{
+		}
+
+		public void showPalette(TCanvas canvas, bool showEmpty)
+		{
+			bool hasUnplacedItems = false;
+			DataTableReader dataTableReader = canvas.system.palette.Tables["Palette"].CreateDataReader();
+			try
+			{
+				while (dataTableReader.Read())
+				{
+					if (dataTableReader["InUse"] != DBNull.Value && (bool)dataTableReader["InUse"] && dataTableReader["InDiagram"] != DBNull.Value && !(bool)dataTableReader["InDiagram"])
+					{
+						hasUnplacedItems = true;
+						break;
+					}
+				}
+			}
+			finally
+			{
+				dataTableReader.Dispose();
+			}
+			if (pallete == null)
+			{
+				pallete = new frmPalette();
+				pallete.Owner = this;
+				pallete.dsPalette = canvas.system.palette;
+				pallete._currentForm = canvas;
+				pallete.parentMainForm = this;
+				pallete.currentSystem = canvas.system;
+				pallete.buildPalleteItem();
+				if (hasUnplacedItems || showEmpty)
+				{
+					pallete.Show();
+					pallete.reorderControls();
+					ShowWindow(pallete.Handle, 4);
+					SetWindowPos(pallete.Handle, 0, pallete.Left, pallete.Top, pallete.Width, pallete.Height, 16);
+				}
+				Invalidate();
+				pallete.Hide();
+				showPalette(canvas, showEmpty);
+			}
+			else
+			{
+				pallete.dsPalette = canvas.system.palette;
+				pallete._currentForm = canvas;
+				pallete.parentMainForm = this;
+				pallete.currentSystem = canvas.system;
+				pallete.buildPalleteItem();
+				if (hasUnplacedItems || showEmpty)
+				{
+					pallete.Show();
+					pallete.reorderControls();
+					ShowWindow(pallete.Handle, 4);
+					SetWindowPos(pallete.Handle, 0, pallete.Left, pallete.Top, pallete.Width, pallete.Height, 16);
+				}
+				else
+				{
+					pallete.Hide();
+				}
+				Invalidate();
+			}
+		}
+
+		private void mnuShowPalette()
+		{
+			if (activeProject != null && activeProject.ActiveSystem != null && activeProject.ActiveSystem != null)
+			{
+				showPalette(activeProject.ActiveSystem, true);
+			}
+		}
+
+		private void barButtonItem18_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			mnuShowPalette();
+		}
+
+		private void frmMain_GiveFeedback(object sender, GiveFeedbackEventArgs e)
+		{
+			e.UseDefaultCursors = false;
+		}
+
+		private void barButtonItem28_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			frmAbout aboutForm = new frmAbout();
+			try
+			{
+				aboutForm.projectSpace = projectSpace;
+				aboutForm.ShowDialog();
+			}
+			finally
+			{
+				aboutForm.Dispose();
+			}
+		}
+
+		private void mnuPrintSetup_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			frmTest testForm = new frmTest();
+			testForm.Show();
+		}
+
+		private void barButtonItem12_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			mnuUndo();
+		}
+
+		private void barButtonItem13_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			mnuRedo();
+		}
+
+		private TPrintConnectorReturnValues printSystem(frmPrintPreview preview, frmPrintOptions printOptions, TProject printProject, TSystem printSystem, int lastConnectorID, int lastRemoteConnector, ArrayList canvasList)
+		{
+			TPrintConnectorReturnValues result = new TPrintConnectorReturnValues();
+			int pageCount = 1;
+			ArrayList connectors = null;
+			ArrayList remoteConnectors = null;
+			TPrintPiping printPiping = new TPrintPiping();
+			printPiping.system = printSystem;
+			preview.pipingPrintArrays.Add(printPiping);
+			TCanvas canvas = new TCanvas(new frmProject());
+			printPiping.canvas = canvas;
+			printPiping.cautionDataSet = dataSet1.Clone();
+			printPiping.CautionImages = imageList1;
+			canvasList.Add(canvas);
+			canvas.startConnectorID = lastConnectorID;
+			canvas.startRemoteConnectorID = lastRemoteConnector;
+			canvas._paletteForm = pallete;
+			canvas.project = printProject;
+			canvas.system = printSystem;
+			canvas.createTitleBar();
+			canvas.drawSummaryBox();
+			canvas.reBuild(true, -1);
+			canvas.AddWarningSymbols();
+			connectors = canvas.connectors;
+			for (int i = 0; i < connectors.Count; i++)
+			{
+				TConnector connector = (TConnector)connectors[i];
+				if (connector.pageIndex == -1)
+				{
+					connector.pageIndex = pageCount - 1;
+				}
+			}
+			remoteConnectors = canvas.remoteConnectors;
+			for (int j = 0; j < remoteConnectors.Count; j++)
+			{
+				TConnector remoteConnector = (TConnector)remoteConnectors[j];
+				if (remoteConnector.pageIndex == -1)
+				{
+					remoteConnector.pageIndex = pageCount - 1;
+				}
+			}
+			canvas.currentStartID = -1;
+			printPiping.startIDs.Add(-1);
+			printPiping.drawingComponents.Add(canvas.compList);
+			printPiping.controlWires.Add(canvas.controlWires);
+			printPiping.connectors.Add(canvas.connectors);
+			printPiping.remoteConnectors.Add(canvas.remoteConnectors);
+			bool isFirstOnSuperlink = true;
+			for (int k = 0; k < printProject.systems.Count; k++)
+			{
+				TSystem otherSystem = (TSystem)printProject.systems[k];
+				if (otherSystem != printSystem && otherSystem.ouAddress < printSystem.ouAddress && otherSystem.superlink == printSystem.superlink)
+				{
+					isFirstOnSuperlink = false;
+				}
+			}
+			if (isFirstOnSuperlink)
+			{
+				for (int l = 0; l < printProject.centralControllers.Count; l++)
+				{
+					TCentralController centralController = (TCentralController)printProject.centralControllers[l];
+					if (centralController.superlink == printSystem.superlink)
+					{
+						printPiping.centralControls.Add(centralController);
+					}
+				}
+				for (int m = 0; m < printProject.superLinkBMS.Count; m++)
+				{
+					TSuperLinkBMS superLinkBMS = (TSuperLinkBMS)printProject.superLinkBMS[m];
+					if (superLinkBMS.superlink != printSystem.superlink)
+					{
+						continue;
+					}
+					for (int n = 0; n < printProject.BMSControllers.Count; n++)
+					{
+						TBMSController bmsController = (TBMSController)printProject.BMSControllers[n];
+						if (bmsController.id != superLinkBMS.BMSID)
+						{
+							continue;
+						}
+						int superlink = printSystem.superlink;
+						bool isLowestSuperlink = true;
+						for (int linkIndex = 0; linkIndex < printProject.superLinkBMS.Count; linkIndex++)
+						{
+							if (((TSuperLinkBMS)printProject.superLinkBMS[linkIndex]).BMSID == bmsController.id && ((TSuperLinkBMS)printProject.superLinkBMS[linkIndex]).superlink < superlink)
+							{
+								isLowestSuperlink = false;
+								break;
+							}
+						}
+						if (isLowestSuperlink)
+						{
+							printPiping.centralControls.Add(bmsController);
+						}
+						break;
+					}
+				}
+			}
+			for (int componentIndex = 0; componentIndex < printSystem.pipingComponents.Count; componentIndex++)
+			{
+				TPipingObject pipingObject = (TPipingObject)printSystem.pipingComponents[componentIndex];
+				if (!pipingObject.printStop)
+				{
+					continue;
+				}
+				canvas = new TCanvas(new frmProject());
+				canvasList.Add(canvas);
+				canvas._paletteForm = pallete;
+				canvas.project = printProject;
+				canvas.system = printSystem;
+				canvas.createTitleBar();
+				canvas.drawSummaryBox();
+				canvas.currentStartID = pipingObject.id;
+				canvas.connectors = connectors;
+				canvas.remoteConnectors = remoteConnectors;
+				canvas.reBuild(true, pipingObject.id);
+				canvas.AddWarningSymbols();
+				connectors = canvas.connectors;
+				pageCount++;
+				for (int connectorIndex = 0; connectorIndex < connectors.Count; connectorIndex++)
+				{
+					TConnector connector = (TConnector)connectors[connectorIndex];
+					if (connector.pageIndex == -1)
+					{
+						connector.pageIndex = pageCount - 1;
+					}
+				}
+				remoteConnectors = canvas.remoteConnectors;
+				for (int remoteIndex = 0; remoteIndex < remoteConnectors.Count; remoteIndex++)
+				{
+					TConnector remoteConnector = (TConnector)remoteConnectors[remoteIndex];
+					if (remoteConnector.pageIndex == -1)
+					{
+						remoteConnector.pageIndex = pageCount - 1;
+					}
+				}
+				printPiping.startIDs.Add(pipingObject.id);
+				printPiping.drawingComponents.Add(canvas.compList);
+				printPiping.controlWires.Add(canvas.controlWires);
+				printPiping.connectors.Add(canvas.connectors);
+				printPiping.remoteConnectors.Add(canvas.remoteConnectors);
+			}
+			printPiping.pipingDiagramPageCount = pageCount;
+			preview.coverPage = printOptions.chkCoverPage.Checked;
+			preview.pipingDiagram = printOptions.chkPipingDiagram.Checked;
+			preview.wiringDiagram = printOptions.chkWiringDiagram.Checked;
+			preview.materials = printOptions.chkMaterials.Checked;
+			preview.estimate = printOptions.chkCostEstimate.Checked;
+			preview.technical = printOptions.chkTechnical.Checked;
+			preview.indoorList = printOptions.chkIDUList.Checked;
+			preview.cautions = printOptions.chkShowCautions.Checked;
+			preview.weightOfCo2 = printOptions.chkWeightOfCO2.Checked;
+			if (printOptions.chkTechnical.Checked)
+			{
+				preview.technicalIfo = printOptions.chkIfo.Checked;
+				preview.technicalDimensions = printOptions.chkDimension.Checked;
+				preview.technicalFanCharacteristics = printOptions.chkFanChar.Checked;
+				preview.technicalNoiseCurves = printOptions.chkNoise.Checked;
+				preview.technicalSpecTable = printOptions.chkSpecTable.Checked;
+				preview.technicalWiringDiagram = printOptions.chkWiringDiagram.Checked;
+				preview.technicalRemoteControllers = printOptions.chkRemotes.Checked;
+				preview.technicalAirFlow = printOptions.chkAirFlow.Checked;
+				preview.technicalLimits = printOptions.chkLimits.Checked;
+			}
+			result.lastPipingConnectorID = canvas.getMaxConnectorID();
+			result.lastRemoteConnectorID = canvas.getMaxRemoteConnectorID();
+			return result;
+		}
+
+		private void mnuPrint_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			print();
+		}
+
+		private void exportIDUList(TProject project)
+		{
+			viewIndoorList(true);
+		}
+
+		private void print()
+		{
+			if (activeProject == null)
+			{
+				return;
+			}
+			frmPrintOptions printOptionsForm = new frmPrintOptions(_unselectedPrintOptions);
+			try
+			{
+				printOptionsForm.projectSpace = projectSpace;
+				printOptionsForm.tbDiscount.Text = ActiveProject.project.discount.ToString("0.0");
+				printOptionsForm.PrintOptionChangedCallback += delegate(object sender, frmPrintOptions.PrintOptionChangedEventArgs e)
+				{
+					if (!e.IsChecked)
+					{
+						if (!_unselectedPrintOptions.Contains(e.OptionName))
+						{
+							_unselectedPrintOptions.Add(e.OptionName);
+						}
+					}
+					else if (_unselectedPrintOptions.Contains(e.OptionName))
+					{
+						_unselectedPrintOptions.Remove(e.OptionName);
+					}
+				};
+				if (printOptionsForm.ShowDialog() != DialogResult.OK)
+				{
+					return;
+				}
+				ArrayList canvasList = new ArrayList();
+				try
+				{
+					frmPrintPreview previewForm = new frmPrintPreview();
+					previewForm._system = activeProject.activeSystem.system;
+					previewForm._project = ActiveProject.project;
+					previewForm.printAllSystems = printOptionsForm.rdProject.Checked;
+					int lastPipingConnectorID = 0;
+					int lastRemoteConnectorID = 0;
+					ActiveProject.project.discount = Convert.ToSingle(printOptionsForm.tbDiscount.Text);
+					if (printOptionsForm.rdSystem.Checked)
+					{
+						TPrintConnectorReturnValues returnValues = printSystem(previewForm, printOptionsForm, ActiveProject.project, ActiveProject.ActiveSystem.system, lastPipingConnectorID, lastRemoteConnectorID, canvasList);
+						lastPipingConnectorID = returnValues.lastPipingConnectorID;
+						lastRemoteConnectorID = returnValues.lastRemoteConnectorID;
+					}
+					else
+					{
+						ArrayList sortItems = new ArrayList();
+						for (int i = 0; i < ActiveProject.project.systems.Count; i++)
+						{
+							TSystem system = (TSystem)ActiveProject.project.systems[i];
+							TSortItem item = new TSortItem
+							{
+								id = system.id,
+								value = system.superlink,
+								value2 = system.ouAddress,
+								value3 = 1f
+							};
+							sortItems.Add(item);
+						}
+						TSorter.sort2(sortItems);
+						for (int j = 0; j < sortItems.Count; j++)
+						{
+							TSortItem sortItem = (TSortItem)sortItems[j];
+							for (int k = 0; k < ActiveProject.project.systems.Count; k++)
+							{
+								TSystem system = (TSystem)ActiveProject.project.systems[k];
+								if (system.id == sortItem.id)
+								{
+									TPrintConnectorReturnValues returnValues = printSystem(previewForm, printOptionsForm, ActiveProject.project, system, lastPipingConnectorID, lastRemoteConnectorID, canvasList);
+									lastPipingConnectorID = returnValues.lastPipingConnectorID;
+									lastRemoteConnectorID = returnValues.lastRemoteConnectorID;
+									break;
+								}
+							}
+						}
+					}
+					try
+					{
+						previewForm.landscape = printOptionsForm.rdLandscape.Checked;
+						previewForm.pipingLimitationControl = pipingLimitationControl1;
+						previewForm.ShowDialog();
+					}
+					finally
+					{
+						previewForm.Dispose();
+					}
+				}
+				finally
+				{
+					for (int l = 0; l < canvasList.Count; l++)
+					{
+						try
+						{
+							((TCanvas)canvasList[l]).Dispose();
+						}
+						catch
+						{
+						}
+					}
+				}
+			}
+			finally
+			{
+				printOptionsForm.Dispose();
+			}
+			TDeclarations.FlushMemory();
+		}
+
+		private void barButtonItem5_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			if (activeProject != null)
+			{
+				frmSystemLayout systemLayoutForm = new frmSystemLayout();
+				try
+				{
+					systemLayoutForm.CurrentProject = activeProject.project;
+					systemLayoutForm.initDiagram();
+					systemLayoutForm.ShowDialog();
+				}
+				finally
+				{
+					systemLayoutForm.Dispose();
+				}
+			}
+		}
+	}
+}
