@@ -504,11 +504,9 @@ namespace Melvirix
                 }
                 else if (indoorWB > 14 && indoorWB < 15)
                 {
-                    // The <= 43 and < 47 segments compute the same expression. The 43 boundary is
-                    // listed only to mirror the breakpoints of the upper curves.
                     if (outdoorDryBulb < 20) retVal = (15 - indoorWB) * 0.74f + (indoorWB - 14) * 0.7799f;
                     else if (outdoorDryBulb <= 43) retVal = (15 - indoorWB) * 0.74f + (indoorWB - 14) * (-0.00046521742f * outdoorDryBulb + 0.7892043f);
-                    else if (outdoorDryBulb < 47) retVal = (15 - indoorWB) * 0.74f + (indoorWB - 14) * (-0.00046521742f * outdoorDryBulb + 0.7892043f);
+                    else if (outdoorDryBulb < 47) retVal = (15 - indoorWB) * 0.74f + (indoorWB - 14) * (-0.0007f * outdoorDryBulb + 0.7997f);
                     else retVal = (15 - indoorWB) * (-0.04549f * outdoorDryBulb + 2.832f) + (indoorWB - 14) * (-0.04837f * outdoorDryBulb + 2.98f);
                 }
                 else if (indoorWB == 15.0)
@@ -643,7 +641,7 @@ namespace Melvirix
                     else if (outdoorDryBulb < 39) retVal = (21f - indoorWB) * (-0.00995f * outdoorDryBulb + 1.38145f) + (indoorWB - 20f) * (-0.01485f * outdoorDryBulb + 1.58595f);
                     else if (outdoorDryBulb <= 43) retVal = (21f - indoorWB) * (-0.020875f * outdoorDryBulb + 1.807525f) + (indoorWB - 20f) * (-0.02175f * outdoorDryBulb + 1.85505f);
                     else if (outdoorDryBulb < 47) retVal = (21f - indoorWB) * (-0.0209f * outdoorDryBulb + 1.8079f) + (indoorWB - 20) * (-0.0218f * outdoorDryBulb + 1.8558f);
-                    else retVal = (21f - indoorWB) * (-0.05149f * outdoorDryBulb + 3.152f) + (indoorWB - 20f) * (-0.05174f * outdoorDryBulb + 3.161f);
+                    else retVal = (21f - indoorWB) * (-0.05174f * outdoorDryBulb + 3.161f) + (indoorWB - 20f) * (-0.05149f * outdoorDryBulb + 3.152f);
 
                 }
                 else if (indoorWB == 21)
@@ -1018,14 +1016,11 @@ namespace Melvirix
                     // The breakpoints follow both curves: 18 and 30 for WB 16, 26 for WB 17.
                     if (outdoorDryBulb < 18) retVal = (17 - indoorWB) * 0.866f + (indoorWB - 16) * 0.93f;
                     else if (outdoorDryBulb >= 18 && outdoorDryBulb < 26) retVal = (17 - indoorWB) * (-0.0003333f * outdoorDryBulb + 0.872f) + (indoorWB - 16) * 0.93f;
-                    else if (outdoorDryBulb >= 26 && outdoorDryBulb < 30) retVal = (17 - indoorWB) * (-0.0003333f * outdoorDryBulb + 0.872f) + (indoorWB - 16) * (-0.004165f * outdoorDryBulb + 1.05f);
-                    else if (outdoorDryBulb >= 30) retVal = (17 - indoorWB) * (-0.004778f * outdoorDryBulb + 1.005f) + (indoorWB - 16) * (-0.004165f * outdoorDryBulb + 1.05f);
+                    else if (outdoorDryBulb >= 26 && outdoorDryBulb < 30) retVal = (17 - indoorWB) * (-0.0003333f * outdoorDryBulb + 0.872f) + (indoorWB - 16) * (-0.004615f * outdoorDryBulb + 1.05f);
+                    else if (outdoorDryBulb >= 30) retVal = (17 - indoorWB) * (-0.004778f * outdoorDryBulb + 1.005f) + (indoorWB - 16) * (-0.004615f * outdoorDryBulb + 1.05f);
                 }
                 else if (indoorWB == 17.0)
                 {
-                    // The WB 17 line above 26 uses slope 0.004615. The 16 to 17 band above uses
-                    // 0.004165 for its upper side, so the band and this exact point give different
-                    // values there.
                     if (outdoorDryBulb < 26) retVal = 0.93f;
                     else if (outdoorDryBulb >= 26) retVal = -0.004615f * outdoorDryBulb + 1.05f;
                 }
@@ -1067,11 +1062,9 @@ namespace Melvirix
                 }
                 else if (indoorWB > 19 && indoorWB < 20)
                 {
-                    // Between 26 and 30 the lower side uses the WB 19 line for 22 to 26, not the
-                    // one for 26 to 30 listed in the WB 19 branch.
                     if (outdoorDryBulb < 22) retVal = (20 - indoorWB) * 1.043f + (indoorWB - 19) * 1.102f;
                     else if (outdoorDryBulb >= 22 && outdoorDryBulb < 26) retVal = (20 - indoorWB) * (-0.00075f * outdoorDryBulb + 1.0595f) + (indoorWB - 19) * (-0.001f * outdoorDryBulb + 1.124f);
-                    else if (outdoorDryBulb >= 26 && outdoorDryBulb < 30) retVal = (20 - indoorWB) * (-0.00075f * outdoorDryBulb + 1.0595f) + (indoorWB - 19) * (-0.004f * outdoorDryBulb + 1.202f);
+                    else if (outdoorDryBulb >= 26 && outdoorDryBulb < 30) retVal = (20 - indoorWB) * (-0.00325f * outdoorDryBulb + 1.1245f) + (indoorWB - 19) * (-0.004f * outdoorDryBulb + 1.202f);
                     else if (outdoorDryBulb >= 30 && outdoorDryBulb < 35.0) retVal = (20 - indoorWB) * (-0.0054f * outdoorDryBulb + 1.189f) + (indoorWB - 19) * (-0.007f * outdoorDryBulb + 1.292f);
                     else if (outdoorDryBulb >= 35) retVal = (20 - indoorWB) * (-0.00775f * outdoorDryBulb + 1.27125f) + (indoorWB - 19) * (-0.007f * outdoorDryBulb + 1.292f);
                 }

@@ -545,7 +545,7 @@ namespace Melvirix
 							FC = (float)(((20-IWB)*(-0.00845*OUT + 1.3096))+((IWB-19) * (-0.00911*OUT + 1.34856)));
 
 						if(capacity == 500)
-							FC = (float)(((20-IWB)*(-0.0113*OUT + 1.4217)) + ((IWB-19) * (-0.00911*OUT + 1.4851)));
+							FC = (float)(((20-IWB)*(-0.0113*OUT + 1.4217)) + ((IWB-19) * (-0.0126*OUT + 1.4851)));
 
 						if(capacity == 560)
 							FC = (float)(((20-IWB)*(-0.015*OUT + 1.565)) + ((IWB-19) * (-0.01611*OUT + 1.62156)));
@@ -1586,7 +1586,7 @@ namespace Melvirix
 					else if(OUT >= 47 && OUT <= 52)
 					{
 						if(capacity == 224)
-							FC = (float)(((24-IWB)/2 * (-0.06125*OUT + 3.761)) + ((IWB-22)/2 * (-0.0623*OUT + 38266)));
+							FC = (float)(((24-IWB)/2 * (-0.06125*OUT + 3.761)) + ((IWB-22)/2 * (-0.0623*OUT + 3.8266)));
 
 						if(capacity == 280)
 							FC = (float)(((24-IWB)/2 * (-0.05308*OUT + 3.33633)) + ((IWB-22)/2 * (-0.05413*OUT + 3.40193)));
@@ -1595,7 +1595,7 @@ namespace Melvirix
 							FC = (float)(((24-IWB)/2 * (-0.05308*OUT + 3.33633)) + ((IWB-22)/2 * (-0.05413*OUT + 3.40193)));
 
 						if(capacity == 450)
-							FC = (float)(((24-IWB)/2 * (-0.06125*OUT + 3.761)) + ((IWB-22)/2 * (-0.0623*OUT + 38266)));
+							FC = (float)(((24-IWB)/2 * (-0.06125*OUT + 3.761)) + ((IWB-22)/2 * (-0.0623*OUT + 3.8266)));
 
 						if(capacity == 500)
 							FC = (float)(((24-IWB)/2 * (-0.0572*OUT + 3.54866)) + ((IWB-22)/2 * (-0.05821*OUT + 3.61427)));
@@ -1743,7 +1743,7 @@ namespace Melvirix
 					else if(OUT >= 47 && OUT <= 52)
 					{
 						if(capacity == 224)
-							FC = (float)(-0.0623*OUT + 38266);
+							FC = (float)(-0.0623*OUT + 3.8266);
 
 						if(capacity == 280)
 							FC = (float)(-0.05413*OUT + 3.40193);
@@ -1752,7 +1752,7 @@ namespace Melvirix
 							FC = (float)(-0.05413*OUT + 3.40193);
 
 						if(capacity == 450)
-							FC = (float)(-0.0623*OUT + 38266);
+							FC = (float)(-0.0623*OUT + 3.8266);
 
 						if(capacity == 500)
 							FC = (float)(-0.05821*OUT + 3.61427);
@@ -1901,7 +1901,7 @@ namespace Melvirix
 					else if(OUT >= 47 && OUT <= 52)
 					{
 						if(capacity == 224)
-							FC = (float)(((26-IWB)/2 * (-0.0623*OUT + 38266)) + ((IWB-24)/2 * (-0.0623*OUT + 3.88453)));
+							FC = (float)(((26-IWB)/2 * (-0.0623*OUT + 3.8266)) + ((IWB-24)/2 * (-0.0623*OUT + 3.88453)));
 
 						if(capacity == 280)
 							FC = (float)(((26-IWB)/2 * (-0.05413*OUT + 3.40193)) + ((IWB-24)/2 * (-0.055*OUT + 3.459867)));
@@ -1910,7 +1910,7 @@ namespace Melvirix
 							FC = (float)(((26-IWB)/2 * (-0.05413*OUT + 3.40193)) + ((IWB-24)/2 * (-0.055*OUT + 3.459867)));
 
 						if(capacity == 450)
-							FC = (float)(((26-IWB)/2 * (-0.0623*OUT + 38266)) + ((IWB-24)/2 * (-0.0623*OUT + 3.88453)));
+							FC = (float)(((26-IWB)/2 * (-0.0623*OUT + 3.8266)) + ((IWB-24)/2 * (-0.0623*OUT + 3.88453)));
 
 						if(capacity == 500)
 							FC = (float)(((26-IWB)/2 * (-0.05821*OUT + 3.61427)) + ((IWB-24)/2 * (-0.0591*OUT + 3.6722)));

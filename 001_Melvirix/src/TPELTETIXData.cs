@@ -1,0 +1,6 @@
+namespace Melvirix
+{
+	public class TPELTETIXData
+	{
+	}
+}

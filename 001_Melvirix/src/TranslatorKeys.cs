@@ -1,0 +1,11 @@
+namespace Melvirix
+{
+	/// <summary>
+	/// Named ids of the string table.
+	/// </summary>
+	public static class TranslatorKeys
+	{
+		public const int NoPdfAvailable = 339;
+		public const int PopupHeaderNoPdfAvailable = 340;
+	}
+}
