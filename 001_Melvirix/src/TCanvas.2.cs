@@ -3,12 +3,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using Melvirix.Application;
-using Melvirix.Properties;
 using System.Management;
 using Melvirix.Forms;
 using DevExpress.XtraEditors;
-using Melvirix.CanvasControls;
 using System.ComponentModel;
 
 namespace Melvirix

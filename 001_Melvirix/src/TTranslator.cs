@@ -16,30 +16,14 @@ namespace Melvirix
 
 		public TTranslator()
 		{
-			string fileName = Application.StartupPath + "\\Strings.txt";
-			// The backslash path works under Mono only with MONO_IOMAP=all, so the plain path is
-			// tried as well.
-			if (!File.Exists(fileName))
-			{
-				fileName = Path.Combine(Application.StartupPath, "Strings.txt");
-			}
-			if (!File.Exists(fileName))
-			{
-				return;
-			}
-			foreach (string line in File.ReadAllLines(fileName, Encoding.UTF8))
+			foreach (string line in File.ReadAllLines(Application.StartupPath + "\\Strings.txt", Encoding.UTF8))
 			{
 				int tab = line.IndexOf('\t');
 				if (tab <= 0)
 				{
 					continue;
 				}
-				int id;
-				if (!int.TryParse(line.Substring(0, tab).Trim(), out id))
-				{
-					continue;
-				}
-				strings[id] = line.Substring(tab + 1).Replace("\\n", "\n");
+				strings[int.Parse(line.Substring(0, tab))] = line.Substring(tab + 1).Replace("\\n", "\n");
 			}
 		}
 
@@ -65,14 +49,7 @@ namespace Melvirix
 			string message = getString(text);
 			if (args != null && args.Length > 0)
 			{
-				try
-				{
-					message = String.Format(message, args);
-				}
-				catch (FormatException)
-				{
-					// a text whose placeholders don't fit the arguments is shown as it is
-				}
+				message = String.Format(message, args);
 			}
 			return MessageBox.Show(message, getString(caption), buttons, icon);
 		}

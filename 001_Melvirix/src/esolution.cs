@@ -23,7 +23,6 @@ using DevExpress.XtraGrid.Views.Printing;
 
 using DevExpress.XtraPrinting;
 
-using Melvirix.FormInputHistory;
 
 namespace Melvirix
 {

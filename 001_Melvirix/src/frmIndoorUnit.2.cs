@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 
-using QUATAZAData;
+using TMHIData;
  
 
 namespace Melvirix

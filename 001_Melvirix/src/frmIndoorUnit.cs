@@ -6,9 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
 
-using TMHITradeData;
 using TMHIData;
-using TMHIData_ECS;
 
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views;
@@ -24,10 +22,10 @@ namespace Melvirix
 	public partial class frmIndoorUnit : System.Windows.Forms.Form
 	{
 		public Melvirix.frmMain mainForm;
-		private TMHITradeData.TIndoor _indoor;
-		private TMHITradeData.TProject _project;
-		private TMHITradeData.TSystem _system;
-		public TMHITradeData.TCanvas canvas;
+		private TIndoor _indoor;
+		private TProject _project;
+		private TSystem _system;
+		public TCanvas canvas;
 		private bool isShown;
 		private bool userClickedPanel;
 
@@ -180,7 +178,7 @@ namespace Melvirix
                 cboHRV.Properties.Items.Add(new HRVContainer(null, "<NEW>", true));
 
                 int selectedIndex = -1;
-                foreach (TMHITradeData.HRV hrv in _system.HRV_List)
+                foreach (HRV hrv in _system.HRV_List)
                 {
                     HRVContainer hrvContainer = new HRVContainer(hrv, hrv.UnitNo.ToString() + ".", false);
                     cboHRV.Properties.Items.Add(hrvContainer);
@@ -303,7 +301,7 @@ namespace Melvirix
         #endregion
 
         #region properties
-		public TMHITradeData.TProject Project
+		public TProject Project
 		{
 			get { return _project; }
 			// Setting the project recalculates the layout right away, so cboModelType and cSystem
@@ -315,7 +313,7 @@ namespace Melvirix
 			}
 		}
 
-		public TMHITradeData.TIndoor IndoorUnit
+		public TIndoor IndoorUnit
 		{
 			get { return _indoor; }
 			set
@@ -328,7 +326,7 @@ namespace Melvirix
 			}
 		}
 
-		public TMHITradeData.TSystem cSystem
+		public TSystem cSystem
 		{
 			get { return _system; }
 			set { _system = value; }
@@ -559,7 +557,7 @@ namespace Melvirix
         /// </summary>
         public void checkCapicity()
         {
-            TMHITradeData.TIndoor indoor = _indoor;
+            TIndoor indoor = _indoor;
 
             if (indoor != null)
             {

@@ -1,0 +1,415 @@
+// Stand-in for DevExpress XtraEditors (DevExpress.XtraEditors and its Controls, Mask and
+// Repository namespaces), written for the Melvirix project on plain Windows Forms controls.
+// It is not DevExpress code; it holds only what Melvirix calls. The editors derive from the
+// matching Windows Forms controls; their Properties objects pass settings on to them.
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Mask;
+using DevExpress.XtraEditors.Repository;
+
+#pragma warning disable 0067 // events the code subscribes to but that nothing here raises yet
+
+namespace DevExpress.XtraEditors
+{
+    /// <summary>A text box. EditValue is the value; Text is what the box shows.</summary>
+    public class TextEdit : TextBox
+    {
+        private readonly RepositoryItemTextEdit properties;
+        internal RepositoryItemTextEdit eventSource; // a grid column's item while used in a grid
+        private object editValue;
+
+        public TextEdit()
+        {
+            properties = new RepositoryItemTextEdit();
+            properties.Attach(this);
+            eventSource = properties;
+        }
+
+        public RepositoryItemTextEdit Properties { get { return properties; } }
+
+        public object EditValue
+        {
+            get { return editValue; }
+            set
+            {
+                editValue = value;
+                Text = Convert.ToString(value);
+            }
+        }
+
+        public event EventHandler EditValueChanged;
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            if (Text != Convert.ToString(editValue)) editValue = Text;
+            if (EditValueChanged != null) EditValueChanged(this, e);
+        }
+
+        protected override void OnEnter(EventArgs e)
+        {
+            base.OnEnter(e);
+            eventSource.RaiseEnter(this);
+        }
+
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            eventSource.RaiseValidating(this, e);
+            if (!e.Cancel) base.OnValidating(e);
+        }
+    }
+
+    /// <summary>A combo box whose list is Properties.Items.</summary>
+    public class ComboBoxEdit : ComboBox
+    {
+        private readonly RepositoryItemComboBox properties;
+        internal RepositoryItemComboBox eventSource; // a grid column's item while used in a grid
+        private int acceptedIndex = -1;
+
+        public ComboBoxEdit()
+        {
+            properties = new RepositoryItemComboBox(base.Items);
+            properties.Attach(this);
+            eventSource = properties;
+        }
+
+        public RepositoryItemComboBox Properties { get { return properties; } }
+
+        public event ConvertEditValueEventHandler CustomDisplayText;
+
+        protected override void OnEnter(EventArgs e)
+        {
+            base.OnEnter(e);
+            acceptedIndex = SelectedIndex;
+            eventSource.RaiseEnter(this);
+        }
+
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            eventSource.RaiseValidating(this, e);
+            if (!e.Cancel) base.OnValidating(e);
+        }
+
+        protected override void OnDropDown(EventArgs e)
+        {
+            base.OnDropDown(e);
+            acceptedIndex = SelectedIndex;
+            CancelEventArgs ce = new CancelEventArgs();
+            eventSource.RaiseQueryPopUp(this, ce);
+            if (ce.Cancel) BeginInvoke(new MethodInvoker(delegate { DroppedDown = false; }));
+        }
+
+        protected override void OnDropDownClosed(EventArgs e)
+        {
+            base.OnDropDownClosed(e);
+            eventSource.RaiseClosed(this, new ClosedEventArgs());
+        }
+
+        protected override void OnSelectionChangeCommitted(EventArgs e)
+        {
+            ChangingEventArgs ce = new ChangingEventArgs();
+            eventSource.RaiseEditValueChanging(this, ce);
+            if (ce.Cancel)
+            {
+                SelectedIndex = acceptedIndex;
+                return;
+            }
+            acceptedIndex = SelectedIndex;
+            base.OnSelectionChangeCommitted(e);
+        }
+    }
+
+    /// <summary>A check box; Properties.Caption is its text.</summary>
+    public class CheckEdit : CheckBox
+    {
+        private readonly RepositoryItemCheckEdit properties;
+
+        public CheckEdit()
+        {
+            properties = new RepositoryItemCheckEdit();
+            properties.Attach(this);
+        }
+
+        public RepositoryItemCheckEdit Properties { get { return properties; } }
+    }
+
+    public class SimpleButton : Button
+    {
+    }
+
+    /// <summary>A label whose Appearance sets its colours and font.</summary>
+    public class LabelControl : Label
+    {
+        private readonly AppearanceObject appearance = new AppearanceObject();
+
+        public LabelControl()
+        {
+            appearance.Changed += delegate { appearance.ApplyTo(this); };
+        }
+
+        public AppearanceObject Appearance { get { return appearance; } }
+    }
+
+    public class PanelControl : Panel, ISupportInitialize
+    {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+    }
+
+    public delegate void ListBoxDrawItemEventHandler(object sender, ListBoxDrawItemEventArgs e);
+
+    public class ListBoxDrawItemEventArgs : EventArgs
+    {
+        internal ListBoxDrawItemEventArgs() { }
+    }
+}
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public enum ButtonPredefines { Combo = 1 }
+
+    /// <summary>A button on an editor; the combo editors here always show their drop-down arrow.</summary>
+    public class EditorButton
+    {
+        public EditorButton(ButtonPredefines kind) { }
+    }
+
+    public class EditorButtonCollection
+    {
+        private readonly ArrayList list = new ArrayList();
+        internal EditorButtonCollection() { }
+        public void AddRange(EditorButton[] buttons) { list.AddRange(buttons); }
+    }
+
+    /// <summary>Both styles keep the user from typing free text. 0 means none was set.</summary>
+    public enum TextEditStyles { DisableTextEditor = 1, HideTextEditor = 2 }
+
+    /// <summary>0 means none was set.</summary>
+    public enum BorderStyles { NoBorder = 1, Office2003 = 2 }
+
+    /// <summary>The items of a combo editor; for a ComboBoxEdit they are its list.</summary>
+    public class ComboBoxItemCollection
+    {
+        internal readonly IList list;
+        internal int version; // counts changes, so a grid editor sees when the items were refilled
+
+        internal ComboBoxItemCollection(IList list) { this.list = list; }
+
+        public int Count { get { return list.Count; } }
+        public object this[int index] { get { return list[index]; } }
+        public int Add(object item) { version++; return list.Add(item); }
+        public void AddRange(object[] items) { foreach (object o in items) Add(o); }
+        public void Clear() { version++; list.Clear(); }
+        public int IndexOf(object item) { return list.IndexOf(item); }
+    }
+
+    public delegate void ClosedEventHandler(object sender, ClosedEventArgs e);
+
+    public class ClosedEventArgs : EventArgs
+    {
+        internal ClosedEventArgs() { }
+    }
+
+    public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
+
+    /// <summary>Setting Cancel keeps the old value.</summary>
+    public class ChangingEventArgs : CancelEventArgs
+    {
+        internal ChangingEventArgs() { }
+    }
+
+    public delegate void ConvertEditValueEventHandler(object sender, ConvertEditValueEventArgs e);
+
+    public class ConvertEditValueEventArgs : EventArgs
+    {
+        internal ConvertEditValueEventArgs() { }
+    }
+
+    public delegate void InvalidValueExceptionEventHandler(object sender, InvalidValueExceptionEventArgs e);
+
+    public class InvalidValueExceptionEventArgs : EventArgs
+    {
+        internal InvalidValueExceptionEventArgs() { }
+    }
+}
+
+namespace DevExpress.XtraEditors.Mask
+{
+    /// <summary>0 means none was set.</summary>
+    public enum MaskType { Numeric = 1 }
+
+    /// <summary>An input mask; kept as set (typed text is not filtered).</summary>
+    public class MaskProperties
+    {
+        internal MaskProperties() { }
+        public string EditMask { get; set; }
+        public MaskType MaskType { get; set; }
+        public bool UseMaskAsDisplayFormat { get; set; }
+    }
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+    /// <summary>
+    /// The settings and events of an editor: of one editor control (its Properties), or of
+    /// the editors a grid column opens in its cells (the column's ColumnEdit).
+    /// </summary>
+    public class RepositoryItem : Component, ISupportInitialize
+    {
+        private readonly AppearanceObject appearance = new AppearanceObject();
+        private bool readOnly;
+        internal Control owner; // the editor control these are the Properties of, if any
+
+        public RepositoryItem()
+        {
+            appearance.Changed += delegate { if (owner != null) appearance.ApplyTo(owner); };
+        }
+
+        public string Name { get; set; }
+
+        public AppearanceObject Appearance { get { return appearance; } }
+
+        public bool ReadOnly
+        {
+            get { return readOnly; }
+            set
+            {
+                readOnly = value;
+                if (owner is TextBoxBase) ((TextBoxBase)owner).ReadOnly = value;
+            }
+        }
+
+        public event EventHandler Enter;
+        public event CancelEventHandler Validating;
+
+        internal void Attach(Control control)
+        {
+            owner = control;
+        }
+
+        internal void RaiseEnter(object sender)
+        {
+            if (Enter != null) Enter(sender, EventArgs.Empty);
+        }
+
+        internal void RaiseValidating(object sender, CancelEventArgs e)
+        {
+            if (Validating != null) Validating(sender, e);
+        }
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+    }
+
+    public class RepositoryItemTextEdit : RepositoryItem
+    {
+        private BorderStyles borderStyle;
+
+        public RepositoryItemTextEdit()
+        {
+            DisplayFormat = new FormatInfo();
+            EditFormat = new FormatInfo();
+            Mask = new MaskProperties();
+        }
+
+        public BorderStyles BorderStyle
+        {
+            get { return borderStyle; }
+            set
+            {
+                borderStyle = value;
+                if (owner is TextBox)
+                    ((TextBox)owner).BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.Fixed3D;
+            }
+        }
+
+        public FormatInfo DisplayFormat { get; private set; }
+        public FormatInfo EditFormat { get; private set; }
+        public MaskProperties Mask { get; private set; }
+        public bool ValidateOnEnterKey { get; set; }
+    }
+
+    public class RepositoryItemMemoEdit : RepositoryItemTextEdit
+    {
+    }
+
+    public class RepositoryItemComboBox : RepositoryItemTextEdit
+    {
+        private TextEditStyles textEditStyle;
+
+        public RepositoryItemComboBox() : this(new ArrayList()) { }
+
+        internal RepositoryItemComboBox(IList items)
+        {
+            Buttons = new EditorButtonCollection();
+            Items = new ComboBoxItemCollection(items);
+        }
+
+        public EditorButtonCollection Buttons { get; private set; }
+        public ComboBoxItemCollection Items { get; private set; }
+
+        public TextEditStyles TextEditStyle
+        {
+            get { return textEditStyle; }
+            set
+            {
+                textEditStyle = value;
+                if (owner is ComboBox) ((ComboBox)owner).DropDownStyle = DropDownStyle;
+            }
+        }
+
+        internal ComboBoxStyle DropDownStyle
+        {
+            get { return textEditStyle == 0 ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList; }
+        }
+
+        public event ListBoxDrawItemEventHandler DrawItem;
+        public event CancelEventHandler QueryPopUp;
+        public event ClosedEventHandler Closed;
+        public event ChangingEventHandler EditValueChanging;
+        public event ConvertEditValueEventHandler CustomDisplayText;
+
+        internal void RaiseQueryPopUp(object sender, CancelEventArgs e)
+        {
+            if (QueryPopUp != null) QueryPopUp(sender, e);
+        }
+
+        internal void RaiseClosed(object sender, ClosedEventArgs e)
+        {
+            if (Closed != null) Closed(sender, e);
+        }
+
+        internal void RaiseEditValueChanging(object sender, ChangingEventArgs e)
+        {
+            if (EditValueChanging != null) EditValueChanging(sender, e);
+        }
+    }
+
+    public class RepositoryItemCheckEdit : RepositoryItem
+    {
+        private string caption;
+
+        public string Caption
+        {
+            get { return owner != null ? owner.Text : caption; }
+            set
+            {
+                caption = value;
+                if (owner != null) owner.Text = value;
+            }
+        }
+    }
+
+    /// <summary>The editors a grid control holds for its columns.</summary>
+    public class RepositoryItemCollection
+    {
+        private readonly ArrayList list = new ArrayList();
+        internal RepositoryItemCollection() { }
+        public void AddRange(RepositoryItem[] items) { list.AddRange(items); }
+    }
+}
