@@ -7,7 +7,6 @@ using DevExpress.XtraEditors;
 using System.Runtime.InteropServices;
 using System.Drawing.Drawing2D;
 using System.ComponentModel;
-using DevExpress.XtraGrid.Selection;
 using Melvirix;
 using esolution;
 

@@ -861,5 +861,247 @@ namespace Melvirix
         {
 
         }
+
+        /// <summary>
+        /// Window message sent to start dragging by the title bar. Its value also serves as the
+        /// translator id of the "Select All Downstream" menu text.
+        /// </summary>
+        public const int WM_NCLBUTTONDOWN = 0xA1;
+
+        private TSystem _system;
+        private TProject _project;
+        public frmPalette _paletteForm;
+        private frmProject _parentForm;
+
+        private Panel pCanvas;
+        private Graphics pnlG;
+        private TextEdit tbEditDiagram;
+        private Label lbTitle;
+
+        private ArrayList selection = new ArrayList();
+        public ArrayList compList = new ArrayList();
+        private ArrayList pipeList = new ArrayList();
+        private List<HRV_HotSpot> HRV_HotSpots = new List<HRV_HotSpot>();
+        public ArrayList connectors = new ArrayList();
+        public ArrayList remoteConnectors = new ArrayList();
+        public ArrayList controlWires = new ArrayList();
+
+        private bool diagramEditLength;
+        private TPipingObject diagramEditObject;
+        private string autoScrollDir;
+        public bool selectMulti;
+
+        public int startConnectorID;
+        public int startRemoteConnectorID;
+        public int currentStartID;
+
+        public TCanvas(frmProject p)
+        {
+            _parentForm = p;
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// The system drawn on this canvas; the same field the canvas code reads as _system.
+        /// </summary>
+        public TSystem system
+        {
+            get { return _system; }
+            set { _system = value; }
+        }
+
+        /// <summary>
+        /// The project of the system; the same field the canvas code reads as _project.
+        /// </summary>
+        public TProject project
+        {
+            get { return _project; }
+            set { _project = value; }
+        }
+
+        public void loadSystem(TProject p, TSystem s)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void reBuild(bool printMode, int startID)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void createTitleBar()
+        {
+            throw new NotImplementedException();
+        }
+
+        public void drawSummaryBox()
+        {
+            throw new NotImplementedException();
+        }
+
+        public void AddWarningSymbols()
+        {
+            throw new NotImplementedException();
+        }
+
+        public int getMaxConnectorID()
+        {
+            throw new NotImplementedException();
+        }
+
+        public int getMaxRemoteConnectorID()
+        {
+            throw new NotImplementedException();
+        }
+
+        public void ComponentFieldToDiagram(TPaletteItem paletteItem, TPipingObject pipingObject, bool fromDiagram)
+        {
+            throw new NotImplementedException();
+        }
+
+        private TDrawingComponent2 getCurrentFromID(TPipingObject obj)
+        {
+            throw new NotImplementedException();
+        }
+
+        private TDrawingComponent2 getParentFromID(TPipingObject obj)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void getDownStreamFromClone(TPipingObject startObject, ArrayList downStream, bool includeStart)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void clearSelection()
+        {
+            throw new NotImplementedException();
+        }
+
+        private void cleanSelections()
+        {
+            throw new NotImplementedException();
+        }
+
+        private bool inSelectionList(TDrawingComponent2 dwComponent)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void redrawCanvas()
+        {
+            throw new NotImplementedException();
+        }
+
+        private void activateWindow()
+        {
+            throw new NotImplementedException();
+        }
+
+        private void paintPipe(TPipingComponent2 pipe, Graphics g)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void recalcRequirements(TIndoor iu, DataRow headRow)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void RefreshKXCheck(TProject p, TSystem s, int houseHP, ref bool canProceed)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void TDrawingComponent_DoubleClick(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void TDrawingPipe_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void TDrawingPipe_DoubleClick(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void TCanvas_Load(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void TCanvas_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void TCanvas_DragDrop(object sender, DragEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void TCanvas_DragOver(object sender, DragEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void TCanvas_GiveFeedback(object sender, GiveFeedbackEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void TCanvas_Enter(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void TCanvas_KeyDown(object sender, KeyEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void TCanvas_KeyUp(object sender, KeyEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void TCanvas_Resize(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void mnuIcon_Opening(object sender, CancelEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void mnuRestore_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void mnuMax_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void closeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void mnuDelete_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void mnuInsertBranch_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
     }
 }

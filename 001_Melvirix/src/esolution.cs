@@ -16,10 +16,8 @@ using DevExpress.XtraBars;
 
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.FilterEditor;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Views.Printing;
 
 using DevExpress.XtraPrinting;
 

@@ -829,7 +829,7 @@ namespace Melvirix
 
 		private global::DevExpress.XtraGrid.Views.BandedGrid.GridBand gridBand15;
 
-		private global::System.Data.DataSet dataSet1;
+		internal global::System.Data.DataSet dataSet1;
 
 		private global::System.Data.DataTable dataTable8;
 
@@ -963,7 +963,7 @@ namespace Melvirix
 
 		private global::System.Windows.Forms.Button button1;
 
-		private global::System.Windows.Forms.Button btnSkip;
+		internal global::System.Windows.Forms.Button btnSkip;
 
 		private global::DevExpress.XtraEditors.Repository.RepositoryItemComboBox comboFanSpeed;
 
@@ -1023,6 +1023,6 @@ namespace Melvirix
 
 		private global::DevExpress.XtraGrid.Views.BandedGrid.GridBand gridBand16;
 
-		private global::System.Windows.Forms.Button btnImportexcel;
+		internal global::System.Windows.Forms.Button btnImportexcel;
 	}
 }

@@ -969,5 +969,40 @@ namespace Melvirix
             
 			loadModels();			
 		}
+
+		private void loadModels()
+		{
+			throw new NotImplementedException();
+		}
+
+		private void doFanSpeed(bool init)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void SetRequirementsEnabled()
+		{
+			throw new NotImplementedException();
+		}
+
+		private void CalcAirflowWarning()
+		{
+			throw new NotImplementedException();
+		}
+
+		private void EnableDisableMasterSlave()
+		{
+			throw new NotImplementedException();
+		}
+
+		private void CalculateMasterAddress()
+		{
+			throw new NotImplementedException();
+		}
+
+		private void SetUpGrid(DevExpress.XtraGrid.GridControl grid)
+		{
+			throw new NotImplementedException();
+		}
     }
 }

@@ -1,8 +1,12 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using Melvirix.Controls;
 
 namespace Melvirix
 {
@@ -825,6 +829,123 @@ namespace Melvirix
 					systemLayoutForm.Dispose();
 				}
 			}
+		}
+		public TProjectSpace projectSpace;
+		private frmPalette pallete;
+		private TMRU MRU;
+		private frmProject activeProject;
+		private TProject newProject;
+		private TSystem newSystem;
+		private bool shifting;
+		private List<string> _unselectedPrintOptions = new List<string>();
+
+		public frmProject ActiveProject
+		{
+			get { return activeProject; }
+		}
+
+		public frmMain()
+		{
+			InitializeComponent();
+			projectSpace = new TProjectSpace();
+			MRU = new TMRU();
+			mnuFile.Caption = projectSpace.translator.getString(950);
+			mnuEdit.Caption = projectSpace.translator.getString(951);
+			mnuProject.Caption = projectSpace.translator.getString(952);
+			mnuWindow.Caption = projectSpace.translator.getString(953);
+			mnuHelp.Caption = projectSpace.translator.getString(954);
+			barButtonItem3.Caption = btnNewProject.Caption = projectSpace.translator.getString(955);
+			mnuOpen.Caption = btnOpenProject.Caption = projectSpace.translator.getString(956);
+			mnuSave.Caption = btnSaveProject.Caption = projectSpace.translator.getString(957);
+			mnuPrint.Caption = projectSpace.translator.getString(958);
+			mnuPrintSetup.Caption = projectSpace.translator.getString(959);
+			barButtonItem14.Caption = projectSpace.translator.getString(960);
+			mnuExit.Caption = projectSpace.translator.getString(961);
+			barButtonItem12.Caption = btnUndo.Caption = projectSpace.translator.getString(962);
+			barButtonItem13.Caption = btnRedo.Caption = projectSpace.translator.getString(963);
+			barButtonItem4.Caption = btnNewSystem.Caption = projectSpace.translator.getString(964);
+			barButtonItem7.Caption = projectSpace.translator.getString(965);
+			barButtonItem6.Caption = projectSpace.translator.getString(966);
+			barButtonItem8.Caption = projectSpace.translator.getString(967);
+			barButtonItem20.Caption = projectSpace.translator.getString(968);
+			barButtonItem17.Caption = projectSpace.translator.getString(969);
+			barButtonItem18.Caption = projectSpace.translator.getString(970);
+			barButtonItem5.Caption = projectSpace.translator.getString(971);
+			barButtonItem29.Caption = projectSpace.translator.getString(972);
+			barButtonItem21.Caption = projectSpace.translator.getString(973);
+			barButtonItem22.Caption = projectSpace.translator.getString(974);
+			barButtonItem23.Caption = projectSpace.translator.getString(975);
+			barButtonItem25.Caption = projectSpace.translator.getString(976);
+			barButtonItem24.Caption = projectSpace.translator.getString(977);
+			barButtonItem28.Caption = projectSpace.translator.getString(978);
+			colDescription.Caption = projectSpace.translator.getString(979);
+		}
+
+		private void frmMain_MdiChildActivate(object sender, EventArgs e)
+		{
+			activeProject = ActiveMdiChild as frmProject;
+		}
+
+		private void updateMainFormCaption(eProjectMode mode)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void mnuNewSystem()
+		{
+			throw new NotImplementedException();
+		}
+
+		private void mnuUndo()
+		{
+			throw new NotImplementedException();
+		}
+
+		private void mnuRedo()
+		{
+			throw new NotImplementedException();
+		}
+
+		private void OpenFile(object sender, EventArgs e, string fileName)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void refreshMRUItems()
+		{
+			throw new NotImplementedException();
+		}
+
+		public void enumSystems(TProject project)
+		{
+			throw new NotImplementedException();
+		}
+
+		public static void refreshErrorList(HighHeadWarningControl highHeadWarningControl, TCanvas activeSystem, TProject activeProject, TProjectSpace projectSpace, DataSet dataset, GridControl gridControl, GridView gridView, PipingLimitationControl pipingLimitationControl)
+		{
+			throw new NotImplementedException();
+		}
+
+		/// <summary>
+		/// Shows the window (the user32 call has no entry point under Mono).
+		/// </summary>
+		private static bool ShowWindow(IntPtr hWnd, int nCmdShow)
+		{
+			Control.FromHandle(hWnd).Visible = true;
+			return true;
+		}
+
+		/// <summary>
+		/// Moves and sizes the window; 0 (HWND_TOP) brings it to the front (the user32 call has
+		/// no entry point under Mono).
+		/// </summary>
+		private static bool SetWindowPos(IntPtr hWnd, int hWndInsertAfter, int x, int y, int cx, int cy, int uFlags)
+		{
+			Control window = Control.FromHandle(hWnd);
+			window.SetBounds(x, y, cx, cy);
+			if (hWndInsertAfter == 0)
+				window.BringToFront();
+			return true;
 		}
 	}
 }

@@ -614,7 +614,7 @@ namespace Melvirix
 			// The 50 units are reserved below each image. This value must stay equal to the margin
 			// used in the image-scaling branch.
 			float pageAspect = paperWidth / (paperHeight - 50);
-			TProject.OutdoorUnitInfo oui = null;
+			Melvirix.Classes.OutdoorUnitInfo oui = null;
             bool isCityMultiKXZ = _project.projectSpace.peltetixData.KXZType(SelectedOutdoorUnitName) == eCOType.KXZ_Outdoor;
             if (isCityMultiKXZ)
                 oui = _project.GetOutdoorUnitInfo(SelectedOutdoorUnitName);

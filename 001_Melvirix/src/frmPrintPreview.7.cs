@@ -22,7 +22,7 @@ namespace Melvirix
         /// Every size is derived from unit, so one value scales the whole sketch: the box, terminal
         /// labels, remote, pump-down switch and any filter box to the right.
         /// </summary>
-        private void printWiringIdoorUnit(float xxx, float y, CreateAreaEventArgs e, TIndoor indoorunit, bool drawRemote, float unit, ArrayList PFDs, TSystem _system, bool firstIDU, bool addSlaveRemote)
+        private void printWiringIdoorUnit(float xxx, float y, CreateAreaEventArgs e, TIndoor indoorunit, bool drawRemote, float unit, ArrayList PFDs, TSystem _system, bool firstIDU, bool addSlaveRemote = false)
         {
 
             RectangleF rect = new RectangleF();

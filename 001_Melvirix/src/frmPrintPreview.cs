@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 using DevExpress.Utils;
 using DevExpress.XtraGrid;
-using DevExpress.XtraTab;
 using DevExpress.XtraGrid.Views.BandedGrid;
 
 namespace Melvirix
@@ -236,6 +235,131 @@ namespace Melvirix
 
                 radpos = radpos + radinc;
             }
+        }
+
+        /// <summary>
+        /// The report body: chooses the sections from the option flags.
+        /// </summary>
+        private void link1_CreateDetailArea(object sender, CreateAreaEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// Starts a new page; the following y positions are relative to its top.
+        /// </summary>
+        private void pageBreak(CreateAreaEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void printDottedLine(float basex, float basey, float x1, float y1, float x2, float y2, CreateAreaEventArgs e, float scale, System.Drawing.Color c, bool style)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void printDottedLine(float basex, float basey, float x1, float y1, float x2, float y2, CreateAreaEventArgs e, float scale, System.Drawing.Color c, bool style, PrintPosAdjustment adjustment)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void printPowerLine(float basex, float basey, float x1, float y1, float x2, float y2, CreateAreaEventArgs e, float scale)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// Draws one component of the piping diagram and what hangs below it.
+        /// </summary>
+        private void printItem(TDrawingComponent2 component, CreateAreaEventArgs e, float zoomx, float zoomy, float originX, float originY, bool isStart, int pageNumber, bool option, TSystem system, TPrintPiping printArray, bool showCautions, PrintPosAdjustment adjustment)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void printSystemSummary(CreateAreaEventArgs e, TPrintPiping printArray, float y, float x)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// Exactly one of centralController and bmsController is given.
+        /// </summary>
+        private void printWiringCentral(float x, float middleY, TCentralController centralController, TBMSController bmsController, CreateAreaEventArgs e, float unit)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void printWiringINConnectors(float slot, float unit, CreateAreaEventArgs e, float middleY, bool withIndoorControl)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// Note the order: startY comes before startX.
+        /// </summary>
+        private void printWiringOFFConnectors(float slot, float unit, CreateAreaEventArgs e, float middleY, float startY, float startX, bool withIndoorControl)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void printSnakedPower(float slot, float unit, CreateAreaEventArgs e, float middleY, float startX, float startY, float snakeY, TSystem system, bool secondOnLine, bool isCentral)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void printSnakedOutdoorControl(float slot, float unit, CreateAreaEventArgs e, float middleY, float startX, float startY, TSystem system, bool secondOnLine, bool isCentral)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void printSnakedIndoorControl(float slot, float unit, CreateAreaEventArgs e, float middleY, float startX, float startY, TSystem system)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void printCores(CreateAreaEventArgs e, float x, float y, bool option, System.Drawing.Color c, int cores)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// The smallest unit number downstream of the given port, or 999 when there is none.
+        /// </summary>
+        private int getSmallestUnitNoDownstream(TPipingObject pipingObject, int localMin, int port, TSystem system)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// The model to print in place of the given remote controller model.
+        /// </summary>
+        private string alternativeRemoteControllerModel(string model, eProjectMode mode)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// Also fills sortList with the rows printMaterialsSection prints.
+        /// </summary>
+        private ArrayList getBMSControllers()
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// Also fills sortList with the rows printMaterialsSection prints.
+        /// </summary>
+        private ArrayList getCentralControllers()
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// Returns the y position after the section.
+        /// </summary>
+        private float printMaterialsSection(string title, string header, ArrayList rows, float ypos, float itemH, CreateAreaEventArgs e)
+        {
+            throw new NotImplementedException();
         }
     }
 }

@@ -18,7 +18,7 @@ namespace DevExpress.XtraBars
         public BarItem Item { get; private set; }
     }
 
-    public enum BarDockStyle { Top, Bottom, Left, Right }
+    public enum BarDockStyle { Top }
 
     /// <summary>
     /// Holds the bars and items of a form. While initialising (ISupportInitialize or
@@ -53,7 +53,9 @@ namespace DevExpress.XtraBars
             set
             {
                 RemoveStrips();
+                if (form != null) form.ControlAdded -= Form_ControlAdded;
                 form = value;
+                if (form != null) form.ControlAdded += Form_ControlAdded;
                 Changed();
             }
         }
@@ -95,8 +97,6 @@ namespace DevExpress.XtraBars
         {
             form.SuspendLayout();
             RemoveStrips();
-            // A strip sent to the back is docked before the others, so the bars are sent back
-            // last to first and the main menu last of all: it ends on top, the first bar below it.
             MenuStrip menu = null;
             for (int i = Bars.Count - 1; i >= 0; i--)
             {
@@ -105,26 +105,33 @@ namespace DevExpress.XtraBars
                 ToolStrip strip = isMenu ? new MenuStrip() : new ToolStrip();
                 strip.Name = bar.BarName;
                 strip.Text = bar.Text;
-                switch (bar.DockStyle)
-                {
-                    case BarDockStyle.Bottom: strip.Dock = DockStyle.Bottom; break;
-                    case BarDockStyle.Left: strip.Dock = DockStyle.Left; break;
-                    case BarDockStyle.Right: strip.Dock = DockStyle.Right; break;
-                    default: strip.Dock = DockStyle.Top; break;
-                }
+                strip.Dock = DockStyle.Top;
                 foreach (BarItemLink link in bar.ItemLinks.list)
                     strip.Items.Add(link.Item.CreateView(isMenu));
-                strips.Add(strip);
-                form.Controls.Add(strip);
                 if (isMenu) menu = (MenuStrip)strip;
-                else strip.SendToBack();
+                else strips.Add(strip);
             }
-            if (menu != null)
-            {
-                menu.SendToBack();
-                if (form is Form) ((Form)form).MainMenuStrip = menu;
-            }
+            if (menu != null) strips.Add(menu);
+            foreach (ToolStrip strip in strips) form.Controls.Add(strip);
+            Restack();
+            if (menu != null && form is System.Windows.Forms.Form) ((System.Windows.Forms.Form)form).MainMenuStrip = menu;
             form.ResumeLayout(true);
+        }
+
+        /// <summary>
+        /// Keeps the strips docked before the form's other controls: a control at the back is
+        /// docked first, so the bars go back last to first and the main menu last of all, which
+        /// puts the menu on top and the first bar below it.
+        /// </summary>
+        private void Restack()
+        {
+            foreach (ToolStrip strip in strips) strip.SendToBack();
+        }
+
+        private void Form_ControlAdded(object sender, ControlEventArgs e)
+        {
+            if (e.Control is ToolStrip && strips.Contains((ToolStrip)e.Control)) return;
+            Restack();
         }
     }
 
@@ -172,7 +179,7 @@ namespace DevExpress.XtraBars
             list.Remove(item);
             foreach (Bar bar in manager.Bars.list) bar.ItemLinks.RemoveItem(item);
             foreach (BarItem other in list)
-                if (other is BarSubItem) ((BarSubItem)other).ItemLinks.RemoveItem(item);
+                if (other is BarSubItem) ((BarSubItem)other).links.RemoveItem(item);
             manager.Changed();
         }
     }
@@ -205,13 +212,6 @@ namespace DevExpress.XtraBars
         {
             get { return text; }
             set { text = value; OnChanged(); }
-        }
-
-        public BarItemLink AddItem(BarItem item)
-        {
-            BarItemLink link = ItemLinks.Insert(ItemLinks.Count, item);
-            OnChanged();
-            return link;
         }
 
         public void AddItems(BarItem[] items)
@@ -317,7 +317,7 @@ namespace DevExpress.XtraBars
             if (this is BarSubItem)
             {
                 ToolStripDropDownItem drop = inMenu ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
-                foreach (BarItemLink link in ((BarSubItem)this).ItemLinks.list)
+                foreach (BarItemLink link in ((BarSubItem)this).links.list)
                     drop.DropDownItems.Add(link.Item.CreateView(true));
                 view = drop;
             }
@@ -365,23 +365,11 @@ namespace DevExpress.XtraBars
     /// <summary>An item that opens a drop-down menu of the items linked to it.</summary>
     public class BarSubItem : BarItem
     {
-        public BarSubItem()
-        {
-            ItemLinks = new BarItemLinkCollection();
-        }
-
-        public BarItemLinkCollection ItemLinks { get; private set; }
-
-        public BarItemLink AddItem(BarItem item)
-        {
-            BarItemLink link = ItemLinks.Insert(ItemLinks.Count, item);
-            if (manager != null) manager.Changed();
-            return link;
-        }
+        internal readonly BarItemLinkCollection links = new BarItemLinkCollection();
 
         public void AddItems(BarItem[] items)
         {
-            foreach (BarItem item in items) ItemLinks.Insert(ItemLinks.Count, item);
+            foreach (BarItem item in items) links.Insert(links.Count, item);
             if (manager != null) manager.Changed();
         }
     }

@@ -20,7 +20,7 @@ namespace DevExpress.XtraEditors
     public class TextEdit : TextBox
     {
         private readonly RepositoryItemTextEdit properties;
-        internal RepositoryItemTextEdit eventSource; // a grid column's item while used in a grid
+        internal RepositoryItem eventSource; // a grid column's item while used in a grid
         private object editValue;
 
         public TextEdit()

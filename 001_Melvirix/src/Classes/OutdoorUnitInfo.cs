@@ -12,5 +12,10 @@ namespace Melvirix.Classes
         public String ModelName { get; internal set; }
         public String SystemType { get; internal set; }
         public int Capacity { get; internal set; }
+
+        public string[] GetCombinationUnitsDistinct()
+        {
+            throw new NotImplementedException();
+        }
     }
 }

@@ -1,0 +1,21 @@
+using System;
+using System.Windows.Forms;
+
+namespace Melvirix
+{
+	/// <summary>
+	/// The window behind File > Print Setup.
+	/// </summary>
+	public partial class frmTest : Form
+	{
+		public frmTest()
+		{
+			InitializeComponent();
+		}
+
+		private void InitializeComponent()
+		{
+			throw new NotImplementedException();
+		}
+	}
+}
