@@ -29,19 +29,61 @@ namespace Melvirix
 			this.model = model;
 		}
 
+		/// <summary>
+		/// Sizes the item for one palette cell (frmPalette lays them out 175 wide) and draws it.
+		/// </summary>
 		public void initItem()
 		{
-			throw new NotImplementedException();
+			this.Width = 170;
+			this.Cursor = Cursors.Hand;
+			this.DoubleBuffered = true;
+			drawSelected();
 		}
 
 		public void drawSelected()
 		{
-			throw new NotImplementedException();
+			this.BackColor = selected ? SystemColors.Highlight : SystemColors.Control;
+			this.ForeColor = selected ? SystemColors.HighlightText : SystemColors.ControlText;
+			Invalidate();
 		}
 
 		public void updatePaletteItem()
 		{
-			throw new NotImplementedException();
+			drawSelected();
+		}
+
+		/// <summary>
+		/// The unit's image, then its model and, below it, its room and required cooling.
+		/// </summary>
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			base.OnPaint(e);
+			if (compImage != null)
+				e.Graphics.DrawImage(compImage, 2, 2, 32, 32);
+			string text = "";
+			TIndoor indoor = itemPipingObject as TIndoor;
+			if (indoor != null)
+			{
+				text = indoor.roomName;
+				if (indoor.requiredTotalCapacity > 0 && system != null)
+					text += "  " + system.project.projectRegion.formatCapacity(indoor.requiredTotalCapacity, true);
+			}
+			using (Brush brush = new SolidBrush(this.ForeColor))
+			using (Font bold = new Font(this.Font, FontStyle.Bold))
+			{
+				e.Graphics.DrawString(model, bold, brush, 38, 2);
+				e.Graphics.DrawString(text, this.Font, brush, 38, 18);
+			}
+		}
+
+		/// <summary>
+		/// Pressing the left button starts dragging the item onto the diagram.
+		/// </summary>
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			base.OnMouseDown(e);
+			if (e.Button == MouseButtons.Left)
+				DoDragDrop(this, DragDropEffects.Move);
 		}
 	}
 }

@@ -31,6 +31,14 @@ namespace Melvirix
 			this.mnuPrintSetup = new DevExpress.XtraBars.BarButtonItem();
 			this.barButtonItem14 = new DevExpress.XtraBars.BarButtonItem();
 			this.mnuExit = new DevExpress.XtraBars.BarButtonItem();
+			this.mnuMRU1 = new DevExpress.XtraBars.BarButtonItem();
+			this.mnuMRU2 = new DevExpress.XtraBars.BarButtonItem();
+			this.mnuMRU3 = new DevExpress.XtraBars.BarButtonItem();
+			this.mnuMRU4 = new DevExpress.XtraBars.BarButtonItem();
+			this.mnuMRU5 = new DevExpress.XtraBars.BarButtonItem();
+			this.mnuMRU6 = new DevExpress.XtraBars.BarButtonItem();
+			this.mnuMRU7 = new DevExpress.XtraBars.BarButtonItem();
+			this.mnuMRU8 = new DevExpress.XtraBars.BarButtonItem();
 			this.barButtonItem12 = new DevExpress.XtraBars.BarButtonItem();
 			this.barButtonItem13 = new DevExpress.XtraBars.BarButtonItem();
 			this.barButtonItem4 = new DevExpress.XtraBars.BarButtonItem();
@@ -91,6 +99,14 @@ namespace Melvirix
 			this.mnuPrintSetup,
 			this.barButtonItem14,
 			this.mnuExit,
+			this.mnuMRU1,
+			this.mnuMRU2,
+			this.mnuMRU3,
+			this.mnuMRU4,
+			this.mnuMRU5,
+			this.mnuMRU6,
+			this.mnuMRU7,
+			this.mnuMRU8,
 			this.barButtonItem12,
 			this.barButtonItem13,
 			this.barButtonItem4,
@@ -149,6 +165,14 @@ namespace Melvirix
 			this.mnuPrint,
 			this.mnuPrintSetup,
 			this.barButtonItem14,
+			this.mnuMRU1,
+			this.mnuMRU2,
+			this.mnuMRU3,
+			this.mnuMRU4,
+			this.mnuMRU5,
+			this.mnuMRU6,
+			this.mnuMRU7,
+			this.mnuMRU8,
 			this.mnuExit});
 			// 
 			// mnuEdit
@@ -223,6 +247,54 @@ namespace Melvirix
 			// 
 			this.mnuExit.Name = "mnuExit";
 			this.mnuExit.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.mnuExit_ItemClick);
+			// 
+			// mnuMRU1
+			// 
+			this.mnuMRU1.Name = "mnuMRU1";
+			this.mnuMRU1.Tag = 0;
+			this.mnuMRU1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.mnuMRU_ItemClick);
+			// 
+			// mnuMRU2
+			// 
+			this.mnuMRU2.Name = "mnuMRU2";
+			this.mnuMRU2.Tag = 1;
+			this.mnuMRU2.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.mnuMRU_ItemClick);
+			// 
+			// mnuMRU3
+			// 
+			this.mnuMRU3.Name = "mnuMRU3";
+			this.mnuMRU3.Tag = 2;
+			this.mnuMRU3.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.mnuMRU_ItemClick);
+			// 
+			// mnuMRU4
+			// 
+			this.mnuMRU4.Name = "mnuMRU4";
+			this.mnuMRU4.Tag = 3;
+			this.mnuMRU4.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.mnuMRU_ItemClick);
+			// 
+			// mnuMRU5
+			// 
+			this.mnuMRU5.Name = "mnuMRU5";
+			this.mnuMRU5.Tag = 4;
+			this.mnuMRU5.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.mnuMRU_ItemClick);
+			// 
+			// mnuMRU6
+			// 
+			this.mnuMRU6.Name = "mnuMRU6";
+			this.mnuMRU6.Tag = 5;
+			this.mnuMRU6.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.mnuMRU_ItemClick);
+			// 
+			// mnuMRU7
+			// 
+			this.mnuMRU7.Name = "mnuMRU7";
+			this.mnuMRU7.Tag = 6;
+			this.mnuMRU7.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.mnuMRU_ItemClick);
+			// 
+			// mnuMRU8
+			// 
+			this.mnuMRU8.Name = "mnuMRU8";
+			this.mnuMRU8.Tag = 7;
+			this.mnuMRU8.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.mnuMRU_ItemClick);
 			// 
 			// barButtonItem12
 			// 
@@ -397,6 +469,9 @@ namespace Melvirix
 			// 
 			this.imageList1.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
 			this.imageList1.ImageSize = new System.Drawing.Size(16, 16);
+			// blank placeholder icons, one for each TError.ImageIndex (0 to 9)
+			for (int i = 0; i < 10; i++)
+				this.imageList1.Images.Add(new System.Drawing.Bitmap(16, 16));
 			// 
 			// highHeadWarningControl1
 			// 
@@ -446,6 +521,14 @@ namespace Melvirix
 		private DevExpress.XtraBars.BarButtonItem mnuPrintSetup;
 		private DevExpress.XtraBars.BarButtonItem barButtonItem14;
 		private DevExpress.XtraBars.BarButtonItem mnuExit;
+		private DevExpress.XtraBars.BarButtonItem mnuMRU1;
+		private DevExpress.XtraBars.BarButtonItem mnuMRU2;
+		private DevExpress.XtraBars.BarButtonItem mnuMRU3;
+		private DevExpress.XtraBars.BarButtonItem mnuMRU4;
+		private DevExpress.XtraBars.BarButtonItem mnuMRU5;
+		private DevExpress.XtraBars.BarButtonItem mnuMRU6;
+		private DevExpress.XtraBars.BarButtonItem mnuMRU7;
+		private DevExpress.XtraBars.BarButtonItem mnuMRU8;
 		private DevExpress.XtraBars.BarButtonItem barButtonItem12;
 		private DevExpress.XtraBars.BarButtonItem barButtonItem13;
 		private DevExpress.XtraBars.BarButtonItem barButtonItem4;

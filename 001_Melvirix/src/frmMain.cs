@@ -879,6 +879,7 @@ namespace Melvirix
 			barButtonItem24.Caption = projectSpace.translator.getString(977);
 			barButtonItem28.Caption = projectSpace.translator.getString(978);
 			colDescription.Caption = projectSpace.translator.getString(979);
+			refreshMRUItems();
 		}
 
 		private void frmMain_MdiChildActivate(object sender, EventArgs e)
@@ -886,9 +887,12 @@ namespace Melvirix
 			activeProject = ActiveMdiChild as frmProject;
 		}
 
+		/// <summary>
+		/// The title names the mains of the project's mode: 983 = 50 Hz, 984 = 60 Hz, 985 = China.
+		/// </summary>
 		private void updateMainFormCaption(eProjectMode mode)
 		{
-			throw new NotImplementedException();
+			Text = "Melvirix - " + projectSpace.translator.getString(983 + (int)mode);
 		}
 
 		private void mnuNewSystem()
@@ -911,9 +915,22 @@ namespace Melvirix
 			throw new NotImplementedException();
 		}
 
+		/// <summary>
+		/// One File menu item per recent file, numbered as in the list; the unused ones are hidden.
+		/// </summary>
 		private void refreshMRUItems()
 		{
-			throw new NotImplementedException();
+			BarButtonItem[] items = new BarButtonItem[] { mnuMRU1, mnuMRU2, mnuMRU3, mnuMRU4, mnuMRU5, mnuMRU6, mnuMRU7, mnuMRU8 };
+			for (int i = 0; i < items.Length; i++)
+			{
+				items[i].Caption = (i + 1).ToString() + " " + MRU.getFile(i);
+				items[i].Visibility = MRU.getFile(i) == "" ? BarItemVisibility.Never : BarItemVisibility.Always;
+			}
+		}
+
+		private void mnuMRU_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			OpenFile(sender, e, MRU.getFile((int)e.Item.Tag));
 		}
 
 		public void enumSystems(TProject project)

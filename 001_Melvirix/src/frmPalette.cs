@@ -212,11 +212,11 @@ namespace Melvirix
 
                 if (!(bool)dataRow["InDiagram"])                                      //if unit is not add to the main Diagram
                 {
-                    for (int j = 0; j <= this.Controls.Count - 1; j++)                  //loop for Controls
+                    for (int j = 0; j <= panel1.Controls.Count - 1; j++)                  //loop for Controls
                     {
-                        if (this.Controls[j] is TPaletteItem)                                  //if items is Palette item
+                        if (panel1.Controls[j] is TPaletteItem)                                  //if items is Palette item
                         {
-                            TPaletteItem palletteItem = (TPaletteItem)this.Controls[j];              //get Palette Item
+                            TPaletteItem palletteItem = (TPaletteItem)panel1.Controls[j];              //get Palette Item
                             TIndoor indoorUnit = (TIndoor)palletteItem.itemPipingObject;          //get Room Unit
                             if ((int)dataRow["UnitNo"] == (int)palletteItem.itemDataRow["UnitNo"])    //compare UNit No
                             {

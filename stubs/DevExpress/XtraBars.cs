@@ -20,6 +20,8 @@ namespace DevExpress.XtraBars
 
     public enum BarDockStyle { Top }
 
+    public enum BarItemVisibility { Always, Never }
+
     /// <summary>
     /// Holds the bars and items of a form. While initialising (ISupportInitialize or
     /// BeginUpdate/EndUpdate) nothing is shown; afterwards every change rebuilds the strips.
@@ -273,11 +275,19 @@ namespace DevExpress.XtraBars
         private string hint;
         private Image glyph;
         private bool enabled = true;
+        private BarItemVisibility visibility = BarItemVisibility.Always;
         private readonly List<ToolStripItem> views = new List<ToolStripItem>();
         internal BarManager manager;
 
         public string Name { get; set; }
         public int Id { get; set; }
+        public object Tag { get; set; }
+
+        public BarItemVisibility Visibility
+        {
+            get { return visibility; }
+            set { visibility = value; UpdateViews(); }
+        }
 
         public string Caption
         {
@@ -348,6 +358,7 @@ namespace DevExpress.XtraBars
             view.Enabled = enabled;
             view.ToolTipText = hint;
             view.Image = glyph;
+            view.Visible = visibility != BarItemVisibility.Never;
             if (!(view is ToolStripMenuItem))
                 view.DisplayStyle = glyph != null ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.Text;
         }
