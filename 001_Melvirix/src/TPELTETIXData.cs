@@ -594,6 +594,209 @@ namespace Melvirix
 		{
 			return Convert.ToSingle(getDouble(findPipeAllowance(model, superLinkVersion), "MaxFirstBranchToIDU"));
 		}
+
+		/// <summary>
+		/// Longest main pipe (m), from the outdoor unit to the first branch.
+		/// </summary>
+		public float getOutdoorMaxMainPipe(string model, int superLinkVersion)
+		{
+			return Convert.ToSingle(getDouble(findPipeAllowance(model, superLinkVersion), "MaxMainPipe"));
+		}
+
+		/// <summary>
+		/// How far (m) an indoor unit may be below a high-head outdoor unit before the system is
+		/// in the high-head condition.
+		/// </summary>
+		public float getOutdoorHighHeadHeight(string model, int superLinkVersion)
+		{
+			return Convert.ToSingle(getDouble(findPipeAllowance(model, superLinkVersion), "HighHeadHeight"));
+		}
+
+		/// <summary>
+		/// The family of an outdoor unit ("KX6", "KXZ" ...); "" for a model not in the data.
+		/// </summary>
+		public string getOUSystemType(string model)
+		{
+			return getText(findOutdoorModel(model), "SystemType");
+		}
+
+		/// <summary>
+		/// The KXZ series of an outdoor unit (5 = KXZB); 0 outside the KXZ range.
+		/// </summary>
+		public int getOUKXZType(string model)
+		{
+			return getInt(findOutdoorModel(model), "KXZType");
+		}
+
+		/// <summary>
+		/// The size code of an outdoor unit, e.g. 224 for FDC224KXE6.
+		/// </summary>
+		public int getOUCapacityCode(string model)
+		{
+			return getInt(findOutdoorModel(model), "CapacityCode");
+		}
+
+		/// <summary>
+		/// The modules A, B and C of a combination; empty ones are left out.
+		/// </summary>
+		public string[] getOutdoorCombinationModels(string model)
+		{
+			DataRow row = findOutdoorModel(model);
+			System.Collections.ArrayList models = new System.Collections.ArrayList();
+			foreach (string column in new string[] { "ModelA", "ModelB", "ModelC" })
+			{
+				if (getText(row, column) != "")
+				{
+					models.Add(getText(row, column));
+				}
+			}
+			return (string[])models.ToArray(typeof(string));
+		}
+
+		/// <summary>
+		/// Refrigerant (kg) the outdoor unit is filled with at the factory.
+		/// </summary>
+		public float getOUFactoryCharge(string model)
+		{
+			return Convert.ToSingle(getDouble(findOutdoorModel(model), "FactoryCharge"));
+		}
+
+		/// <summary>
+		/// Total refrigerant charge (kg) above which the system needs a leak alarm; 0 when the
+		/// data gives none.
+		/// </summary>
+		public float getOUAlarmCharge(string model)
+		{
+			return Convert.ToSingle(getDouble(findOutdoorModel(model), "AlarmCharge"));
+		}
+
+		/// <summary>
+		/// Additional refrigerant (kg) per metre of liquid pipe of a diameter (mm).
+		/// </summary>
+		public float getAdditionalCharge(float liquid)
+		{
+			foreach (DataRow row in dsPELTETIXData.Tables["AdditionalCharge"].Rows)
+			{
+				if (Math.Abs(getDouble(row, "Liquid") - liquid) < 0.01)
+				{
+					return Convert.ToSingle(getDouble(row, "KgPerMetre"));
+				}
+			}
+			return 0;
+		}
+		#endregion
+
+		#region pipe sizes
+		/// <summary>
+		/// The pipes (mm) at the outdoor unit: "Liquid", "Gas" (suction), "Discharge", "OilEqualization",
+		/// and the equivalent length (m) of one bend, "BendEquivalentLength".
+		/// </summary>
+		public float getOutdoorPipeSize(string model, string column)
+		{
+			return Convert.ToSingle(getDouble(findRow("OutdoorPipeSizes", "Model", model), column));
+		}
+
+		private DataRow findSizeRow(string tableName, string minColumn, string maxColumn, int size)
+		{
+			foreach (DataRow row in dsPELTETIXData.Tables[tableName].Rows)
+			{
+				if (size >= getInt(row, minColumn) && size <= getInt(row, maxColumn))
+				{
+					return row;
+				}
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// The pipes (mm) from the last branch to an indoor unit of a size code: "Liquid", "Gas";
+		/// "MaxLength" is the longest such pipe (m) where the data limits it, else 0.
+		/// </summary>
+		public float getIndoorPipeSize(int capacityCode, string column)
+		{
+			return Convert.ToSingle(getDouble(findSizeRow("IndoorPipeSizes", "MinSize", "MaxSize", capacityCode), column));
+		}
+
+		/// <summary>
+		/// The pipes (mm) between branches for the sum of the size codes downstream: "Liquid",
+		/// "Gas", "Discharge".
+		/// </summary>
+		public float getBranchPipeSize(int capacityCode, string column)
+		{
+			return Convert.ToSingle(getDouble(findSizeRow("BranchPipeSizes", "MinCapacity", "MaxCapacity", capacityCode), column));
+		}
+
+		public string getBranchKit(int capacityCode)
+		{
+			return getText(findSizeRow("BranchPipeSizes", "MinCapacity", "MaxCapacity", capacityCode), "BranchKit");
+		}
+		#endregion
+
+		#region system limits and capacity corrections
+		private DataRow findConnectionLimits(bool size15)
+		{
+			foreach (DataRow row in dsPELTETIXData.Tables["ConnectionLimits"].Rows)
+			{
+				if (getFlag(row, "Size15") == size15)
+				{
+					return row;
+				}
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// The smallest total of the indoor size codes, in % of the outdoor size code; higher
+		/// when size-15 units are on a non-KXZ system.
+		/// </summary>
+		public float getMinConnectionRatio(bool size15)
+		{
+			return Convert.ToSingle(getDouble(findConnectionLimits(size15), "MinRatio"));
+		}
+
+		public int getMinIndoorCount(bool size15)
+		{
+			return getInt(findConnectionLimits(size15), "MinIndoorCount");
+		}
+
+		/// <summary>
+		/// The special piping limitation of KXZ systems: "HeightDifference" between the indoor
+		/// units and "UpperPipeLength" to the upper unit (m) beyond which it applies.
+		/// </summary>
+		public float getSpecialPipingLimitation(string column)
+		{
+			DataTable table = dsPELTETIXData.Tables["SpecialPipingLimitation"];
+			if (table.Rows.Count == 0)
+			{
+				return 0;
+			}
+			return Convert.ToSingle(getDouble(table.Rows[0], column));
+		}
+
+		/// <summary>
+		/// The capacity factor for the equivalent pipe length (m) to the furthest indoor unit.
+		/// </summary>
+		public float getPipeLengthCorrection(float equivalentLength, bool heating)
+		{
+			return Convert.ToSingle(interpolate("PipeLengthCorrection", "EquivalentLength", heating ? "Heating" : "Cooling", equivalentLength));
+		}
+
+		/// <summary>
+		/// The capacity factor for the connected indoor units, by their total size code in % of
+		/// the outdoor unit's.
+		/// </summary>
+		public float getCapacityRatioCorrection(float ratio, bool heating)
+		{
+			return Convert.ToSingle(interpolate("CapacityRatioCorrection", "Ratio", heating ? "Heating" : "Cooling", ratio));
+		}
+
+		/// <summary>
+		/// The heating capacity factor for the outdoor wet bulb (degrees C).
+		/// </summary>
+		public float getHeatingCorrectionFactor(float outdoorWetBulb)
+		{
+			return Convert.ToSingle(interpolate("HeatingCorrection", "OutdoorWetBulb", "Factor", outdoorWetBulb));
+		}
 		#endregion
 	}
 }

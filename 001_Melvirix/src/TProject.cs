@@ -39,24 +39,98 @@ namespace Melvirix
 			correctionOptions = new TCorrectionFactorOptions();
 		}
 
+		/// <summary>
+		/// Adds a system with the next free id and outdoor address, and the project's design
+		/// conditions, and returns it.
+		/// </summary>
 		public TSystem NewSystem()
 		{
-			throw new NotImplementedException();
+			TSystem system = new TSystem();
+			int nextID = 1;
+			int nextAddress = 0;
+			for (int i = 0; i < systems.Count; i++)
+			{
+				TSystem other = (TSystem)systems[i];
+				if (other.id >= nextID)
+				{
+					nextID = other.id + 1;
+				}
+				if (other.superlink == system.superlink && other.ouAddress >= nextAddress)
+				{
+					nextAddress = other.ouAddress + 1;
+				}
+			}
+			system.id = nextID;
+			system.ouAddress = nextAddress;
+			system.systemName = nextID.ToString();
+			system.project = this;
+			system.designConditions.designConditionsName = designConditions.designConditionsName;
+			system.designConditions.cooling.indoorDryBulb = designConditions.cooling.indoorDryBulb;
+			system.designConditions.cooling.indoorWetBulb = designConditions.cooling.indoorWetBulb;
+			system.designConditions.cooling.outdoorDryBulb = designConditions.cooling.outdoorDryBulb;
+			system.designConditions.cooling.outdoorWetBulb = designConditions.cooling.outdoorWetBulb;
+			system.designConditions.heating.indoorDryBulb = designConditions.heating.indoorDryBulb;
+			system.designConditions.heating.indoorWetBulb = designConditions.heating.indoorWetBulb;
+			system.designConditions.heating.outdoorDryBulb = designConditions.heating.outdoorDryBulb;
+			system.designConditions.heating.outdoorWetBulb = designConditions.heating.outdoorWetBulb;
+			system.designConditions.diversityFactor = designConditions.diversityFactor;
+			systems.Add(system);
+			return system;
 		}
 
+		/// <summary>
+		/// Drops every system's undo and redo steps; the current state becomes the one undo
+		/// goes back to.
+		/// </summary>
 		public void KILLUndoForAllSystems()
 		{
-			throw new NotImplementedException();
+			for (int i = 0; i < systems.Count; i++)
+			{
+				TSystem system = (TSystem)systems[i];
+				system.undoList.Clear();
+				system.redoList.Clear();
+				system.createSnapshot(true);
+			}
 		}
 
-		public void DisableAllControls(Control control, bool disable)
+		/// <summary>
+		/// A SuperLink I project is read only: every control is disabled except those tagged
+		/// "alwaysEnabled" (Cancel, Print ...). isForm keeps the form passed in enabled, so its
+		/// always-enabled controls still work. Nothing changes for SuperLink II.
+		/// </summary>
+		public void DisableAllControls(Control control, bool isForm)
 		{
-			throw new NotImplementedException();
+			if (superLinkVersion == 1)
+			{
+				if (control.Tag as string == "alwaysEnabled" || isForm)
+				{
+					control.Enabled = true;
+				}
+				else
+				{
+					control.Enabled = false;
+				}
+				if (control.HasChildren)
+				{
+					foreach (Control child in control.Controls)
+					{
+						DisableAllControls(child, false);
+					}
+				}
+			}
 		}
 
+		/// <summary>
+		/// The catalogue's facts about an outdoor model; a combination also lists its modules.
+		/// </summary>
 		public Melvirix.Classes.OutdoorUnitInfo GetOutdoorUnitInfo(string model)
 		{
-			throw new NotImplementedException();
+			Melvirix.Classes.OutdoorUnitInfo info = new Melvirix.Classes.OutdoorUnitInfo();
+			info.ModelName = model;
+			info.SystemType = projectSpace.peltetixData.getOUSystemType(model);
+			info.Capacity = projectSpace.peltetixData.getOUCapacityCode(model);
+			info.CombinationUnits = projectSpace.peltetixData.getOutdoorCombinationModels(model);
+			return info;
 		}
 	}
 }
