@@ -25,8 +25,9 @@ namespace Melvirix
 		}
 
 		/// <summary>
-		/// A SuperLink II project with one empty system, not yet saved, with the rating
-		/// conditions as its design conditions.
+		/// A SuperLink II project, not yet saved, with the rating conditions as its design
+		/// conditions. Its one empty system is added by the caller with NewSystem, as
+		/// mnuNewProject does, so that the system it fills in is systems[0].
 		/// </summary>
 		public TProject NewProject()
 		{
@@ -46,7 +47,6 @@ namespace Melvirix
 			project.designConditions.heating.indoorWetBulb = 15;
 			project.designConditions.heating.outdoorDryBulb = 7;
 			project.designConditions.heating.outdoorWetBulb = 6;
-			project.NewSystem();
 			return project;
 		}
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Windows.Forms;
 
 namespace Melvirix
 {
@@ -279,66 +280,567 @@ namespace Melvirix
 			return count;
 		}
 
+		/// <summary>
+		/// Whether the indoor units left on the system (their total size code and count) still
+		/// meet the outdoor unit's minimum connection: a share of its size code and a number of
+		/// units, both higher when size-15 units are on a non-KXZ system. A system with no
+		/// outdoor unit chosen yet always passes.
+		/// </summary>
 		public bool minimumCapacityCodeAndIndoorCountCheck(int capacityCode, int indoorCount, bool showMessage, out string message, bool size15)
 		{
-			throw new NotImplementedException();
+			message = "";
+			if (!hasOutdoorModel)
+			{
+				return true;
+			}
+			float minCapacityCode = peltetixData.getOUCapacityCode(ouModel) * peltetixData.getMinConnectionRatio(size15) / 100f;
+			int minCount = peltetixData.getMinIndoorCount(size15);
+			if (capacityCode >= minCapacityCode && indoorCount >= minCount)
+			{
+				return true;
+			}
+			message = string.Format(project.projectSpace.translator.getString(1500), capacityCode, Math.Ceiling(minCapacityCode), minCount);
+			if (showMessage)
+			{
+				MessageBox.Show(message, project.projectSpace.translator.getString(97), MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
+			return false;
 		}
 
+		private static bool isSize15(TIndoor indoor)
+		{
+			return Convert.ToInt32(indoor.capacity) == 15;
+		}
+
+		/// <summary>
+		/// Whether the tree holds a size-15 indoor unit while the outdoor unit is not a KXZ one.
+		/// </summary>
 		public bool PipeworkContainsSize15NonKXZ()
 		{
-			throw new NotImplementedException();
+			return PipeworkContainsSize15NonKXZ(new ArrayList(), false, "", true, false, null);
 		}
 
+		/// <summary>
+		/// The same question for a change about to be made: with excludeIds the units whose id
+		/// is in ids are left out (they are being removed), otherwise only those units count;
+		/// model and component (a TIndoor) are a unit about to be added; checkHeaders counts only
+		/// units connected to a header. showMessage tells the user when the answer is yes.
+		/// </summary>
 		public bool PipeworkContainsSize15NonKXZ(ArrayList ids, bool showMessage, string model, bool excludeIds, bool checkHeaders, object component)
 		{
-			throw new NotImplementedException();
+			if (systemType() == "KXZ")
+			{
+				return false;
+			}
+			bool contains = false;
+			if (model != null && model != "" && peltetixData.getIndoorCapacityCode(model) == 15)
+			{
+				contains = true;
+			}
+			if (component is TIndoor && isSize15((TIndoor)component))
+			{
+				contains = true;
+			}
+			for (int i = 0; i < pipingComponents.Count; i++)
+			{
+				if (!(pipingComponents[i] is TIndoor))
+				{
+					continue;
+				}
+				TIndoor indoor = (TIndoor)pipingComponents[i];
+				if (ids.Contains(indoor.id) == excludeIds)
+				{
+					continue;
+				}
+				if (checkHeaders && !(getComponent(indoor.parent) is THeader))
+				{
+					continue;
+				}
+				if (isSize15(indoor))
+				{
+					contains = true;
+				}
+			}
+			if (contains && showMessage)
+			{
+				project.projectSpace.translator.translateDialog(1501, 40, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			}
+			return contains;
 		}
 
 		// pipe lengths; newLen is a trial length for the component with the given id
 
+		/// <summary>
+		/// The parts that carry refrigerant pipe from their parent; controllers, their free
+		/// ends and HRVs hang on the tree without one.
+		/// </summary>
+		private static bool isPipe(TPipingObject item)
+		{
+			return item is TBranch || item is THeader || item is TPFD || item is TMultiPFD || item is TIndoor || item is TFreeEnd || item is TTerminator;
+		}
+
+		private static bool isBranching(TPipingObject item)
+		{
+			return item is TBranch || item is THeader || item is TPFD || item is TMultiPFD;
+		}
+
+		private ArrayList getChildren(int id)
+		{
+			ArrayList children = new ArrayList();
+			for (int i = 0; i < pipingComponents.Count; i++)
+			{
+				TPipingObject item = (TPipingObject)pipingComponents[i];
+				if (item.parent == id && isPipe(item))
+				{
+					children.Add(item);
+				}
+			}
+			return children;
+		}
+
+		private static float lengthOf(TPipingObject item, int id, float newLen)
+		{
+			return item.id == id ? newLen : item.pipeLength;
+		}
+
+		/// <summary>
+		/// The longest main pipe the outdoor unit allows, from it to the first branch.
+		/// </summary>
 		public float getMainPipeLengthForOU()
 		{
-			throw new NotImplementedException();
+			return peltetixData.getOutdoorMaxMainPipe(ouModel, project.superLinkVersion);
 		}
 
+		/// <summary>
+		/// Collects the pipe length from start (not counting start's own pipe) to each indoor
+		/// unit downstream of it.
+		/// </summary>
+		private void collectIndoorLengths(int start, float length, int id, float newLen, ArrayList lengths)
+		{
+			foreach (TPipingObject child in getChildren(start))
+			{
+				float childLength = length + lengthOf(child, id, newLen);
+				if (child is TIndoor)
+				{
+					lengths.Add(childLength);
+				}
+				collectIndoorLengths(child.id, childLength, id, newLen, lengths);
+			}
+		}
+
+		/// <summary>
+		/// The pipe from the outdoor unit to the furthest indoor unit; 0 with no indoor unit.
+		/// </summary>
 		public float getFurthestLength(int id, float newLen)
 		{
-			throw new NotImplementedException();
+			ArrayList lengths = new ArrayList();
+			collectIndoorLengths(-1, 0, id, newLen, lengths);
+			float furthest = 0;
+			foreach (float length in lengths)
+			{
+				if (length > furthest) furthest = length;
+			}
+			return furthest;
 		}
 
+		/// <summary>
+		/// The first branching part from the outdoor unit; null when the main pipe ends at an
+		/// indoor unit or nowhere.
+		/// </summary>
+		private TPipingObject getFirstBranch()
+		{
+			ArrayList children = getChildren(-1);
+			while (children.Count == 1 && !isBranching((TPipingObject)children[0]))
+			{
+				children = getChildren(((TPipingObject)children[0]).id);
+			}
+			if (children.Count == 1)
+			{
+				return (TPipingObject)children[0];
+			}
+			return null;
+		}
+
+		private ArrayList getLengthsAfterFirstBranch(int id, float newLen, bool useNewLen)
+		{
+			ArrayList lengths = new ArrayList();
+			TPipingObject firstBranch = getFirstBranch();
+			if (firstBranch != null)
+			{
+				collectIndoorLengths(firstBranch.id, 0, useNewLen ? id : -1, newLen, lengths);
+			}
+			return lengths;
+		}
+
+		/// <summary>
+		/// The pipe from the first branch to the furthest indoor unit; found tells whether any
+		/// indoor unit is after a first branch. With useNewLen false the trial length is ignored.
+		/// </summary>
 		public float getFurthestLengthAfterFirstBranch(int id, float newLen, bool useNewLen, ref bool found)
 		{
-			throw new NotImplementedException();
+			ArrayList lengths = getLengthsAfterFirstBranch(id, newLen, useNewLen);
+			found = lengths.Count > 0;
+			float furthest = 0;
+			foreach (float length in lengths)
+			{
+				if (length > furthest) furthest = length;
+			}
+			return furthest;
 		}
 
+		/// <summary>
+		/// The pipe from the first branch to the nearest indoor unit, as getFurthestLengthAfterFirstBranch.
+		/// </summary>
 		public float getNearestLengthAfterFirstBranch(int id, float newLen, bool useNewLen, ref bool found)
 		{
-			throw new NotImplementedException();
+			ArrayList lengths = getLengthsAfterFirstBranch(id, newLen, useNewLen);
+			found = lengths.Count > 0;
+			float nearest = 0;
+			for (int i = 0; i < lengths.Count; i++)
+			{
+				if (i == 0 || (float)lengths[i] < nearest) nearest = (float)lengths[i];
+			}
+			return nearest;
 		}
 
+		/// <summary>
+		/// The length of all the refrigerant pipe of the tree.
+		/// </summary>
 		public float getTotalPipeRun()
 		{
-			throw new NotImplementedException();
+			// -1 is the outdoor unit's id, which no part has, so no length is replaced
+			return getTotalPipeRun(0, -1);
 		}
 
 		public float getTotalPipeRun(float newLen, int id)
 		{
-			throw new NotImplementedException();
+			float total = 0;
+			for (int i = 0; i < pipingComponents.Count; i++)
+			{
+				TPipingObject item = (TPipingObject)pipingComponents[i];
+				if (isPipe(item))
+				{
+					total += lengthOf(item, id, newLen);
+				}
+			}
+			return total;
 		}
 
+		/// <summary>
+		/// A size-140 indoor unit on a 3/8 liquid pipe may be no further from its branch than
+		/// the catalogue allows; false when one is.
+		/// </summary>
 		public bool checkSize140ThreeEigthsPipeLength()
 		{
-			throw new NotImplementedException();
+			for (int i = 0; i < pipingComponents.Count; i++)
+			{
+				if (pipingComponents[i] is TIndoor)
+				{
+					TIndoor indoor = (TIndoor)pipingComponents[i];
+					int capacityCode = Convert.ToInt32(indoor.capacity);
+					float maxLength = peltetixData.getIndoorPipeSize(capacityCode, "MaxLength");
+					if (capacityCode == 140 && Math.Abs(peltetixData.getIndoorPipeSize(capacityCode, "Liquid") - 9.52f) < 0.01f
+						&& maxLength > 0 && indoor.pipeLength > maxLength)
+					{
+						return false;
+					}
+				}
+			}
+			return true;
 		}
 
+		/// <summary>
+		/// Whether the system is in the high-head condition (an indoor unit further below a
+		/// high-head outdoor unit than the catalogue's height) with the indoor unit iuId at the
+		/// given height. model "" means the system's outdoor unit.
+		/// </summary>
 		public bool IsHighheadConditionMethod(int iuId, float height, bool aboveOutdoor, string model)
 		{
-			throw new NotImplementedException();
+			if (model == null || model == "")
+			{
+				model = ouModel;
+			}
+			if (model == null || !peltetixData.isOutdoorHighHead(model))
+			{
+				return false;
+			}
+			float highHeadHeight = peltetixData.getOutdoorHighHeadHeight(model, project.superLinkVersion);
+			for (int i = 0; i < pipingComponents.Count; i++)
+			{
+				if (pipingComponents[i] is TIndoor)
+				{
+					TIndoor indoor = (TIndoor)pipingComponents[i];
+					float unitHeight = indoor.id == iuId ? height : indoor.height;
+					bool unitAbove = indoor.id == iuId ? aboveOutdoor : indoor.aboveOutdoor;
+					if (!unitAbove && unitHeight > highHeadHeight)
+					{
+						return true;
+					}
+				}
+			}
+			return false;
 		}
 
+		/// <summary>
+		/// Sets IuHeightDifference (highest minus lowest indoor unit) and IuPipeLengthUpper (the
+		/// pipe from the first branch to the highest unit) with the trial length, and tells
+		/// whether KXZ's special piping limitation applies: both beyond the catalogue's values.
+		/// </summary>
 		public bool isSpecialPipingLimitationMethod(int id, float newLen)
 		{
-			throw new NotImplementedException();
+			updateIndoorHeights(id, newLen);
+			return IuHeightDifference > peltetixData.getSpecialPipingLimitation("HeightDifference")
+				&& IuPipeLengthUpper > peltetixData.getSpecialPipingLimitation("UpperPipeLength");
+		}
+
+		private static float elevationOf(TIndoor indoor)
+		{
+			return indoor.aboveOutdoor ? indoor.height : -indoor.height;
+		}
+
+		private void updateIndoorHeights(int id, float newLen)
+		{
+			TIndoor highest = null;
+			TIndoor lowest = null;
+			for (int i = 0; i < pipingComponents.Count; i++)
+			{
+				if (pipingComponents[i] is TIndoor)
+				{
+					TIndoor indoor = (TIndoor)pipingComponents[i];
+					if (highest == null || elevationOf(indoor) > elevationOf(highest)) highest = indoor;
+					if (lowest == null || elevationOf(indoor) < elevationOf(lowest)) lowest = indoor;
+				}
+			}
+			IuHeightDifference = highest == null ? 0 : elevationOf(highest) - elevationOf(lowest);
+			IuPipeLengthUpper = 0;
+			TPipingObject firstBranch = getFirstBranch();
+			if (highest != null && firstBranch != null)
+			{
+				TPipingObject item = highest;
+				while (item != null && item.id != firstBranch.id)
+				{
+					IuPipeLengthUpper += lengthOf(item, id, newLen);
+					item = getComponent(item.parent);
+				}
+			}
+		}
+
+		// sizes, checks and capacity correction
+
+		/// <summary>
+		/// Brings everything the system works out from its tree and the catalogue up to date,
+		/// for the diagram, the cautions and the report: the pipe sizes, the outdoor
+		/// combination's modules, branch kit and pipe sizes, the high-head condition, the
+		/// indoor heights, the refrigerant alarm, each indoor unit's corrected capacities and
+		/// whether they meet the required ones. Called when the project is (re)initialised or
+		/// a diagram is rebuilt, and after the design conditions or correction options change.
+		/// </summary>
+		public void recalcCorrectedCapacities()
+		{
+			sizePipes();
+			sizeOutdoorCombination();
+			isHighheadCondition = IsHighheadConditionMethod(-1, 0, false, "");
+			updateIndoorHeights(-1, 0);
+			refrigerantAlarm = hasOutdoorModel && peltetixData.getOUAlarmCharge(ouModel) > 0
+				&& getRefrigerantCharge() > peltetixData.getOUAlarmCharge(ouModel);
+
+			float coolingFactor = 1;
+			float heatingFactor = 1;
+			if (project.correctionOptions.temperature)
+			{
+				int kxzType = hasOutdoorModel ? getOUKXZType(ouModel) : 0;
+				float ouCapacity = hasOutdoorModel ? peltetixData.getOUCapacityCode(ouModel) : 0;
+				coolingFactor *= designConditions.cooling.getCorrectionFactor(hasOutdoorModel ? peltetixData.getOUHP(ouModel) : 0, systemType(),
+					project.superLinkVersion, hasOutdoorModel && peltetixData.isOutdoorTropical(ouModel), null, kxzType, ouCapacity);
+				heatingFactor *= peltetixData.getHeatingCorrectionFactor(designConditions.heating.outdoorWetBulb);
+			}
+			if (project.correctionOptions.pipeLength || project.correctionOptions.bends)
+			{
+				float equivalentLength = getEquivalentLength(project.correctionOptions.pipeLength, project.correctionOptions.bends);
+				coolingFactor *= peltetixData.getPipeLengthCorrection(equivalentLength, false);
+				heatingFactor *= peltetixData.getPipeLengthCorrection(equivalentLength, true);
+			}
+			if (project.correctionOptions.connectedIndoorUnits && hasOutdoorModel && peltetixData.getOUCapacityCode(ouModel) > 0)
+			{
+				float ratio = getTotalIDUCapacityCode(new ArrayList(), 0) * 100f / peltetixData.getOUCapacityCode(ouModel);
+				coolingFactor *= peltetixData.getCapacityRatioCorrection(ratio, false);
+				heatingFactor *= peltetixData.getCapacityRatioCorrection(ratio, true);
+			}
+
+			IUreqOK = true;
+			IUreqSensOK = true;
+			IUreqsHeatOK = true;
+			for (int i = 0; i < pipingComponents.Count; i++)
+			{
+				if (pipingComponents[i] is TIndoor)
+				{
+					TIndoor indoor = (TIndoor)pipingComponents[i];
+					indoor.correctedCooling = indoor.coolingCapability * coolingFactor;
+					indoor.correctedSensible = Math.Min(indoor.sensibleCapability * coolingFactor, indoor.correctedCooling);
+					indoor.correctedHeating = indoor.heatingCapability * heatingFactor;
+					// compared as shown, to two decimals
+					if (Math.Round(indoor.correctedCooling, 2) < Math.Round(indoor.requiredTotalCapacity, 2)) IUreqOK = false;
+					if (Math.Round(indoor.correctedSensible, 2) < Math.Round(indoor.requiredSensibleCapacity, 2)) IUreqSensOK = false;
+					if (Math.Round(indoor.correctedHeating, 2) < Math.Round(indoor.requiredHeatingCapacity, 2)) IUreqsHeatOK = false;
+				}
+			}
+		}
+
+		/// <summary>
+		/// The equivalent length of the run to the furthest indoor unit: its pipe (withLength)
+		/// plus its bends times the outdoor unit's equivalent length of a bend (withBends).
+		/// </summary>
+		private float getEquivalentLength(bool withLength, bool withBends)
+		{
+			float bendLength = hasOutdoorModel ? peltetixData.getOutdoorPipeSize(ouModel, "BendEquivalentLength") : 0;
+			float furthest = 0;
+			for (int i = 0; i < pipingComponents.Count; i++)
+			{
+				if (pipingComponents[i] is TIndoor)
+				{
+					float length = 0;
+					TPipingObject item = (TPipingObject)pipingComponents[i];
+					while (item != null)
+					{
+						length += (withLength ? item.pipeLength : 0) + (withBends ? item.bends * bendLength : 0);
+						item = getComponent(item.parent);
+					}
+					if (length > furthest) furthest = length;
+				}
+			}
+			return furthest;
+		}
+
+		private int getCapacityDownstream(TPipingObject item)
+		{
+			int capacity = item is TIndoor ? Convert.ToInt32(((TIndoor)item).capacity) : 0;
+			foreach (TPipingObject child in getChildren(item.id))
+			{
+				capacity += getCapacityDownstream(child);
+			}
+			return capacity;
+		}
+
+		private bool hasUpstream(TPipingObject item, Type type)
+		{
+			TPipingObject parent = getComponent(item.parent);
+			while (parent != null)
+			{
+				if (type.IsInstanceOfType(parent)) return true;
+				parent = getComponent(parent.parent);
+			}
+			return false;
+		}
+
+		private bool hasDownstreamPFD(TPipingObject item)
+		{
+			foreach (TPipingObject child in getChildren(item.id))
+			{
+				if (child is TPFD || child is TMultiPFD || hasDownstreamPFD(child)) return true;
+			}
+			return false;
+		}
+
+		/// <summary>
+		/// Sizes the pipe into each part: the main pipe as the outdoor unit's, a pipe between
+		/// branches by the size codes downstream, an indoor unit's by its own size code (a
+		/// preferred Refresh KX size wins). Discharge pipe only runs on a three-pipe system
+		/// up to the PFDs. Also marks the parts up- and downstream of PFDs and headers.
+		/// </summary>
+		private void sizePipes()
+		{
+			for (int i = 0; i < pipingComponents.Count; i++)
+			{
+				TPipingObject item = (TPipingObject)pipingComponents[i];
+				if (!isPipe(item))
+				{
+					continue;
+				}
+				item.downstreamOfPFD = hasUpstream(item, typeof(TPFD)) || hasUpstream(item, typeof(TMultiPFD));
+				item.downstreamOfHeader = hasUpstream(item, typeof(THeader));
+				item.upstreamOfPFD = hasDownstreamPFD(item);
+				int capacity = getCapacityDownstream(item);
+				if (item is TIndoor)
+				{
+					item.liquid = peltetixData.getIndoorPipeSize(capacity, "Liquid");
+					item.suction = peltetixData.getIndoorPipeSize(capacity, "Gas");
+					item.discharge = 0;
+				}
+				else if (capacity == 0)
+				{
+					item.liquid = 0;
+					item.suction = 0;
+					item.discharge = 0;
+				}
+				else if (item.parent == -1 && hasOutdoorModel)
+				{
+					item.liquid = peltetixData.getOutdoorPipeSize(ouModel, "Liquid");
+					item.suction = peltetixData.getOutdoorPipeSize(ouModel, "Gas");
+					item.discharge = threePipe ? peltetixData.getOutdoorPipeSize(ouModel, "Discharge") : 0;
+				}
+				else
+				{
+					item.liquid = peltetixData.getBranchPipeSize(capacity, "Liquid");
+					item.suction = peltetixData.getBranchPipeSize(capacity, "Gas");
+					item.discharge = threePipe && !item.downstreamOfPFD ? peltetixData.getBranchPipeSize(capacity, "Discharge") : 0;
+				}
+				float? preferredLiquid = null;
+				float? preferredSuction = null;
+				if (item is TIndoor) { preferredLiquid = ((TIndoor)item).RefreshKXPreferredLiquid; preferredSuction = ((TIndoor)item).RefreshKXPreferredSuction; }
+				if (item is TBranch) { preferredLiquid = ((TBranch)item).RefreshKXPreferredLiquid; preferredSuction = ((TBranch)item).RefreshKXPreferredSuction; }
+				if (item is THeader) { preferredLiquid = ((THeader)item).RefreshKXPreferredLiquid; preferredSuction = ((THeader)item).RefreshKXPreferredSuction; }
+				if (preferredLiquid.HasValue) item.liquid = preferredLiquid.Value;
+				if (preferredSuction.HasValue) item.suction = preferredSuction.Value;
+			}
+		}
+
+		/// <summary>
+		/// For a combination outdoor unit: its modules, the branch kit joining them and the
+		/// sizes of the pipes La (module A), Lb (module B), Lc (module C) to the branch kits, Ld
+		/// (the whole unit) after them and Lo1 to Lo3 (oil equalisation). The lengths are the
+		/// user's.
+		/// </summary>
+		private void sizeOutdoorCombination()
+		{
+			string[] modules = isOUCombi() ? peltetixData.getOutdoorCombinationModels(ouModel) : new string[0];
+			ouCominationModelA = modules.Length > 0 ? modules[0] : "";
+			ouCominationModelB = modules.Length > 1 ? modules[1] : "";
+			ouCominationModelC = modules.Length > 2 ? modules[2] : "";
+			outdoorBranchKit = modules.Length > 0 ? peltetixData.getBranchKit(peltetixData.getOUCapacityCode(ouModel)) : "";
+			string modelD = modules.Length > 0 ? ouModel : "";
+			LaLiquid = peltetixData.getOutdoorPipeSize(ouCominationModelA, "Liquid");
+			LaSuction = peltetixData.getOutdoorPipeSize(ouCominationModelA, "Gas");
+			LaDischarge = threePipe ? peltetixData.getOutdoorPipeSize(ouCominationModelA, "Discharge") : 0;
+			LbLiquid = peltetixData.getOutdoorPipeSize(ouCominationModelB, "Liquid");
+			LbSuction = peltetixData.getOutdoorPipeSize(ouCominationModelB, "Gas");
+			LbDischarge = threePipe ? peltetixData.getOutdoorPipeSize(ouCominationModelB, "Discharge") : 0;
+			LcLiquid = peltetixData.getOutdoorPipeSize(ouCominationModelC, "Liquid");
+			LcSuction = peltetixData.getOutdoorPipeSize(ouCominationModelC, "Gas");
+			LcDischarge = threePipe ? peltetixData.getOutdoorPipeSize(ouCominationModelC, "Discharge") : 0;
+			LdLiquid = peltetixData.getOutdoorPipeSize(modelD, "Liquid");
+			LdSuction = peltetixData.getOutdoorPipeSize(modelD, "Gas");
+			LdDischarge = threePipe ? peltetixData.getOutdoorPipeSize(modelD, "Discharge") : 0;
+			Lo1Diameter = peltetixData.getOutdoorPipeSize(modelD, "OilEqualization");
+			Lo2Diameter = Lo1Diameter;
+			Lo3Diameter = modules.Length > 2 ? Lo1Diameter : 0;
+		}
+
+		/// <summary>
+		/// The outdoor unit's factory charge plus the additional charge of every liquid pipe
+		/// (kg).
+		/// </summary>
+		private float getRefrigerantCharge()
+		{
+			float charge = peltetixData.getOUFactoryCharge(ouModel);
+			for (int i = 0; i < pipingComponents.Count; i++)
+			{
+				TPipingObject item = (TPipingObject)pipingComponents[i];
+				if (isPipe(item))
+				{
+					charge += item.pipeLength * peltetixData.getAdditionalCharge(item.liquid);
+				}
+			}
+			return charge;
 		}
 
 		// master/slave indoor units

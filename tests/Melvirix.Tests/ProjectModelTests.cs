@@ -46,7 +46,7 @@ namespace Melvirix.Tests
 		private static TSystem smallTree()
 		{
 			TProject project = projectSpace.NewProject();
-			TSystem system = (TSystem)project.systems[0];
+			TSystem system = project.NewSystem();
 			system.ouModel = "FDC224KXE6";
 			add<TBranch>(system, 1, -1, 1, 10);
 			addIndoor(system, 2, 1, 1, 5, "FDT56KXE6F", 56);
