@@ -1,6 +1,9 @@
 using System.Collections;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Windows.Forms;
+using esolution.Errors.Models;
 using Melvirix;
 using Xunit;
 
@@ -39,9 +42,10 @@ namespace Melvirix.Tests
 		}
 
 		/// <summary>
-		/// OU -10 m- branch 1 -5 m- indoor 2 (56)
+		/// OU FDC224KXE6 -10 m- branch 1 -5 m- indoor 2 (56)
 		///                   -8 m- header 3 -4 m- indoor 4 (71)
 		///                                  -6 m- indoor 5 (28)
+		/// indoor 4 has 10 bends
 		/// </summary>
 		private static TSystem smallTree()
 		{
@@ -53,7 +57,7 @@ namespace Melvirix.Tests
 			THeader header = add<THeader>(system, 3, 1, 2, 8);
 			header.numPipes = 2;
 			header.model = "HEAD4-22-1G";
-			addIndoor(system, 4, 3, 1, 4, "FDT71KXE6F", 71).bends = 3;
+			addIndoor(system, 4, 3, 1, 4, "FDT71KXE6F", 71).bends = 10;
 			addIndoor(system, 5, 3, 2, 6, "FDT28KXE6F", 28);
 			return system;
 		}
@@ -180,6 +184,312 @@ namespace Melvirix.Tests
 			TIndoor restored = (TIndoor)system.pipingComponents[1];
 			Assert.Equal(5f, restored.pipeLength);
 			Assert.Single(restored.OptionParts);
+		}
+		[Fact]
+		public void theLengthQueriesMeasureTheTreeWithATrialLength()
+		{
+			TSystem system = smallTree();
+			bool found = false;
+			Assert.Equal(130f, system.getMainPipeLengthForOU());
+			Assert.Equal(24f, system.getFurthestLength(-1, 0));
+			Assert.Equal(38f, system.getFurthestLength(5, 20));
+			Assert.Equal(14f, system.getFurthestLengthAfterFirstBranch(-1, 0, true, ref found));
+			Assert.True(found);
+			Assert.Equal(30f, system.getFurthestLengthAfterFirstBranch(2, 30, true, ref found));
+			Assert.Equal(14f, system.getFurthestLengthAfterFirstBranch(2, 30, false, ref found));
+			Assert.Equal(12f, system.getNearestLengthAfterFirstBranch(2, 30, true, ref found));
+			Assert.Equal(5f, system.getNearestLengthAfterFirstBranch(-1, 0, true, ref found));
+			Assert.Equal(33f, system.getTotalPipeRun());
+			Assert.Equal(47f, system.getTotalPipeRun(20, 5));
+			// a remote controller's free end carries no refrigerant pipe
+			add<TRemoteControllerFreeEnd>(system, 9, 2, 1, 3);
+			Assert.Equal(33f, system.getTotalPipeRun());
+			Assert.Equal(24f, system.getFurthestLength(-1, 0));
+		}
+
+		[Fact]
+		public void withoutABranchThereIsNoLengthAfterTheFirstBranch()
+		{
+			TProject project = projectSpace.NewProject();
+			TSystem system = project.NewSystem();
+			addIndoor(system, 1, -1, 1, 12, "FDT56KXE6F", 56);
+			bool found = true;
+			Assert.Equal(0f, system.getFurthestLengthAfterFirstBranch(-1, 0, true, ref found));
+			Assert.False(found);
+			Assert.Equal(12f, system.getFurthestLength(-1, 0));
+		}
+
+		[Fact]
+		public void theCapacityTotalsAndTheMinimumConnection()
+		{
+			TSystem system = smallTree();
+			string message;
+			Assert.Equal(3, system.getIDUCount());
+			Assert.Equal(155, system.getTotalIDUCapacityCode(new ArrayList(), 0));
+			Assert.Equal(112, system.getTotalIDUCapacityCode(new ArrayList { 4 }, 28));
+			// FDC224KXE6: at least half its size code, and one unit
+			Assert.True(system.minimumCapacityCodeAndIndoorCountCheck(112, 1, false, out message, false));
+			Assert.Equal("", message);
+			Assert.False(system.minimumCapacityCodeAndIndoorCountCheck(111, 1, false, out message, false));
+			Assert.NotEqual("", message);
+			Assert.False(system.minimumCapacityCodeAndIndoorCountCheck(150, 0, false, out message, false));
+			// with size-15 units: 80 % and two units
+			Assert.False(system.minimumCapacityCodeAndIndoorCountCheck(179, 2, false, out message, true));
+			Assert.True(system.minimumCapacityCodeAndIndoorCountCheck(180, 2, false, out message, true));
+			system.ouModel = null;
+			Assert.True(system.minimumCapacityCodeAndIndoorCountCheck(0, 0, false, out message, true));
+		}
+
+		[Fact]
+		public void size15UnitsCountOnlyOffKxzAndOutsideTheRemovedOnes()
+		{
+			TSystem system = smallTree();
+			Assert.False(system.PipeworkContainsSize15NonKXZ());
+			((TIndoor)system.pipingComponents[4]).capacity = 15;
+			Assert.True(system.PipeworkContainsSize15NonKXZ());
+			Assert.False(system.PipeworkContainsSize15NonKXZ(new ArrayList { 5 }, false, "", true, false, null));
+			Assert.True(system.PipeworkContainsSize15NonKXZ(new ArrayList { 5 }, false, "", false, true, null));
+			Assert.False(system.PipeworkContainsSize15NonKXZ(new ArrayList { 2 }, false, "", false, false, null));
+			system.ouModel = "FDC335KXZE1";
+			Assert.False(system.PipeworkContainsSize15NonKXZ());
+		}
+
+		[Fact]
+		public void theHeightAndPipeLimitsFollowTheCatalogue()
+		{
+			TSystem system = smallTree();
+			TIndoor upper = (TIndoor)system.pipingComponents[3];
+			// FDC224KXE6 is a high-head unit: more than 50 m below it is the high-head condition
+			Assert.False(system.IsHighheadConditionMethod(2, 50, false, ""));
+			Assert.True(system.IsHighheadConditionMethod(2, 51, false, ""));
+			Assert.False(system.IsHighheadConditionMethod(2, 60, true, ""));
+			Assert.False(system.IsHighheadConditionMethod(2, 60, false, "FDC280KXE6"));
+			upper.height = 20;
+			upper.aboveOutdoor = true;
+			// 20 m between the units; 12 m of pipe from the first branch to the upper one
+			Assert.False(system.isSpecialPipingLimitationMethod(-1, 0));
+			Assert.Equal(20f, system.IuHeightDifference);
+			Assert.Equal(12f, system.IuPipeLengthUpper);
+			Assert.True(system.isSpecialPipingLimitationMethod(4, 40));
+			// a size-140 unit on its 3/8 liquid pipe: at most 30 m
+			Assert.True(system.checkSize140ThreeEigthsPipeLength());
+			upper.capacity = 140;
+			upper.pipeLength = 30;
+			Assert.True(system.checkSize140ThreeEigthsPipeLength());
+			upper.pipeLength = 31;
+			Assert.False(system.checkSize140ThreeEigthsPipeLength());
+			upper.capacity = 112;
+			Assert.True(system.checkSize140ThreeEigthsPipeLength());
+		}
+
+		[Fact]
+		public void recalcSizesThePipesByTheCapacityDownstreamAndSetsTheAlarm()
+		{
+			TSystem system = smallTree();
+			system.recalcCorrectedCapacities();
+			TPipingObject main = (TPipingObject)system.pipingComponents[0];
+			Assert.Equal(9.52f, main.liquid);
+			Assert.Equal(19.05f, main.suction);
+			Assert.Equal(0f, main.discharge);
+			TPipingObject header = (TPipingObject)system.pipingComponents[2];
+			Assert.Equal(15.88f, header.suction);
+			Assert.Equal(12.7f, ((TPipingObject)system.pipingComponents[1]).suction);
+			Assert.True(((TPipingObject)system.pipingComponents[3]).downstreamOfHeader);
+			Assert.False(system.refrigerantAlarm);
+			system.threePipe = true;
+			main.pipeLength = 200;
+			system.recalcCorrectedCapacities();
+			Assert.Equal(15.88f, main.discharge);
+			// 5.5 kg in the unit and 0.054 kg for each metre of 3/8 liquid pipe: past its 12 kg
+			Assert.True(system.refrigerantAlarm);
+			Assert.Equal("", system.ouCominationModelC);
+			system.ouModel = "FDC900KXZE1";
+			system.recalcCorrectedCapacities();
+			Assert.Equal("FDC280KXZE1", system.ouCominationModelC);
+			Assert.Equal("DIS-540-3", system.outdoorBranchKit);
+			Assert.Equal(12.7f, system.LaLiquid);
+			Assert.Equal(19.05f, system.LdLiquid);
+			Assert.Equal(9.52f, system.Lo3Diameter);
+		}
+
+		[Fact]
+		public void correctedCapacitiesFollowTheDesignConditionsAndEachOption()
+		{
+			TSystem system = smallTree();
+			TCorrectionFactorOptions options = system.project.correctionOptions;
+			TIndoor indoor = (TIndoor)system.pipingComponents[1];
+			indoor.requiredTotalCapacity = 5.5f;
+			options.temperature = false;
+			options.bends = false;
+			options.connectedIndoorUnits = false;
+			system.recalcCorrectedCapacities();
+			// 24 m to the furthest unit: 1 - 0.05 * 24 / 30
+			Assert.Equal(5.6f * 0.96f, indoor.correctedCooling, 4);
+			Assert.False(system.IUreqOK);
+			options.pipeLength = false;
+			system.recalcCorrectedCapacities();
+			Assert.Equal(5.6f, indoor.correctedCooling, 4);
+			Assert.Equal(6.3f, indoor.correctedHeating, 4);
+			Assert.True(system.IUreqOK);
+			options.bends = true;
+			system.recalcCorrectedCapacities();
+			// ten bends of 0.35 m to unit 4
+			Assert.Equal(5.6f * (1 - 0.05f * 3.5f / 30), indoor.correctedCooling, 4);
+
+			options.bends = false;
+			options.temperature = true;
+			system.recalcCorrectedCapacities();
+			float rated = indoor.correctedCooling;
+			system.designConditions.cooling.indoorWetBulb = 22;
+			system.designConditions.cooling.outdoorDryBulb = 30;
+			system.recalcCorrectedCapacities();
+			Assert.True(indoor.correctedCooling > rated);
+			system.designConditions.heating.outdoorWetBulb = -5;
+			system.recalcCorrectedCapacities();
+			Assert.Equal(6.3f * 0.87f, indoor.correctedHeating, 4);
+			// a KXZB outdoor unit (KXZ type 5) reads its own table by its size code
+			system.ouModel = "FDCB224KXZE1";
+			system.designConditions.cooling.indoorWetBulb = 19;
+			system.designConditions.cooling.outdoorDryBulb = 40;
+			system.recalcCorrectedCapacities();
+			Assert.Equal(5.6f * 0.972f, indoor.correctedCooling, 4);
+
+			options.temperature = false;
+			options.connectedIndoorUnits = true;
+			system.ouModel = "FDC140KXE6";
+			system.recalcCorrectedCapacities();
+			// 155 of 140: 110.7 % connected
+			Assert.True(indoor.correctedCooling < 5.6f * 0.97f);
+			Assert.True(indoor.correctedSensible <= indoor.correctedCooling);
+		}
+
+		[Fact]
+		public void subUnitsFollowTheirGroupsHeadRow()
+		{
+			TSystem system = smallTree();
+			DataRow head = addPaletteRow(system, 1, 3000, "FDT56KXE6F");
+			DataRow sub = addPaletteRow(system, 2, 3001, "FDT56KXE6F");
+			addPaletteRow(system, 3, 3002, "FDT56KXE6F");
+			TIndoor indoor = (TIndoor)system.pipingComponents[1];
+			indoor.paletteID = (int)sub["ID"];
+			Assert.True(system.isIndoorSUB(indoor));
+			Assert.Equal(1, system.getSlaveMasterUnitNo(indoor));
+			head.Delete();
+			system.nominateMastersForOrphanedSlaves();
+			system.resetMasterQty();
+			Assert.False(system.isIndoorSUB(indoor));
+			Assert.Equal(3000L, sub["Order"]);
+			Assert.Equal(2, sub["Qty"]);
+		}
+
+		[Fact]
+		public void aThreePipeUnitTakesTheSettingOfThePfdPortAboveIt()
+		{
+			TSystem system = smallTree();
+			TMultiPFD pfd = add<TMultiPFD>(system, 10, 1, 3, 2);
+			pfd.enableMasterSlaveSetting2 = true;
+			TIndoor second = addIndoor(system, 11, 10, 2, 3, "FDT28KXE6F", 28);
+			TIndoor first = addIndoor(system, 12, 10, 1, 3, "FDT28KXE6F", 28);
+			Assert.True(system.UpstreamPFDEnabledMasterSlaveSetting(second));
+			Assert.False(system.UpstreamPFDEnabledMasterSlaveSetting(first));
+			Assert.False(system.UpstreamPFDEnabledMasterSlaveSetting((TIndoor)system.pipingComponents[1]));
+		}
+
+		[Fact]
+		public void aSuperLinkOneProjectDisablesAllButTheAlwaysEnabledControls()
+		{
+			TProject project = projectSpace.NewProject();
+			using (Form form = new Form())
+			{
+				Button cancel = new Button();
+				cancel.Tag = "alwaysEnabled";
+				Panel panel = new Panel();
+				TextBox box = new TextBox();
+				panel.Controls.Add(box);
+				form.Controls.Add(cancel);
+				form.Controls.Add(panel);
+				project.DisableAllControls(form, true);
+				Assert.True(box.Enabled);
+				project.superLinkVersion = 1;
+				project.DisableAllControls(form, true);
+				Assert.True(form.Enabled);
+				Assert.True(cancel.Enabled);
+				Assert.False(panel.Enabled);
+				Assert.False(box.Enabled);
+			}
+		}
+
+		[Fact]
+		public void aNewSystemTakesTheNextIdAndAddressAndTheProjectConditions()
+		{
+			TProject project = projectSpace.NewProject();
+			project.designConditions.cooling.outdoorDryBulb = 40;
+			TSystem first = project.NewSystem();
+			TSystem second = project.NewSystem();
+			Assert.Same(first, project.systems[0]);
+			Assert.Equal(new[] { 1, 2 }, new[] { first.id, second.id });
+			Assert.Equal(new[] { 0, 1 }, new[] { first.ouAddress, second.ouAddress });
+			Assert.Equal(40f, second.designConditions.cooling.outdoorDryBulb);
+			project.designConditions.cooling.outdoorDryBulb = 30;
+			Assert.Equal(40f, second.designConditions.cooling.outdoorDryBulb);
+			Assert.Equal(new[] { "FDC335KXZE1", "FDC280KXZE1" }, project.GetOutdoorUnitInfo("FDC900KXZE1").GetCombinationUnitsDistinct());
+		}
+
+		[Fact]
+		public void theRecentFilesListPutsTheNewestFirstAndKeepsEight()
+		{
+			string file = Application.StartupPath + "\\MRU.txt";
+			string saved = File.Exists(file) ? File.ReadAllText(file) : null;
+			File.Delete(file);
+			try
+			{
+				TMRU mru = new TMRU();
+				for (int i = 1; i <= 9; i++)
+				{
+					mru.addFile("C:\\p" + i + ".prj");
+				}
+				mru.addFile("c:\\P5.PRJ");
+				Assert.Equal(8, mru.getFileCount());
+				Assert.Equal("c:\\P5.PRJ", mru.getFile(0));
+				Assert.Equal("C:\\p9.prj", mru.getFile(1));
+				Assert.Equal("C:\\p4.prj", mru.getFile(5));
+				Assert.Equal("C:\\p2.prj", mru.getFile(7));
+				Assert.Equal("", mru.getFile(8));
+				TMRU reloaded = new TMRU();
+				Assert.Equal(8, reloaded.getFileCount());
+				Assert.Equal("c:\\P5.PRJ", reloaded.getFile(0));
+				Assert.Equal("C:\\p2.prj", reloaded.getFile(7));
+			}
+			finally
+			{
+				File.Delete(file);
+				if (saved != null)
+				{
+					File.WriteAllText(file, saved);
+				}
+			}
+		}
+
+		[Fact]
+		public void errorsSortByTypeThenUnitNumber()
+		{
+			TIndoor unit3 = new TIndoor();
+			unit3.unitNo = 3;
+			TIndoor unit12 = new TIndoor();
+			unit12.unitNo = 12;
+			TIndoor otherUnit3 = new TIndoor();
+			otherUnit3.unitNo = 3;
+			List<TError> errors = new List<TError>();
+			errors.Add(new TError(ErrorType.HIGHHEAD, unit3));
+			errors.Add(new TError(ErrorType.CAPACITY, unit12));
+			errors.Add(new TError(ErrorType.CAPACITY, new TBranch()));
+			errors.Add(new TError(ErrorType.CAPACITY, unit3));
+			errors.Sort();
+			Assert.Equal(new float[] { 0f, 0.003f, 0.012f, 6.003f }, errors.ConvertAll(e => e.sortOrder).ToArray());
+			// the same type on the same unit number is the same caution, whatever else it holds
+			Assert.True(new TError(ErrorType.CAPACITY, unit3).Equals(new TError(ErrorType.CAPACITY, otherUnit3, "x")));
+			Assert.False(new TError(ErrorType.CAPACITY, unit3).Equals(new TError(ErrorType.HIGHHEAD, unit3)));
+			Assert.Equal(1, errors[0].CompareTo(null));
 		}
 	}
 }
