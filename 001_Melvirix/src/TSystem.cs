@@ -66,7 +66,8 @@ namespace Melvirix
 		public float Lo2Diameter;
 		public float Lo3Diameter;
 
-		// undo: each snapshot is the state after a change, the bottom one the state to go back to
+		// undo: each snapshot is the state after a change; the bottom one, the state to go back
+		// to, is taken by TProject.KILLUndoForAllSystems once the systems are filled
 		public ArrayList undoList;				//TSystemSnapshot
 		public ArrayList redoList;				//TSystemSnapshot
 		private TSystemSnapshot internalSnapshot;
@@ -80,7 +81,6 @@ namespace Melvirix
 			palette.Tables.Add(createPaletteTable());
 			undoList = new ArrayList();
 			redoList = new ArrayList();
-			createSnapshot(true);
 		}
 
 		/// <summary>
