@@ -114,7 +114,7 @@ namespace Melvirix
 					{
 						if (row[column] != DBNull.Value)
 						{
-							rowElement.SetAttribute(column.ColumnName, Convert.ToString(row[column], CultureInfo.InvariantCulture));
+							rowElement.SetAttribute(column.ColumnName, formatValue(row[column]));
 						}
 					}
 				}
@@ -206,16 +206,32 @@ namespace Melvirix
 			{
 				if (isPlainValue(field.FieldType) && field.GetValue(item) != null)
 				{
-					element.SetAttribute(field.Name, Convert.ToString(field.GetValue(item), CultureInfo.InvariantCulture));
+					element.SetAttribute(field.Name, formatValue(field.GetValue(item)));
 				}
 			}
 			foreach (PropertyInfo property in item.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
 			{
 				if (isPlainValue(property.PropertyType) && property.GetSetMethod(true) != null && property.GetIndexParameters().Length == 0 && property.GetValue(item, null) != null)
 				{
-					element.SetAttribute(property.Name, Convert.ToString(property.GetValue(item, null), CultureInfo.InvariantCulture));
+					element.SetAttribute(property.Name, formatValue(property.GetValue(item, null)));
 				}
 			}
+		}
+
+		/// <summary>
+		/// Floating point values are written so that they read back to the same value.
+		/// </summary>
+		private static string formatValue(object value)
+		{
+			if (value is float)
+			{
+				return ((float)value).ToString("R", CultureInfo.InvariantCulture);
+			}
+			if (value is double)
+			{
+				return ((double)value).ToString("R", CultureInfo.InvariantCulture);
+			}
+			return Convert.ToString(value, CultureInfo.InvariantCulture);
 		}
 
 		private static object parseValue(string text, Type type)

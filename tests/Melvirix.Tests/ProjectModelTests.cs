@@ -99,6 +99,7 @@ namespace Melvirix.Tests
 			system.controllers.Add(controller);
 			TRemoteControllerFreeEnd remoteEnd = add<TRemoteControllerFreeEnd>(system, 7, 2, 1, 0);
 			remoteEnd.indoor = indoor;
+			((THeader)system.pipingComponents[2]).pipeLength = 1f / 3f;
 			TCentralController central = new TCentralController();
 			central.model = "SC-SL2NA-E";
 			central.superlink = 1;
@@ -121,7 +122,8 @@ namespace Melvirix.Tests
 			THeader header = (THeader)openedSystem.pipingComponents[2];
 			Assert.Equal("HEAD4-22-1G", header.model);
 			Assert.Equal(2, header.numPipes);
-			Assert.Equal(8f, header.pipeLength);
+			// every bit of a length comes back
+			Assert.Equal(1f / 3f, header.pipeLength);
 			TIndoor openedIndoor = (TIndoor)openedSystem.pipingComponents[1];
 			Assert.Equal(FanSpeed.fsLow, openedIndoor.fanspeed);
 			Assert.Equal(9.52f, openedIndoor.RefreshKXPreferredLiquid);
