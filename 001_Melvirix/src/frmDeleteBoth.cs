@@ -17,9 +17,17 @@ namespace Melvirix
 			InitializeComponent();
 		}
 
-		private void InitializeComponent()
+		private void frmDeleteBoth_Shown(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			this.Text = projectSpace.translator.getString(141);
+			btnOk.Text = projectSpace.translator.getString(2);
+			btnCancel.Text = projectSpace.translator.getString(3);
+		}
+
+		private void btnOk_Click(object sender, EventArgs e)
+		{
+			addToPalette = rdoAddToPalette.Checked;
+			this.DialogResult = DialogResult.OK;
 		}
 	}
 }

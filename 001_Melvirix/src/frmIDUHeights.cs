@@ -14,21 +14,44 @@ namespace Melvirix
 		public ArrayList _selection;
 		public TCanvas canvas;
 
-		public RadioButton rdoAboveOU;
-		public RadioButton rdoBelowOU;
-		public Label lbMeters;
-		public TextBox tbMeters;
-		public Button btnOk;
-		public Button btnCancel;
-
 		public frmIDUHeights()
 		{
 			InitializeComponent();
 		}
 
-		private void InitializeComponent()
+		/// <summary>
+		/// Starts from the first selected indoor unit's height and side, in the region's length
+		/// unit.
+		/// </summary>
+		private void frmIDUHeights_Load(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			for (int x = 0; x < _selection.Count; x++)
+			{
+				if (_selection[x] is TDrawingComponent2 && ((TDrawingComponent2)_selection[x]).ParentObject is TIndoor)
+				{
+					TIndoor indoorUnit = (TIndoor)((TDrawingComponent2)_selection[x]).ParentObject;
+					rdoAboveOU.Checked = indoorUnit.aboveOutdoor;
+					rdoBelowOU.Checked = !indoorUnit.aboveOutdoor;
+					tbMeters.Text = _system.project.projectRegion.formatPipeLength(indoorUnit.height, false);
+					break;
+				}
+			}
+		}
+
+		/// <summary>
+		/// The caller converts tbMeters with Convert.ToSingle, so a text that is not a number is
+		/// refused here and the dialog stays open.
+		/// </summary>
+		private void btnOk_Click(object sender, EventArgs e)
+		{
+			float height;
+			if (!float.TryParse(tbMeters.Text, out height))
+			{
+				_project.projectSpace.translator.translateDialog(153, 155, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				tbMeters.Focus();
+				return;
+			}
+			this.DialogResult = DialogResult.OK;
 		}
 	}
 }

@@ -12,10 +12,5 @@ namespace Melvirix
 		{
 			InitializeComponent();
 		}
-
-		private void InitializeComponent()
-		{
-			throw new NotImplementedException();
-		}
 	}
 }

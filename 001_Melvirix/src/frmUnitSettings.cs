@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace Melvirix
 {
 	/// <summary>
-	/// The unit settings of a project.
+	/// The unit settings of a project: whether its region shows metric or imperial units.
 	/// </summary>
 	public partial class frmUnitSettings : Form
 	{
@@ -15,9 +15,19 @@ namespace Melvirix
 			InitializeComponent();
 		}
 
-		private void InitializeComponent()
+		private void frmUnitSettings_Load(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			this.Text = project.projectSpace.translator.getString(966);
+			btnOk.Text = project.projectSpace.translator.getString(2);
+			btnCancel.Text = project.projectSpace.translator.getString(3);
+			rdoMetric.Checked = project.projectRegion.metric;
+			rdoImperial.Checked = !project.projectRegion.metric;
+		}
+
+		private void btnOk_Click(object sender, EventArgs e)
+		{
+			project.projectRegion.metric = rdoMetric.Checked;
+			this.DialogResult = DialogResult.OK;
 		}
 	}
 }
