@@ -1,10 +1,13 @@
 using System;
+using System.Data;
 using System.Windows.Forms;
 
 namespace Melvirix
 {
 	/// <summary>
-	/// The outdoor unit of a system, opened by a double click on it in the diagram.
+	/// The outdoor unit of a system, opened by a double click on it in the diagram: its model
+	/// (from the catalogue's outdoor units sold in the project's mode), the system's name, the
+	/// outdoor and SuperLink addresses and two- or three-pipe.
 	/// </summary>
 	public partial class frmOutdoorUnit : Form
 	{
@@ -16,9 +19,58 @@ namespace Melvirix
 			InitializeComponent();
 		}
 
-		private void InitializeComponent()
+		private void frmOutdoorUnit_Load(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			TTranslator translator = system.project.projectSpace.translator;
+			lbSLAddress.Text = translator.getString(51);
+			btnOk.Text = translator.getString(2);
+			btnCancel.Text = translator.getString(3);
+			DataTable models = system.project.projectSpace.peltetixData.dsPELTETIXData.Tables["OutdoorModels"];
+			string modeColumn = ((eProjectMode)system.project.ProjectMode).ToString();
+			cbModel.Items.Clear();
+			foreach (DataRow row in models.Rows)
+			{
+				if (row[modeColumn] != DBNull.Value && (bool)row[modeColumn])
+					cbModel.Items.Add((string)row["Model"]);
+			}
+			cbModel.SelectedItem = system.ouModel;
+			tbSystemName.Text = system.systemName;
+			nudOUAddress.Value = system.ouAddress;
+			nudSLAddress.Value = system.superlink;
+			rdThreePipe.Checked = system.threePipe;
+			rdTwoPipe.Checked = !system.threePipe;
+		}
+
+		/// <summary>
+		/// A combination takes its modules from the catalogue; a single unit has none.
+		/// </summary>
+		private void btnOk_Click(object sender, EventArgs e)
+		{
+			if (cbModel.SelectedItem != null)
+			{
+				system.ouModel = (string)cbModel.SelectedItem;
+				system.ouCominationModelA = "";
+				system.ouCominationModelB = "";
+				system.ouCominationModelC = "";
+				if (system.project.projectSpace.peltetixData.isOutDoorCombination(system.ouModel))
+				{
+					foreach (DataRow row in system.project.projectSpace.peltetixData.dsPELTETIXData.Tables["OutdoorModels"].Rows)
+					{
+						if ((string)row["Model"] == system.ouModel)
+						{
+							system.ouCominationModelA = (string)row["ModelA"];
+							system.ouCominationModelB = (string)row["ModelB"];
+							system.ouCominationModelC = (string)row["ModelC"];
+							break;
+						}
+					}
+				}
+			}
+			system.systemName = tbSystemName.Text;
+			system.ouAddress = (int)nudOUAddress.Value;
+			system.superlink = (int)nudSLAddress.Value;
+			system.threePipe = rdThreePipe.Checked;
+			this.DialogResult = DialogResult.OK;
 		}
 	}
 }

@@ -15,31 +15,65 @@ namespace Melvirix
 
 		public event EventHandler<PrintOptionChangedEventArgs> PrintOptionChangedCallback;
 
-		public CheckBox chkCoverPage;
-		public CheckBox chkPipingDiagram;
-		public CheckBox chkWiringDiagram;
-		public CheckBox chkMaterials;
-		public CheckBox chkCostEstimate;
-		public CheckBox chkTechnical;
-		public CheckBox chkIDUList;
-		public CheckBox chkShowCautions;
-		public CheckBox chkWeightOfCO2;
-		public CheckBox chkIfo;
-		public CheckBox chkDimension;
-		public CheckBox chkFanChar;
-		public CheckBox chkNoise;
-		public CheckBox chkSpecTable;
-		public CheckBox chkRemotes;
-		public CheckBox chkAirFlow;
-		public CheckBox chkLimits;
-		public RadioButton rdSystem;
-		public RadioButton rdProject;
-		public RadioButton rdLandscape;
-		public TextBox tbDiscount;
-
+		/// <summary>
+		/// The options are named by their check boxes' names ("chkCoverPage", ...); those in the
+		/// list start unchecked, all others checked.
+		/// </summary>
 		public frmPrintOptions(List<string> unselectedPrintOptions)
 		{
-			throw new NotImplementedException();
+			InitializeComponent();
+			CheckBox[] options = new CheckBox[] { chkCoverPage, chkPipingDiagram, chkWiringDiagram, chkMaterials, chkCostEstimate,
+				chkTechnical, chkIDUList, chkShowCautions, chkWeightOfCO2, chkIfo, chkDimension, chkFanChar, chkNoise,
+				chkSpecTable, chkRemotes, chkAirFlow, chkLimits };
+			foreach (CheckBox option in options)
+			{
+				if (unselectedPrintOptions.Contains(option.Name))
+					option.Checked = false;
+			}
+		}
+
+		private void frmPrintOptions_Load(object sender, EventArgs e)
+		{
+			btnOk.Text = projectSpace.translator.getString(2);
+			btnCancel.Text = projectSpace.translator.getString(3);
+			chkTechnical.Text = projectSpace.translator.getString(21);
+			grpTechnical.Text = projectSpace.translator.getString(21);
+		}
+
+		private void option_CheckedChanged(object sender, EventArgs e)
+		{
+			CheckBox option = (CheckBox)sender;
+			if (PrintOptionChangedCallback != null)
+			{
+				PrintOptionChangedEventArgs args = new PrintOptionChangedEventArgs();
+				args.IsChecked = option.Checked;
+				args.OptionName = option.Name;
+				PrintOptionChangedCallback(this, args);
+			}
+		}
+
+		/// <summary>
+		/// The technical data's parts are read only when the technical data is printed.
+		/// </summary>
+		private void chkTechnical_CheckedChanged(object sender, EventArgs e)
+		{
+			grpTechnical.Enabled = chkTechnical.Checked;
+		}
+
+		/// <summary>
+		/// The caller converts tbDiscount with Convert.ToSingle, so a text that is not a number
+		/// is refused here and the dialog stays open.
+		/// </summary>
+		private void btnOk_Click(object sender, EventArgs e)
+		{
+			float discount;
+			if (!float.TryParse(tbDiscount.Text, out discount))
+			{
+				projectSpace.translator.translateDialog(153, 155, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				tbDiscount.Focus();
+				return;
+			}
+			this.DialogResult = DialogResult.OK;
 		}
 	}
 }
