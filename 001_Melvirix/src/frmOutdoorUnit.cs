@@ -52,19 +52,13 @@ namespace Melvirix
 				system.ouCominationModelA = "";
 				system.ouCominationModelB = "";
 				system.ouCominationModelC = "";
-				if (system.project.projectSpace.peltetixData.isOutDoorCombination(system.ouModel))
-				{
-					foreach (DataRow row in system.project.projectSpace.peltetixData.dsPELTETIXData.Tables["OutdoorModels"].Rows)
-					{
-						if ((string)row["Model"] == system.ouModel)
-						{
-							system.ouCominationModelA = (string)row["ModelA"];
-							system.ouCominationModelB = (string)row["ModelB"];
-							system.ouCominationModelC = (string)row["ModelC"];
-							break;
-						}
-					}
-				}
+				string[] modules = system.project.projectSpace.peltetixData.getOutdoorCombinationModels(system.ouModel);
+				if (modules.Length > 0)
+					system.ouCominationModelA = modules[0];
+				if (modules.Length > 1)
+					system.ouCominationModelB = modules[1];
+				if (modules.Length > 2)
+					system.ouCominationModelC = modules[2];
 			}
 			system.systemName = tbSystemName.Text;
 			system.ouAddress = (int)nudOUAddress.Value;
