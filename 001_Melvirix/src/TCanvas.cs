@@ -4,6 +4,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
@@ -895,10 +896,86 @@ namespace Melvirix
         public int startRemoteConnectorID;
         public int currentStartID;
 
+        /// <summary>
+        /// One grid cell of the diagram: a child one step down the pipework sits 150 to the right,
+        /// each further row is 75 lower. The print code divides the positions by the same numbers.
+        /// </summary>
+        private const int GRID_X = 150;
+        private const int GRID_Y = 75;
+
+        /// <summary>
+        /// The outdoor unit is drawn in the top-left corner; its pipe leaves the bottom of the unit
+        /// and runs down and right to the first component at ROOT_X, ROOT_Y.
+        /// </summary>
+        private const int OU_X = 40;
+        private const int OU_Y = 40;
+        private const int OU_WIDTH = 100;
+        private const int OU_HEIGHT = 110;
+        private const int ROOT_X = 450;
+        private const int ROOT_Y = 225;
+
+        private ArrayList summaryLines = new ArrayList();
+        private Font diagramFont = new Font("Tahoma", 6.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+        private Rectangle restoreBounds = new Rectangle(0, 0, 811, 575);
+
+        /// <summary>
+        /// The drawing surface: a panel that paints through a back buffer, so a repaint does not
+        /// flicker.
+        /// </summary>
+        private class TCanvasPanel : Panel
+        {
+            public TCanvasPanel()
+            {
+                this.DoubleBuffered = true;
+                this.ResizeRedraw = true;
+            }
+        }
+
         public TCanvas(frmProject p)
         {
             _parentForm = p;
             InitializeComponent();
+
+            pCanvas = new TCanvasPanel();
+            pCanvas.AutoScroll = true;
+            pCanvas.BackColor = Color.White;
+            pCanvas.Dock = DockStyle.Fill;
+            pCanvas.Name = "pCanvas";
+            pCanvas.Paint += new PaintEventHandler(this.pCanvas_Paint);
+            pCanvas.Scroll += new ScrollEventHandler(this.pCanvas_Scroll);
+            pCanvas.MouseClick += new MouseEventHandler(this.TCanvas_MouseClick);
+            pCanvas.MouseDoubleClick += new MouseEventHandler(this.TCanvas_MouseDoubleClick);
+            pCanvas.MouseDown += new MouseEventHandler(this.TCanvas_MouseDown);
+            pCanvas.MouseUp += new MouseEventHandler(this.TCanvas_MouseUp);
+            pCanvas.MouseMove += new MouseEventHandler(this.TCanvas_MouseMove);
+
+            tbEditDiagram = new TextEdit();
+            tbEditDiagram.BorderStyle = BorderStyle.FixedSingle;
+            tbEditDiagram.Font = diagramFont;
+            tbEditDiagram.Name = "tbEditDiagram";
+            tbEditDiagram.Size = new Size(40, 15);
+            tbEditDiagram.Visible = false;
+            tbEditDiagram.KeyDown += new KeyEventHandler(this.tbEditDiagram_KeyDown);
+            tbEditDiagram.Validating += new CancelEventHandler(this.tbEditDiagram_Validating);
+            tbEditDiagram.Validated += new EventHandler(this.tbEditDiagram_Validated);
+            tbEditDiagram.VisibleChanged += new EventHandler(this.tbEditDiagram_VisibleChanged);
+            pCanvas.Controls.Add(tbEditDiagram);
+
+            lbTitle = new Label();
+            lbTitle.BackColor = SystemColors.InactiveCaption;
+            lbTitle.ContextMenuStrip = mnuIcon;
+            lbTitle.Dock = DockStyle.Top;
+            lbTitle.Font = new Font("Tahoma", 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            lbTitle.Height = 26;
+            lbTitle.Name = "lbTitle";
+            lbTitle.TextAlign = ContentAlignment.MiddleLeft;
+            lbTitle.Click += new EventHandler(this.TCanvas_Click);
+
+            // pCanvas goes in before lbTitle, so the title is docked first and the drawing fills
+            // what is left under it.
+            this.Controls.Add(pCanvas);
+            this.Controls.Add(lbTitle);
+            this.Dock = DockStyle.Fill;
         }
 
         /// <summary>
@@ -921,95 +998,970 @@ namespace Melvirix
 
         public void loadSystem(TProject p, TSystem s)
         {
-            throw new NotImplementedException();
+            _project = p;
+            _system = s;
+            createTitleBar();
+            drawSummaryBox();
+            reBuild(false, -1);
         }
 
+        /// <summary>
+        /// Lays the pipework out again from pipingComponents. With startID -1 the diagram starts at
+        /// the outdoor unit; otherwise it starts at the component with that id, reached through an
+        /// incoming connector (a print page that continues the diagram). In print mode a child
+        /// marked printStop is not drawn: an outgoing connector stands in its place, and its
+        /// pipework gets a page of its own.
+        /// </summary>
         public void reBuild(bool printMode, int startID)
         {
-            throw new NotImplementedException();
+            ArrayList selectedIDs = new ArrayList();
+            for (int i = 0; i < selection.Count; i++)
+            {
+                selectedIDs.Add(((TDrawingComponent2)selection[i]).ParentObject.id);
+            }
+            selection.Clear();
+            compList = new ArrayList();
+            pipeList = new ArrayList();
+            controlWires = new ArrayList();
+            currentStartID = startID;
+
+            if (startID == -1)
+            {
+                TPipingObject first = null;
+                for (int i = 0; i < _system.pipingComponents.Count; i++)
+                {
+                    TPipingObject tmp = (TPipingObject)_system.pipingComponents[i];
+                    if (tmp.parent == -1 && !(tmp is HRV))
+                    {
+                        first = tmp;
+                        break;
+                    }
+                }
+                if (first != null)
+                {
+                    // main pipe: down from the outdoor unit, then right to the first component
+                    addPipe(first, 4, OU_X + OU_WIDTH / 2 - 2, OU_Y + OU_HEIGHT, ROOT_X - (OU_X + OU_WIDTH / 2 - 2), ROOT_Y - (OU_Y + OU_HEIGHT) + 15, ROOT_X, ROOT_Y);
+                    layoutComponent(first, ROOT_X, ROOT_Y, printMode);
+                }
+            }
+            else
+            {
+                for (int i = 0; i < _system.pipingComponents.Count; i++)
+                {
+                    TPipingObject tmp = (TPipingObject)_system.pipingComponents[i];
+                    if (tmp.id == startID)
+                    {
+                        TConnector inConnector = new TConnector();
+                        inConnector.SectionName = getSectionName(tmp);
+                        inConnector.id = getMaxConnectorID() + 1;
+                        // the page continues from the outgoing connector of the same section
+                        for (int j = 0; j < connectors.Count; j++)
+                        {
+                            TConnector outConnector = (TConnector)connectors[j];
+                            if (!outConnector.inDirection && outConnector.SectionName == inConnector.SectionName)
+                            {
+                                inConnector.id = outConnector.id;
+                            }
+                        }
+                        inConnector.X = GRID_X;
+                        inConnector.Y = GRID_Y;
+                        inConnector.inDirection = true;
+                        connectors.Add(inConnector);
+                        addPipe(tmp, 2, GRID_X, GRID_Y - 10, GRID_X, 20, GRID_X * 2, GRID_Y);
+                        layoutComponent(tmp, GRID_X * 2, GRID_Y, printMode);
+                        break;
+                    }
+                }
+            }
+
+            // The components are new objects, so the selection is taken over by id.
+            for (int i = 0; i < compList.Count; i++)
+            {
+                TDrawingComponent2 dwComponent = (TDrawingComponent2)compList[i];
+                if (selectedIDs.Contains(dwComponent.ParentObject.id))
+                {
+                    dwComponent.Selected = true;
+                    selection.Add(dwComponent);
+                }
+            }
+
+            highHeadWarningControl1.system = _system;
+            highHeadWarningControl1.Visible = _system.ouModel != null && _system.project.projectSpace.peltetixData.isOutdoorHighHead(_system.ouModel) && _system.isHighheadCondition;
+
+            int maxX = 470;
+            int maxY = 190;
+            for (int i = 0; i < compList.Count; i++)
+            {
+                TDrawingComponent2 dwComponent = (TDrawingComponent2)compList[i];
+                maxX = Math.Max(maxX, dwComponent.X + GRID_X);
+                maxY = Math.Max(maxY, dwComponent.Y + GRID_Y);
+            }
+            pCanvas.AutoScrollMinSize = new Size(maxX, maxY);
+
+            if (!printMode)
+            {
+                bool blink = false;
+                for (int i = 0; i < pipeList.Count; i++)
+                {
+                    if (((TPipingComponent2)pipeList[i]).zeroLength)
+                    {
+                        blink = true;
+                    }
+                }
+                if (blink && pnlG == null)
+                {
+                    pnlG = pCanvas.CreateGraphics();
+                }
+                tmrBlink.Enabled = blink;
+                drawSummaryBox();
+                redrawCanvas();
+            }
+        }
+
+        /// <summary>
+        /// Adds the component at x, y and lays out what hangs below it: the first child on the
+        /// same row, every further child on the rows after the ones the children before it took.
+        /// Returns the number of rows used (at least one).
+        /// </summary>
+        private int layoutComponent(TPipingObject obj, int x, int y, bool printMode)
+        {
+            TDrawingComponent2 dwComponent = new TDrawingComponent2();
+            dwComponent.ParentObject = obj;
+            dwComponent.ID = obj.id;
+            dwComponent.X = x;
+            dwComponent.Y = y;
+            dwComponent.CompSystem = _system;
+            dwComponent.Label = obj.model;
+            compList.Add(dwComponent);
+
+            if (obj is TIndoor)
+            {
+                layoutRemoteControllers((TIndoor)obj, x, y);
+            }
+
+            ArrayList children = getChildren(obj);
+            int rows = 0;
+            for (int i = 0; i < children.Count; i++)
+            {
+                TPipingObject child = (TPipingObject)children[i];
+                int childY = y + rows * GRID_Y;
+                if (rows == 0)
+                {
+                    addPipe(child, 2, x, childY - 10, GRID_X, 20, x + GRID_X, childY);
+                }
+                else
+                {
+                    // leaves along the first child's pipe, drops a third of the way (x + 50), then
+                    // runs right to the child
+                    addPipe(child, 1, x, y, GRID_X, childY - y + 15, x + GRID_X, childY);
+                }
+                if (printMode && child.printStop)
+                {
+                    TConnector outConnector = new TConnector();
+                    outConnector.id = getMaxConnectorID() + 1;
+                    outConnector.X = x + GRID_X;
+                    outConnector.Y = childY;
+                    outConnector.inDirection = false;
+                    outConnector.SectionName = getSectionName(child);
+                    connectors.Add(outConnector);
+                    rows++;
+                }
+                else
+                {
+                    rows += layoutComponent(child, x + GRID_X, childY, printMode);
+                }
+            }
+            return Math.Max(rows, 1);
+        }
+
+        /// <summary>
+        /// The remote controllers of an indoor unit sit below and right of it, each wired to it.
+        /// </summary>
+        private void layoutRemoteControllers(TIndoor iu, int x, int y)
+        {
+            int count = 0;
+            for (int i = 0; i < _system.controllers.Count; i++)
+            {
+                TPipingObject controller = (TPipingObject)_system.controllers[i];
+                bool ofThisUnit = false;
+                if (controller is TRemoteController)
+                {
+                    ofThisUnit = ((TRemoteController)controller).masterIndoor == iu.id;
+                }
+                else if (controller is TRemoteControllerFreeEnd)
+                {
+                    ofThisUnit = ((TRemoteControllerFreeEnd)controller).indoor == iu;
+                }
+                if (ofThisUnit)
+                {
+                    TDrawingComponent2 dwController = new TDrawingComponent2();
+                    dwController.ParentObject = controller;
+                    dwController.ID = controller.id;
+                    dwController.X = x + GRID_X / 2 + count * 30;
+                    dwController.Y = y + GRID_Y / 2;
+                    dwController.CompSystem = _system;
+                    dwController.Label = controller.model;
+                    compList.Add(dwController);
+
+                    TControlWire wire = new TControlWire();
+                    wire.start = new Point(x + SAF_E_WIDTH / 2, y + 12);
+                    wire.end = new Point(dwController.X + 10, dwController.Y);
+                    controlWires.Add(wire);
+                    count++;
+                }
+            }
+        }
+
+        private void addPipe(TPipingObject obj, int pipeType, int left, int top, int width, int height, int x, int y)
+        {
+            TPipingComponent2 pipe = new TPipingComponent2();
+            pipe.ObjectRef = obj;
+            pipe.PipeType = pipeType;
+            pipe.Left = left;
+            pipe.Top = top;
+            pipe.Width = width;
+            pipe.Height = height;
+            pipe.X = x;
+            pipe.Y = y;
+            pipe.PipeLength = obj.pipeLength;
+            pipe.NumberOfBends = obj.bends;
+            pipe.liquid = obj.liquid;
+            pipe.suction = obj.suction;
+            pipe.discharge = obj.discharge;
+            pipe.zeroLength = obj.pipeLength == 0;
+            pipe.system = _system;
+            pipeList.Add(pipe);
+        }
+
+        /// <summary>
+        /// The children of obj in pipingComponents (HRV units excepted), in their order.
+        /// </summary>
+        private ArrayList getChildren(TPipingObject obj)
+        {
+            ArrayList children = new ArrayList();
+            for (int i = 0; i < _system.pipingComponents.Count; i++)
+            {
+                TPipingObject tmp = (TPipingObject)_system.pipingComponents[i];
+                if (tmp.parent == obj.id && !(tmp is HRV))
+                {
+                    int pos = children.Count;
+                    while (pos > 0 && ((TPipingObject)children[pos - 1]).order > tmp.order)
+                    {
+                        pos--;
+                    }
+                    children.Insert(pos, tmp);
+                }
+            }
+            return children;
+        }
+
+        private string getSectionName(TPipingObject obj)
+        {
+            if (obj is TBranch && ((TBranch)obj).sectionName != null)
+            {
+                return ((TBranch)obj).sectionName;
+            }
+            return "";
         }
 
         public void createTitleBar()
         {
-            throw new NotImplementedException();
+            lbTitle.Text = _project.projectSpace.translator.getString(126) + ":- " + _system.systemName;
+            if (_parentForm.activeSystem == this)
+            {
+                lbTitle.BackColor = SystemColors.ActiveCaption;
+                lbTitle.ForeColor = SystemColors.ActiveCaptionText;
+            }
+            else
+            {
+                lbTitle.BackColor = SystemColors.InactiveCaption;
+                lbTitle.ForeColor = SystemColors.InactiveCaptionText;
+            }
         }
 
+        /// <summary>
+        /// Works out the lines of the summary box drawn beside the outdoor unit: its model, the
+        /// number of indoor units, their cooling capacity and the total pipe length.
+        /// </summary>
         public void drawSummaryBox()
         {
-            throw new NotImplementedException();
+            int indoorCount = 0;
+            float capacity = 0;
+            float totalLength = 0;
+            for (int i = 0; i < _system.pipingComponents.Count; i++)
+            {
+                TPipingObject tmp = (TPipingObject)_system.pipingComponents[i];
+                if (tmp is TIndoor)
+                {
+                    indoorCount++;
+                    capacity += ((TIndoor)tmp).correctedCooling;
+                }
+                totalLength += tmp.pipeLength;
+            }
+            TTranslator translator = _project.projectSpace.translator;
+            summaryLines.Clear();
+            summaryLines.Add(_system.ouModel == null ? "" : _system.ouModel);
+            summaryLines.Add(translator.getString(232) + ": " + indoorCount.ToString());
+            summaryLines.Add(translator.getString(474) + ": " + _project.projectRegion.formatCapacity(capacity, true));
+            summaryLines.Add(translator.getString(327) + " " + translator.getString(230) + ": " + _project.projectRegion.formatPipeLength(totalLength, true));
         }
 
+        /// <summary>
+        /// Sets the warning flags of the components from the system's data: an indoor unit that
+        /// does not reach its required capacity, shares its address with another unit, lies
+        /// further from the outdoor unit than the outdoor unit allows, or has a master/slave
+        /// caution.
+        /// </summary>
         public void AddWarningSymbols()
         {
-            throw new NotImplementedException();
+            float maxOutIn = 0;
+            if (_system.ouModel != null && _system.ouModel != "")
+            {
+                maxOutIn = _project.projectSpace.peltetixData.getOutdoorMaxOutdoorToIndoor(_system.ouModel);
+            }
+            for (int i = 0; i < compList.Count; i++)
+            {
+                TDrawingComponent2 dwComponent = (TDrawingComponent2)compList[i];
+                if (dwComponent.ParentObject is TIndoor)
+                {
+                    TIndoor iu = (TIndoor)dwComponent.ParentObject;
+                    dwComponent.warningCapacity = iu.correctedCooling < iu.requiredTotalCapacity
+                        || iu.correctedSensible < iu.requiredSensibleCapacity
+                        || iu.correctedHeating < iu.requiredHeatingCapacity;
+                    dwComponent.warningAddress = false;
+                    for (int j = 0; j < _system.pipingComponents.Count; j++)
+                    {
+                        TIndoor other = _system.pipingComponents[j] as TIndoor;
+                        if (other != null && other.id != iu.id && other.address == iu.address)
+                        {
+                            dwComponent.warningAddress = true;
+                        }
+                    }
+                    float length = 0;
+                    TPipingObject tmp = iu;
+                    while (tmp != null)
+                    {
+                        length += tmp.pipeLength;
+                        TPipingObject up = null;
+                        for (int j = 0; j < _system.pipingComponents.Count; j++)
+                        {
+                            if (((TPipingObject)_system.pipingComponents[j]).id == tmp.parent)
+                            {
+                                up = (TPipingObject)_system.pipingComponents[j];
+                            }
+                        }
+                        tmp = up;
+                    }
+                    dwComponent.warningLength = maxOutIn > 0 && length > maxOutIn;
+                    dwComponent.warningMasterSlave = iu.FORDISPLAY_masterWarning;
+                }
+            }
         }
 
+        /// <summary>
+        /// The highest piping connector number so far; startConnectorID when there is none.
+        /// </summary>
         public int getMaxConnectorID()
         {
-            throw new NotImplementedException();
+            int maxID = startConnectorID;
+            for (int i = 0; i < connectors.Count; i++)
+            {
+                maxID = Math.Max(maxID, ((TConnector)connectors[i]).id);
+            }
+            return maxID;
         }
 
+        /// <summary>
+        /// The highest remote-controller connector number so far; startRemoteConnectorID when
+        /// there is none.
+        /// </summary>
         public int getMaxRemoteConnectorID()
         {
-            throw new NotImplementedException();
+            int maxID = startRemoteConnectorID;
+            for (int i = 0; i < remoteConnectors.Count; i++)
+            {
+                maxID = Math.Max(maxID, ((TConnector)remoteConnectors[i]).id);
+            }
+            return maxID;
         }
 
-        public void ComponentFieldToDiagram(TPaletteItem paletteItem, TPipingObject pipingObject, bool fromDiagram)
-        {
-            throw new NotImplementedException();
-        }
-
+        /// <summary>
+        /// The component drawn for obj, found by id so that a clone of obj finds it too; null when
+        /// obj is not on the diagram.
+        /// </summary>
         private TDrawingComponent2 getCurrentFromID(TPipingObject obj)
         {
-            throw new NotImplementedException();
+            for (int i = 0; i < compList.Count; i++)
+            {
+                TDrawingComponent2 dwComponent = (TDrawingComponent2)compList[i];
+                if (dwComponent.ParentObject.id == obj.id)
+                {
+                    return dwComponent;
+                }
+            }
+            return null;
         }
 
+        /// <summary>
+        /// The component drawn for obj's parent; null for the first component (its parent is the
+        /// outdoor unit) and when the parent is not on the diagram.
+        /// </summary>
         private TDrawingComponent2 getParentFromID(TPipingObject obj)
         {
-            throw new NotImplementedException();
+            for (int i = 0; i < compList.Count; i++)
+            {
+                TDrawingComponent2 dwComponent = (TDrawingComponent2)compList[i];
+                if (dwComponent.ParentObject.id == obj.parent && !(dwComponent.ParentObject is TRemoteController) && !(dwComponent.ParentObject is TRemoteControllerFreeEnd))
+                {
+                    return dwComponent;
+                }
+            }
+            return null;
         }
 
+        /// <summary>
+        /// Adds every component below startObject in pipingComponents to downStream, children
+        /// before their own children; the start object too when includeStart. Links are followed
+        /// by id, so startObject may be a clone.
+        /// </summary>
         private void getDownStreamFromClone(TPipingObject startObject, ArrayList downStream, bool includeStart)
         {
-            throw new NotImplementedException();
+            if (includeStart)
+            {
+                downStream.Add(startObject);
+            }
+            for (int i = 0; i < _system.pipingComponents.Count; i++)
+            {
+                TPipingObject tmp = (TPipingObject)_system.pipingComponents[i];
+                if (tmp.parent == startObject.id)
+                {
+                    getDownStreamFromClone(tmp, downStream, true);
+                }
+            }
         }
 
         private void clearSelection()
         {
-            throw new NotImplementedException();
+            for (int i = 0; i < compList.Count; i++)
+            {
+                ((TDrawingComponent2)compList[i]).Selected = false;
+            }
+            selection.Clear();
         }
 
+        /// <summary>
+        /// Drops from the selection what is no longer on the diagram or is there twice, and makes
+        /// every component's Selected flag agree with the list.
+        /// </summary>
         private void cleanSelections()
         {
-            throw new NotImplementedException();
+            ArrayList cleaned = new ArrayList();
+            for (int i = 0; i < selection.Count; i++)
+            {
+                if (compList.Contains(selection[i]) && !cleaned.Contains(selection[i]))
+                {
+                    cleaned.Add(selection[i]);
+                }
+            }
+            selection.Clear();
+            selection.AddRange(cleaned);
+            for (int i = 0; i < compList.Count; i++)
+            {
+                TDrawingComponent2 dwComponent = (TDrawingComponent2)compList[i];
+                dwComponent.Selected = selection.Contains(dwComponent);
+            }
         }
 
         private bool inSelectionList(TDrawingComponent2 dwComponent)
         {
-            throw new NotImplementedException();
+            for (int i = 0; i < selection.Count; i++)
+            {
+                if (((TDrawingComponent2)selection[i]).ParentObject.id == dwComponent.ParentObject.id)
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         private void redrawCanvas()
         {
-            throw new NotImplementedException();
+            pCanvas.Invalidate();
         }
 
+        /// <summary>
+        /// Makes this canvas the project window's active system: it comes to the front, the title
+        /// bars show which one is active, the system information follows and the palette shows
+        /// this system's units.
+        /// </summary>
         private void activateWindow()
         {
-            throw new NotImplementedException();
+            _parentForm.activeSystem = this;
+            this.BringToFront();
+            for (int i = 0; i < _parentForm.scSystem.Panel2.Controls.Count; i++)
+            {
+                ((TCanvas)_parentForm.scSystem.Panel2.Controls[i]).createTitleBar();
+            }
+            _parentForm.updateStatus();
+            if (_parentForm.ParentForm is frmMain)
+            {
+                ((frmMain)_parentForm.ParentForm).showPalette(this, false);
+            }
         }
 
+        /// <summary>
+        /// Draws the pipe the way TPipingComponent.drawPipe draws its types, in the pipe's box
+        /// (Left, Top, Width, Height) moved by the scroll position.
+        /// </summary>
         private void paintPipe(TPipingComponent2 pipe, Graphics g)
         {
-            throw new NotImplementedException();
+            int l = pipe.Left + pCanvas.AutoScrollPosition.X;
+            int t = pipe.Top + pCanvas.AutoScrollPosition.Y;
+            int w = pipe.Width;
+            int h = pipe.Height;
+            Pen p = pipe.p;
+            p.DashStyle = DashStyle.Solid;
+            switch (pipe.PipeType)
+            {
+                case 1://Multi/PFD
+                    g.DrawLine(p, l, t, l + w / 3, t);
+                    g.DrawLine(p, l + w / 3, t, l + w / 3, t + h - 15);
+                    g.DrawLine(p, l + w / 3, t + h - 15, l + w, t + h - 15);
+                    break;
+                case 2://planified Parallel/SL
+                    g.DrawLine(p, l, t + h / 2, l + w, t + h / 2);
+                    break;
+                case 3://Header Branch/SH
+                    g.DrawLine(p, l + 44, t + h - 3 - 20, l + 160, t + h - 3 - 20);
+                    g.DrawLine(p, l + 44, t + h - 3 - 20, l + 44, t + 35);
+                    g.DrawLine(p, l + 44, t + 35, l + w - 1, t + 35);
+                    g.DrawLine(p, l + w - 1, t + 35, l + w - 1, t);
+                    g.DrawLine(p, l + w - 1, t, l + w - 30, t);
+                    break;
+                case 4://Main/M
+                    g.DrawLine(p, l + 2, t, l + 2, t + h - 15);
+                    g.DrawLine(p, l + 2, t + h - 15, l + w, t + h - 15);
+                    break;
+                case 5://box
+                    g.DrawLine(p, l, t + h / 2, l + w, t + h / 2);
+                    break;
+                case 6://Dash line
+                    p.DashStyle = DashStyle.Dash;
+                    g.DrawLine(p, l, t + h / 2, l + w, t + h / 2);
+                    break;
+                case 7://Pipe Type - Distance
+                    g.DrawLine(p, l, t, l + w - 1, t);
+                    g.DrawLine(p, l + w - 1, t, l + w - 1, t + h - 15);
+                    g.DrawLine(p, l + w - 1, t + h - 15, l + w, t + h - 15);
+                    break;
+                case 8://Single Pipe Branch/SHA
+                    g.DrawLine(p, l + 44, t + h - 3 - 20, l + 160, t + h - 3 - 20);
+                    g.DrawLine(p, l + 44, t + h - 3 - 20, l + 44, t);
+                    break;
+            }
         }
 
+        /// <summary>
+        /// The length and bends of a pipe go just under its run into the component, where the
+        /// click bands of TCanvas_MouseClick look for them; the pipe sizes go just above it.
+        /// </summary>
+        private void paintPipeLabels(TPipingComponent2 pipe, Graphics g)
+        {
+            TPipingObject obj = pipe.ObjectRef;
+            TViewSettings viewSettings = _project.projectSpace.viewSettings;
+            TDrawingComponent2 parentComponent = getParentFromID(obj);
+            TPipingObject parentObject = parentComponent == null ? null : parentComponent.ParentObject;
+            int lengthX;
+            int bendsX;
+            int labelY = pipe.Y + 9;
+            if (obj.parent == -1)
+            {
+                lengthX = _system.isOUCombi() ? pipe.X - 125 : pipe.X - 103;
+                bendsX = _system.isOUCombi() ? pipe.X - 92 : pipe.X - 72;
+            }
+            else if ((parentObject is TMultiPFD) || (parentObject is THeader))
+            {
+                lengthX = pipe.X - 129 + (obj.order - 1) * 10;
+                bendsX = pipe.X - 98 + (obj.order - 1) * 10;
+                labelY = pipe.Y + 6;
+            }
+            else if (obj.order == 1 && parentObject is TPFD)
+            {
+                lengthX = pipe.X - 103;
+                bendsX = pipe.X - 72;
+            }
+            else if (obj.order == 1)
+            {
+                lengthX = pipe.X - 86;
+                bendsX = pipe.X - 56;
+            }
+            else
+            {
+                lengthX = pipe.X - 96;
+                bendsX = pipe.X - 67;
+            }
+            int ox = pCanvas.AutoScrollPosition.X;
+            int oy = pCanvas.AutoScrollPosition.Y;
+            if (viewSettings.pipeLength && !(obj is TTerminator))
+            {
+                g.DrawString(_project.projectRegion.formatPipeLength(obj.pipeLength, false), diagramFont, Brushes.Black, lengthX + ox, labelY + oy);
+            }
+            if (viewSettings.bends)
+            {
+                g.DrawString(obj.bends.ToString(), diagramFont, Brushes.Black, bendsX + ox, labelY + oy);
+            }
+            if (viewSettings.pipeSize)
+            {
+                g.DrawString(getPipeInfo(obj), diagramFont, Brushes.Black, lengthX + ox, pipe.Y - 13 + oy);
+            }
+        }
+
+        /// <summary>
+        /// The sizes in the order suction, discharge, liquid (discharge only when it is not zero),
+        /// as TPipingComponent.getPipeInfo gives them.
+        /// </summary>
+        private string getPipeInfo(TPipingObject obj)
+        {
+            if (!(obj is TBranch) && !(obj is TIndoor) && !(obj is THeader) && !(obj is TMultiPFD) && !(obj is TPFD))
+            {
+                return "";
+            }
+            TProjectRegion region = _project.projectRegion;
+            if (obj.discharge == 0 || obj is TIndoor)
+            {
+                return region.formatPipeDiameter(obj.suction, false) + " , " + region.formatPipeDiameter(obj.liquid, false);
+            }
+            return region.formatPipeDiameter(obj.suction, false) + " , " + region.formatPipeDiameter(obj.discharge, false) + " , " + region.formatPipeDiameter(obj.liquid, false);
+        }
+
+        private void pCanvas_Paint(object sender, PaintEventArgs e)
+        {
+            if (_system == null || _project == null)
+            {
+                return;
+            }
+            Graphics g = e.Graphics;
+            int ox = pCanvas.AutoScrollPosition.X;
+            int oy = pCanvas.AutoScrollPosition.Y;
+            TViewSettings viewSettings = _project.projectSpace.viewSettings;
+
+            if (currentStartID == -1)
+            {
+                // outdoor unit and summary box
+                Rectangle ou = new Rectangle(OU_X + ox, OU_Y + oy, OU_WIDTH, OU_HEIGHT);
+                g.FillRectangle(Brushes.WhiteSmoke, ou);
+                g.DrawRectangle(Pens.Black, ou);
+                if (viewSettings.unitName && _system.ouModel != null)
+                {
+                    g.DrawString(_system.ouModel, diagramFont, Brushes.Black, OU_X + ox, OU_Y - 14 + oy);
+                }
+                g.DrawString(_system.superlink.ToString("00") + "-" + _system.ouAddress.ToString("00"), diagramFont, Brushes.Black, OU_X + 4 + ox, OU_Y + 4 + oy);
+                Rectangle summary = new Rectangle(170 + ox, 30 + oy, 280, 16 * summaryLines.Count + 8);
+                g.DrawRectangle(Pens.Gray, summary);
+                for (int i = 0; i < summaryLines.Count; i++)
+                {
+                    g.DrawString((string)summaryLines[i], this.Font, Brushes.Black, 176 + ox, 34 + i * 16 + oy);
+                }
+            }
+
+            for (int i = 0; i < pipeList.Count; i++)
+            {
+                TPipingComponent2 pipe = (TPipingComponent2)pipeList[i];
+                paintPipe(pipe, g);
+                paintPipeLabels(pipe, g);
+            }
+
+            Pen wirePen = new Pen(Color.Gray);
+            wirePen.DashStyle = DashStyle.Dot;
+            for (int i = 0; i < controlWires.Count; i++)
+            {
+                TControlWire wire = (TControlWire)controlWires[i];
+                g.DrawLine(wirePen, wire.start.X + ox, wire.start.Y + oy, wire.end.X + ox, wire.end.Y + oy);
+            }
+            wirePen.Dispose();
+
+            HRV_HotSpots.Clear();
+            for (int i = 0; i < compList.Count; i++)
+            {
+                paintComponent((TDrawingComponent2)compList[i], g, ox, oy);
+            }
+        }
+
+        /// <summary>
+        /// A component is drawn with its picture in a frame, highlighted when selected, with the
+        /// names, address and capacities the view settings ask for and its warning icons. An
+        /// indoor unit with an HRV gets the HRV box right of it, which a double click opens.
+        /// </summary>
+        private void paintComponent(TDrawingComponent2 dwComponent, Graphics g, int ox, int oy)
+        {
+            TViewSettings viewSettings = _project.projectSpace.viewSettings;
+            TPipingObject obj = dwComponent.ParentObject;
+            Rectangle r;
+            Image image = null;
+            if (obj is TIndoor)
+            {
+                r = new Rectangle(dwComponent.X + ox, dwComponent.Y - 12 + oy, picIndoor.Width, picIndoor.Height);
+                image = picIndoor.Image;
+            }
+            else if ((obj is TFreeEnd) || (obj is TTerminator))
+            {
+                r = new Rectangle(dwComponent.X + ox, dwComponent.Y - 14 + oy, picFreeEnd.Width, picFreeEnd.Height);
+                image = picFreeEnd.Image;
+            }
+            else if ((obj is TRemoteController) || (obj is TRemoteControllerFreeEnd))
+            {
+                r = new Rectangle(dwComponent.X + ox, dwComponent.Y - 8 + oy, 20, 16);
+            }
+            else
+            {
+                r = new Rectangle(dwComponent.X + ox, dwComponent.Y - 12 + oy, picBranch.Width, picBranch.Height);
+                image = picBranch.Image;
+            }
+            g.FillRectangle(dwComponent.Selected ? Brushes.LightSkyBlue : Brushes.White, r);
+            if (image != null)
+            {
+                g.DrawImage(image, r);
+            }
+            g.DrawRectangle(dwComponent.Selected ? Pens.Blue : Pens.Black, r);
+
+            if (viewSettings.unitName && obj.model != null)
+            {
+                g.DrawString(obj.model, diagramFont, Brushes.Black, r.Left, r.Top - 12);
+            }
+            if (obj is TIndoor)
+            {
+                TIndoor iu = (TIndoor)obj;
+                int textY = r.Bottom + 1;
+                if (viewSettings.roomName && iu.roomName != null && iu.roomName != "")
+                {
+                    g.DrawString(iu.roomName, diagramFont, Brushes.Black, r.Left, textY);
+                    textY += 10;
+                }
+                if (viewSettings.SLAddress)
+                {
+                    g.DrawString(_system.ouAddress.ToString("00") + "-" + iu.address.ToString("00"), diagramFont, Brushes.Black, r.Left, textY);
+                }
+                float actual = viewSettings.cooling ? iu.correctedCooling : iu.correctedHeating;
+                float required = viewSettings.cooling ? iu.requiredTotalCapacity : iu.requiredHeatingCapacity;
+                if (viewSettings.actualHeatLoad)
+                {
+                    g.DrawString(_project.projectRegion.formatCapacity(actual, true), diagramFont, Brushes.Black, r.Right + 3, r.Top - 2);
+                }
+                if (viewSettings.requiredHeatLoad)
+                {
+                    g.DrawString(_project.projectRegion.formatCapacity(required, true), diagramFont, Brushes.Gray, r.Right + 3, r.Top + 9);
+                }
+                if (iu.HRV_ID > 0)
+                {
+                    for (int i = 0; i < _system.pipingComponents.Count; i++)
+                    {
+                        HRV hrv = _system.pipingComponents[i] as HRV;
+                        if (hrv != null && hrv.id == iu.HRV_ID)
+                        {
+                            Rectangle hrvBox = new Rectangle(r.Left + 15, r.Top - 40, 26, 14);
+                            g.DrawRectangle(Pens.DarkGreen, hrvBox);
+                            g.DrawString("HRV", diagramFont, Brushes.DarkGreen, hrvBox.Left + 1, hrvBox.Top + 1);
+                            HRV_HotSpots.Add(new HRV_HotSpot(hrvBox.X, hrvBox.Y, hrvBox.Width, hrvBox.Height, dwComponent, hrv));
+                        }
+                    }
+                }
+            }
+
+            int iconX = r.Right - 16;
+            Image[] icons = new Image[] {
+                dwComponent.warningCapacity ? TImages.WarningCapacity : null,
+                dwComponent.warningAddress ? TImages.WarningAddress : null,
+                dwComponent.warningLength ? TImages.WarningLength : null };
+            for (int i = 0; i < icons.Length; i++)
+            {
+                if (icons[i] != null)
+                {
+                    g.DrawImage(icons[i], iconX, r.Top - 28, 16, 16);
+                    iconX -= 16;
+                }
+            }
+        }
+
+        private void pCanvas_Scroll(object sender, ScrollEventArgs e)
+        {
+            tbEditDiagram.Visible = false;
+            pCanvas.Invalidate();
+        }
+
+        /// <summary>
+        /// The editor takes the keys as soon as it is shown, with its text selected.
+        /// </summary>
+        private void tbEditDiagram_VisibleChanged(object sender, EventArgs e)
+        {
+            if (tbEditDiagram.Visible)
+            {
+                tbEditDiagram.BringToFront();
+                tbEditDiagram.Focus();
+                tbEditDiagram.SelectAll();
+            }
+        }
+
+        /// <summary>
+        /// Recalculates an indoor unit's required capacities from its group's head row: the row's
+        /// totals are shared among the Qty units of the group, as the palette shares them.
+        /// </summary>
         private void recalcRequirements(TIndoor iu, DataRow headRow)
         {
-            throw new NotImplementedException();
+            int qty = 1;
+            if (headRow["Qty"] != DBNull.Value && (int)headRow["Qty"] > 0)
+            {
+                qty = (int)headRow["Qty"];
+            }
+            iu.requiredTotalCapacity = getRowCapacity(headRow, "TCCooling") / qty;
+            iu.requiredSensibleCapacity = getRowCapacity(headRow, "SHCCooling") / qty;
+            iu.requiredHeatingCapacity = getRowCapacity(headRow, "TCHeating") / qty;
         }
 
+        /// <summary>
+        /// A capacity column of a palette row; a null or empty value counts as 0.
+        /// </summary>
+        private float getRowCapacity(DataRow row, string column)
+        {
+            if (row[column] == DBNull.Value || Convert.ToString(row[column]) == "")
+            {
+                return 0;
+            }
+            return Convert.ToSingle(row[column]);
+        }
+
+        /// <summary>
+        /// A Refresh KX unit keeps the existing pipework: where a pipe's existing size (its
+        /// RefreshKXPreferred size) is smaller than the size the system now needs, the pipe cannot
+        /// be kept, and the user is asked whether to go on with the change.
+        /// </summary>
         private void RefreshKXCheck(TProject p, TSystem s, int houseHP, ref bool canProceed)
+        {
+            for (int i = 0; i < s.pipingComponents.Count; i++)
+            {
+                TPipingObject tmp = (TPipingObject)s.pipingComponents[i];
+                float? preferredSuction = null;
+                float? preferredLiquid = null;
+                if (tmp is TBranch)
+                {
+                    preferredSuction = ((TBranch)tmp).RefreshKXPreferredSuction;
+                    preferredLiquid = ((TBranch)tmp).RefreshKXPreferredLiquid;
+                }
+                else if (tmp is THeader)
+                {
+                    preferredSuction = ((THeader)tmp).RefreshKXPreferredSuction;
+                    preferredLiquid = ((THeader)tmp).RefreshKXPreferredLiquid;
+                }
+                else if (tmp is TIndoor)
+                {
+                    preferredSuction = ((TIndoor)tmp).RefreshKXPreferredSuction;
+                    preferredLiquid = ((TIndoor)tmp).RefreshKXPreferredLiquid;
+                }
+                if ((preferredSuction.HasValue && preferredSuction.Value < tmp.suction) || (preferredLiquid.HasValue && preferredLiquid.Value < tmp.liquid))
+                {
+                    canProceed = p.projectSpace.translator.translateDialog(1301, 97, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, houseHP) == DialogResult.Yes;
+                    return;
+                }
+            }
+        }
+
+        /// <summary>
+        /// A new canvas is the active system of its project window.
+        /// </summary>
+        private void TCanvas_Load(object sender, EventArgs e)
+        {
+            _parentForm.activeSystem = this;
+            pnlG = pCanvas.CreateGraphics();
+        }
+
+        private void TCanvas_Click(object sender, EventArgs e)
+        {
+            activateWindow();
+        }
+
+        private void TCanvas_Enter(object sender, EventArgs e)
+        {
+            if (_parentForm.activeSystem != this)
+            {
+                activateWindow();
+            }
+        }
+
+        /// <summary>
+        /// Shift held down turns multi-select on, as frmMain does; letting go of a key turns it off.
+        /// </summary>
+        private void TCanvas_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.Shift)
+            {
+                selectMulti = true;
+            }
+        }
+
+        private void TCanvas_KeyUp(object sender, KeyEventArgs e)
+        {
+            selectMulti = false;
+        }
+
+        /// <summary>
+        /// The blink timer draws straight on the panel, so its Graphics follows the new size.
+        /// </summary>
+        private void TCanvas_Resize(object sender, EventArgs e)
+        {
+            if (pCanvas != null && pCanvas.IsHandleCreated)
+            {
+                if (pnlG != null)
+                {
+                    pnlG.Dispose();
+                }
+                pnlG = pCanvas.CreateGraphics();
+                pCanvas.Invalidate();
+            }
+        }
+
+        private void mnuIcon_Opening(object sender, CancelEventArgs e)
+        {
+            mnuRestore.Enabled = this.Dock == DockStyle.Fill;
+            mnuMax.Enabled = this.Dock != DockStyle.Fill;
+        }
+
+        /// <summary>
+        /// Back from filling the project window to a window of its own size in it.
+        /// </summary>
+        private void mnuRestore_Click(object sender, EventArgs e)
+        {
+            this.Dock = DockStyle.None;
+            this.Bounds = restoreBounds;
+            activateWindow();
+        }
+
+        private void mnuMax_Click(object sender, EventArgs e)
+        {
+            restoreBounds = this.Bounds;
+            this.Dock = DockStyle.Fill;
+            activateWindow();
+        }
+
+        /// <summary>
+        /// Closes the system's window; the next window in the project window becomes the active
+        /// system.
+        /// </summary>
+        private void closeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            tmrBlink.Enabled = false;
+            Control.ControlCollection canvases = _parentForm.scSystem.Panel2.Controls;
+            canvases.Remove(this);
+            if (_parentForm.activeSystem == this)
+            {
+                _parentForm.activeSystem = null;
+                if (canvases.Count > 0)
+                {
+                    ((TCanvas)canvases[0]).activateWindow();
+                }
+            }
+            this.Dispose();
+        }
+
+        public void ComponentFieldToDiagram(TPaletteItem paletteItem, TPipingObject pipingObject, bool fromDiagram)
         {
             throw new NotImplementedException();
         }
@@ -1029,16 +1981,6 @@ namespace Melvirix
             throw new NotImplementedException();
         }
 
-        private void TCanvas_Load(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void TCanvas_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void TCanvas_DragDrop(object sender, DragEventArgs e)
         {
             throw new NotImplementedException();
@@ -1050,46 +1992,6 @@ namespace Melvirix
         }
 
         private void TCanvas_GiveFeedback(object sender, GiveFeedbackEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void TCanvas_Enter(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void TCanvas_KeyDown(object sender, KeyEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void TCanvas_KeyUp(object sender, KeyEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void TCanvas_Resize(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void mnuIcon_Opening(object sender, CancelEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void mnuRestore_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void mnuMax_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void closeToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }

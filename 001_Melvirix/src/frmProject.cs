@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Windows.Forms;
 
 namespace Melvirix
@@ -14,17 +15,9 @@ namespace Melvirix
 		public TProject project;
 		public TCanvas activeSystem;
 
-		public SplitContainer scSystem;
-		public SplitContainer scSystemInfo;
-
 		public frmProject()
 		{
 			InitializeComponent();
-		}
-
-		private void InitializeComponent()
-		{
-			throw new NotImplementedException();
 		}
 
 		public TCanvas ActiveSystem
@@ -35,24 +28,89 @@ namespace Melvirix
 			}
 		}
 
+		/// <summary>
+		/// Takes the project into the window: its name in the caption, and every canvas of the
+		/// window on it. The caller rebuilds the canvases afterwards.
+		/// </summary>
 		public void initalizeProject(TProject project)
 		{
-			throw new NotImplementedException();
+			this.project = project;
+			this.Text = project.projectName;
+			for (int i = 0; i < scSystem.Panel2.Controls.Count; i++)
+			{
+				((TCanvas)scSystem.Panel2.Controls[i]).project = project;
+			}
+			updateStatus();
 		}
 
+		/// <summary>
+		/// Marks each palette row of every system as in the diagram or not, from the indoor units
+		/// placed on the system's pipework, so the palette offers only the units still to place.
+		/// </summary>
 		public void initComponentSelection()
 		{
-			throw new NotImplementedException();
+			for (int i = 0; i < project.systems.Count; i++)
+			{
+				TSystem system = (TSystem)project.systems[i];
+				foreach (DataRow row in system.palette.Tables["Palette"].Rows)
+				{
+					if (row.RowState == DataRowState.Deleted)
+					{
+						continue;
+					}
+					bool inDiagram = false;
+					for (int j = 0; j < system.pipingComponents.Count; j++)
+					{
+						if (system.pipingComponents[j] is TIndoor && ((TIndoor)system.pipingComponents[j]).paletteID == (int)row["ID"])
+						{
+							inDiagram = true;
+						}
+					}
+					row["InDiagram"] = inDiagram;
+				}
+			}
 		}
 
+		/// <summary>
+		/// Shows the system information of the active system in scSystemInfo.Panel1.
+		/// </summary>
 		public void updateStatus()
 		{
-			throw new NotImplementedException();
+			ucSystemInfo info = null;
+			for (int i = 0; i < scSystemInfo.Panel1.Controls.Count; i++)
+			{
+				if (scSystemInfo.Panel1.Controls[i] is ucSystemInfo)
+				{
+					info = (ucSystemInfo)scSystemInfo.Panel1.Controls[i];
+				}
+			}
+			if (info == null)
+			{
+				info = new ucSystemInfo();
+				info.Left = 5;
+				info.Top = 5;
+				scSystemInfo.Panel1.Controls.Add(info);
+			}
+			if (activeSystem != null)
+			{
+				info.system = activeSystem.system;
+			}
+			else if (project != null && project.systems.Count > 0)
+			{
+				info.system = (TSystem)project.systems[0];
+			}
+			info.Invalidate();
 		}
 
+		/// <summary>
+		/// Lays out every system's diagram again.
+		/// </summary>
 		public void reBuild()
 		{
-			throw new NotImplementedException();
+			for (int i = 0; i < scSystem.Panel2.Controls.Count; i++)
+			{
+				((TCanvas)scSystem.Panel2.Controls[i]).reBuild(false, -1);
+			}
 		}
 	}
 }

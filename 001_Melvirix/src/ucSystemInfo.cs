@@ -41,9 +41,9 @@ namespace Melvirix
 			}
 			TTranslator translator = system.project.projectSpace.translator;
 			e.Graphics.DrawString(system.systemName, this.Font, Brushes.Black, 2, 2);
-			e.Graphics.DrawString(system.ouModel, this.Font, Brushes.Black, 2, 20);
-			e.Graphics.DrawString(system.superlink.ToString("00") + "-" + system.ouAddress.ToString("00"), this.Font, Brushes.Black, 2, 38);
-			e.Graphics.DrawString(translator.getString(477) + ": " + indoorCount, this.Font, Brushes.Black, 2, 56);
+			e.Graphics.DrawString(system.ouModel, this.Font, Brushes.Black, 2, 18);
+			e.Graphics.DrawString(system.superlink.ToString("00") + "-" + system.ouAddress.ToString("00"), this.Font, Brushes.Black, 2, 35);
+			e.Graphics.DrawString(translator.getString(477) + ": " + indoorCount, this.Font, Brushes.Black, new RectangleF(2, 52, this.Width - 6, 30));
 		}
 	}
 }
