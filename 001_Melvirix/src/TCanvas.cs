@@ -141,7 +141,7 @@ namespace Melvirix
                                             DataRow cass = _system.palette.Tables["Palette"].Rows[k];
                                             // Every remaining row with the same Order receives the
                                             // saved values, not just the first one.
-                                            if ((long)cass["Order"] == order)
+                                            if (cass.RowState != DataRowState.Deleted && (long)cass["Order"] == order)
                                             {
                                                 cass.BeginEdit();
                                                 cass["TCCooling"] = tcC;
@@ -168,7 +168,7 @@ namespace Melvirix
                                 for (int k = 0; k < _system.palette.Tables["Palette"].Rows.Count; k++)
                                 {
                                     DataRow cass = _system.palette.Tables["Palette"].Rows[k];
-                                    if ((long)cass["Order"] == oGroup)
+                                    if (cass.RowState != DataRowState.Deleted && (long)cass["Order"] == oGroup)
                                     {
                                         for (int l = 0; l < _system.pipingComponents.Count; l++)
                                         {
