@@ -47,7 +47,7 @@ namespace Melvirix
                         for (int j = 0; j < _system.palette.Tables["Palette"].Rows.Count; j++)
                         {
                             DataRow row = _system.palette.Tables["Palette"].Rows[j];
-                            if ((int)row["ID"] == ((TIndoor)dsc[i]).paletteID)
+                            if (row.RowState != DataRowState.Deleted && (int)row["ID"] == ((TIndoor)dsc[i]).paletteID)
                             {
                                 float tcC = 0;
                                 float shC = 0;
