@@ -1,10 +1,12 @@
 using System;
+using System.Collections;
 using System.Windows.Forms;
 
 namespace Melvirix
 {
 	/// <summary>
-	/// A diagram of the project's systems.
+	/// A diagram of the project's systems: one ucSuperLink a SuperLink address, each holding the
+	/// ucSystemInfo cards of its systems in outdoor address order.
 	/// </summary>
 	public partial class frmSystemLayout : Form
 	{
@@ -15,14 +17,64 @@ namespace Melvirix
 			InitializeComponent();
 		}
 
-		private void InitializeComponent()
+		private void frmSystemLayout_Load(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			this.Text = CurrentProject.projectSpace.translator.getString(971);
+			btnOk.Text = CurrentProject.projectSpace.translator.getString(2);
 		}
 
+		/// <summary>
+		/// The systems are sorted by SuperLink, then outdoor address, as the print does; a new
+		/// SuperLink starts a new row below the last.
+		/// </summary>
 		public void initDiagram()
 		{
-			throw new NotImplementedException();
+			panel1.Controls.Clear();
+			ArrayList sortItems = new ArrayList();
+			for (int i = 0; i < CurrentProject.systems.Count; i++)
+			{
+				TSystem system = (TSystem)CurrentProject.systems[i];
+				TSortItem item = new TSortItem();
+				item.id = system.id;
+				item.value = system.superlink;
+				item.value2 = system.ouAddress;
+				sortItems.Add(item);
+			}
+			TSorter.sort2(sortItems);
+
+			ArrayList superlinks = new ArrayList();
+			ucSuperLink superlink = null;
+			for (int j = 0; j < sortItems.Count; j++)
+			{
+				TSortItem sortItem = (TSortItem)sortItems[j];
+				for (int k = 0; k < CurrentProject.systems.Count; k++)
+				{
+					TSystem system = (TSystem)CurrentProject.systems[k];
+					if (system.id == sortItem.id)
+					{
+						if (superlink == null || superlink.superlinkAddress != system.superlink)
+						{
+							superlink = new ucSuperLink();
+							superlink.superlinkAddress = system.superlink;
+							superlinks.Add(superlink);
+						}
+						ucSystemInfo systemInfo = new ucSystemInfo();
+						systemInfo.system = system;
+						superlink.systems.Add(systemInfo);
+						break;
+					}
+				}
+			}
+
+			int top = 10;
+			foreach (ucSuperLink nextSuperlink in superlinks)
+			{
+				nextSuperlink.Left = 10;
+				nextSuperlink.Top = top;
+				panel1.Controls.Add(nextSuperlink);
+				nextSuperlink.buildSuperlink();
+				top = top + nextSuperlink.Height + 10;
+			}
 		}
 	}
 }

@@ -233,5 +233,31 @@ namespace Melvirix.Tests
 				Assert.False(delete.addToPalette);
 			}
 		}
+
+		[Fact]
+		public void theSystemLayoutShowsTheSystemsOnTheirSuperLinks()
+		{
+			TProject p = project();
+			int[,] addresses = new int[,] { { 1, 3 }, { 2, 0 }, { 1, 1 } };
+			for (int i = 0; i < 3; i++)
+			{
+				TSystem system = p.NewSystem();
+				system.superlink = addresses[i, 0];
+				system.ouAddress = addresses[i, 1];
+			}
+			using (frmSystemLayout layout = new frmSystemLayout())
+			{
+				layout.CurrentProject = p;
+				layout.Show();
+				layout.initDiagram();
+				Control.ControlCollection superlinks = find<Panel>(layout, "panel1").Controls;
+				Assert.Equal(2, superlinks.Count);
+				ucSuperLink first = (ucSuperLink)superlinks[0];
+				Assert.Equal(1, first.superlinkAddress);
+				Assert.Equal(3, ((ucSystemInfo)first.systems[0]).system.id);
+				Assert.Equal(1, ((ucSystemInfo)first.systems[1]).system.id);
+				Assert.Equal(2, ((ucSuperLink)superlinks[1]).superlinkAddress);
+			}
+		}
 	}
 }
