@@ -23,6 +23,7 @@ namespace Melvirix
 			this.mnuEdit = new DevExpress.XtraBars.BarSubItem();
 			this.mnuProject = new DevExpress.XtraBars.BarSubItem();
 			this.mnuWindow = new DevExpress.XtraBars.BarSubItem();
+			this.mnuSystems = new DevExpress.XtraBars.BarSubItem();
 			this.mnuHelp = new DevExpress.XtraBars.BarSubItem();
 			this.barButtonItem3 = new DevExpress.XtraBars.BarButtonItem();
 			this.mnuOpen = new DevExpress.XtraBars.BarButtonItem();
@@ -91,6 +92,7 @@ namespace Melvirix
 			this.mnuEdit,
 			this.mnuProject,
 			this.mnuWindow,
+			this.mnuSystems,
 			this.mnuHelp,
 			this.barButtonItem3,
 			this.mnuOpen,
@@ -187,6 +189,7 @@ namespace Melvirix
 			this.mnuProject.Name = "mnuProject";
 			this.mnuProject.AddItems(new DevExpress.XtraBars.BarItem[] {
 			this.barButtonItem4,
+			this.mnuSystems,
 			this.barButtonItem7,
 			this.barButtonItem6,
 			this.barButtonItem8,
@@ -195,6 +198,10 @@ namespace Melvirix
 			this.barButtonItem18,
 			this.barButtonItem5,
 			this.barButtonItem29});
+			// 
+			// mnuSystems
+			// 
+			this.mnuSystems.Name = "mnuSystems";
 			// 
 			// mnuWindow
 			// 
@@ -513,6 +520,7 @@ namespace Melvirix
 		private DevExpress.XtraBars.BarSubItem mnuEdit;
 		private DevExpress.XtraBars.BarSubItem mnuProject;
 		private DevExpress.XtraBars.BarSubItem mnuWindow;
+		private DevExpress.XtraBars.BarSubItem mnuSystems;
 		private DevExpress.XtraBars.BarSubItem mnuHelp;
 		private DevExpress.XtraBars.BarButtonItem barButtonItem3;
 		private DevExpress.XtraBars.BarButtonItem mnuOpen;

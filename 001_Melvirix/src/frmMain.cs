@@ -7,6 +7,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Melvirix.Controls;
+using esolution.Errors.Models;
 
 namespace Melvirix
 {
@@ -100,11 +101,13 @@ namespace Melvirix
 									TCanvas canvas = new TCanvas(projectForm);
 									canvas.system = (TSystem)newProject.systems[0];
 									projectForm.scSystem.Panel2.Controls.Add(canvas);
+									showPalette(canvas, false);
 									canvas._paletteForm = pallete;
 									canvas.project = newProject;
 									canvas._paletteForm.buildPalleteItem();
 									canvas.loadSystem(newProject, (TSystem)newProject.systems[0]);
 									projectForm.initComponentSelection();
+									enumSystems(newProject);
 									showPalette(canvas, false);
 								}
 							}
@@ -838,6 +841,7 @@ namespace Melvirix
 		private TSystem newSystem;
 		private bool shifting;
 		private List<string> _unselectedPrintOptions = new List<string>();
+		private ArrayList systemItems = new ArrayList();
 
 		public frmProject ActiveProject
 		{
@@ -864,6 +868,7 @@ namespace Melvirix
 			barButtonItem12.Caption = btnUndo.Caption = projectSpace.translator.getString(962);
 			barButtonItem13.Caption = btnRedo.Caption = projectSpace.translator.getString(963);
 			barButtonItem4.Caption = btnNewSystem.Caption = projectSpace.translator.getString(964);
+			mnuSystems.Caption = projectSpace.translator.getString(986);
 			barButtonItem7.Caption = projectSpace.translator.getString(965);
 			barButtonItem6.Caption = projectSpace.translator.getString(966);
 			barButtonItem8.Caption = projectSpace.translator.getString(967);
@@ -895,24 +900,94 @@ namespace Melvirix
 			Text = "Melvirix - " + projectSpace.translator.getString(983 + (int)mode);
 		}
 
+		/// <summary>
+		/// Adds an empty system to the active project and brings its diagram to the front.
+		/// </summary>
 		private void mnuNewSystem()
 		{
-			throw new NotImplementedException();
+			if (activeProject == null)
+			{
+				projectSpace.translator.translateDialog(511, 97, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
+			newSystem = activeProject.project.NewSystem();
+			enumSystems(activeProject.project);
+			foreach (TCanvas canvas in activeProject.scSystem.Panel2.Controls)
+			{
+				if (canvas.system == newSystem)
+				{
+					canvas.Focus();
+				}
+			}
 		}
 
 		private void mnuUndo()
 		{
-			throw new NotImplementedException();
+			if (activeProject != null && activeProject.ActiveSystem != null && activeProject.ActiveSystem.system.undo())
+			{
+				undoRedoDone();
+			}
 		}
 
 		private void mnuRedo()
 		{
-			throw new NotImplementedException();
+			if (activeProject != null && activeProject.ActiveSystem != null && activeProject.ActiveSystem.system.redo())
+			{
+				undoRedoDone();
+			}
 		}
 
+		/// <summary>
+		/// After an undo or redo the diagram, the palette and the system information follow the
+		/// restored state.
+		/// </summary>
+		private void undoRedoDone()
+		{
+			activeProject.ActiveSystem.reBuild(false, -1);
+			if (pallete != null)
+			{
+				pallete.buildPalleteItem();
+			}
+			activeProject.updateStatus();
+		}
+
+		/// <summary>
+		/// Opens a project file in a window of its own; with fileName "" the user picks the file.
+		/// The file goes to the top of the recent files.
+		/// </summary>
 		private void OpenFile(object sender, EventArgs e, string fileName)
 		{
-			throw new NotImplementedException();
+			if (fileName == "")
+			{
+				using (OpenFileDialog openDialog = new OpenFileDialog())
+				{
+					openDialog.Title = projectSpace.translator.getString(956);
+					openDialog.Filter = "Melvirix (*.prj)|*.prj";
+					if (openDialog.ShowDialog() != DialogResult.OK)
+					{
+						return;
+					}
+					fileName = openDialog.FileName;
+				}
+			}
+			TProject project = projectSpace.OpenProject(fileName);
+			MRU.addFile(fileName);
+			refreshMRUItems();
+			updateMainFormCaption((eProjectMode)project.ProjectMode);
+			frmProject projectForm = new frmProject();
+			projectForm.MRU = MRU;
+			projectForm.WindowState = FormWindowState.Maximized;
+			projectForm.PprojectSpace = projectSpace;
+			projectForm.MdiParent = this;
+			projectForm.initalizeProject(project);
+			projectForm.project = project;
+			projectForm.Show();
+			activeProject = projectForm;
+			enumSystems(project);
+			projectForm.Text = project.projectName + " (" + extractFileName(fileName) + ")" + (project.superLinkVersion == 1 ? "  SuperLink I" : project.superLinkVersion == 2 ? "  SuperLink II" : "");
+			projectForm.initComponentSelection();
+			projectForm.updateStatus();
+			showPalette((TCanvas)((BarItem)systemItems[0]).Tag, false);
 		}
 
 		/// <summary>
@@ -933,14 +1008,166 @@ namespace Melvirix
 			OpenFile(sender, e, MRU.getFile((int)e.Item.Tag));
 		}
 
+		/// <summary>
+		/// Gives each system of the project its diagram in the project's window, and lists the
+		/// systems, by SuperLink and then outdoor address, under Project > Systems; an item
+		/// brings its system's diagram to the front.
+		/// </summary>
 		public void enumSystems(TProject project)
 		{
-			throw new NotImplementedException();
+			frmProject projectForm = null;
+			foreach (Form form in MdiChildren)
+			{
+				if (form is frmProject && ((frmProject)form).project == project)
+				{
+					projectForm = (frmProject)form;
+				}
+			}
+			if (projectForm == null)
+			{
+				return;
+			}
+			ArrayList sortItems = new ArrayList();
+			for (int i = 0; i < project.systems.Count; i++)
+			{
+				TSystem system = (TSystem)project.systems[i];
+				TSortItem item = new TSortItem();
+				item.id = system.id;
+				item.value = system.superlink;
+				item.value2 = system.ouAddress;
+				sortItems.Add(item);
+			}
+			TSorter.sort2(sortItems);
+			for (int i = 0; i < systemItems.Count; i++)
+			{
+				barManager1.Items.Remove((BarItem)systemItems[i]);
+			}
+			systemItems.Clear();
+			for (int i = 0; i < sortItems.Count; i++)
+			{
+				TSystem system = null;
+				for (int j = 0; j < project.systems.Count; j++)
+				{
+					if (((TSystem)project.systems[j]).id == ((TSortItem)sortItems[i]).id)
+					{
+						system = (TSystem)project.systems[j];
+					}
+				}
+				TCanvas systemCanvas = null;
+				foreach (TCanvas canvas in projectForm.scSystem.Panel2.Controls)
+				{
+					if (canvas.system == system)
+					{
+						systemCanvas = canvas;
+					}
+				}
+				if (systemCanvas == null)
+				{
+					systemCanvas = new TCanvas(projectForm);
+					systemCanvas.system = system;
+					if (pallete == null)
+					{
+						showPalette(systemCanvas, false);
+					}
+					projectForm.scSystem.Panel2.Controls.Add(systemCanvas);
+					systemCanvas._paletteForm = pallete;
+					systemCanvas.project = project;
+					systemCanvas.loadSystem(project, system);
+				}
+				BarButtonItem systemItem = new BarButtonItem();
+				systemItem.Caption = projectSpace.translator.getString(126) + ": " + system.systemName + " (" + system.superlink + "-" + system.ouAddress + ")";
+				systemItem.Tag = systemCanvas;
+				systemItem.ItemClick += new ItemClickEventHandler(mnuSystem_ItemClick);
+				systemItems.Add(systemItem);
+			}
+			BarItem[] items = (BarItem[])systemItems.ToArray(typeof(BarItem));
+			barManager1.Items.AddRange(items);
+			mnuSystems.AddItems(items);
 		}
 
+		private void mnuSystem_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			((TCanvas)e.Item.Tag).Focus();
+		}
+
+		/// <summary>
+		/// Fills the caution table with one TError for each check the active system fails, sorted
+		/// as TError sorts: an indoor unit short of its required capacity or sharing its address,
+		/// the high-head condition, the refrigerant alarm, and the difference between the longest
+		/// and the shortest pipe after the first branch over 40 (the rule of the diagram's length
+		/// editor). The controls given show their state; null ones are left alone.
+		/// </summary>
 		public static void refreshErrorList(HighHeadWarningControl highHeadWarningControl, TCanvas activeSystem, TProject activeProject, TProjectSpace projectSpace, DataSet dataset, GridControl gridControl, GridView gridView, PipingLimitationControl pipingLimitationControl)
 		{
-			throw new NotImplementedException();
+			DataTable cautions = dataset.Tables["Cautions"];
+			cautions.Rows.Clear();
+			if (activeSystem == null || activeSystem.system == null)
+			{
+				return;
+			}
+			TSystem system = activeSystem.system;
+			List<TError> errors = new List<TError>();
+			for (int i = 0; i < system.pipingComponents.Count; i++)
+			{
+				TIndoor indoor = system.pipingComponents[i] as TIndoor;
+				if (indoor == null)
+				{
+					continue;
+				}
+				if (indoor.correctedCooling < indoor.requiredTotalCapacity || indoor.correctedSensible < indoor.requiredSensibleCapacity || indoor.correctedHeating < indoor.requiredHeatingCapacity)
+				{
+					errors.Add(new TError(ErrorType.CAPACITY, indoor));
+				}
+				for (int j = 0; j < system.pipingComponents.Count; j++)
+				{
+					TIndoor other = system.pipingComponents[j] as TIndoor;
+					if (other != null && other.id != indoor.id && other.address == indoor.address)
+					{
+						errors.Add(new TError(ErrorType.ADDRESS_DUPLICATE, indoor));
+						break;
+					}
+				}
+			}
+			if (system.isHighheadCondition)
+			{
+				errors.Add(new TError(ErrorType.HIGHHEAD, null));
+			}
+			if (system.refrigerantAlarm)
+			{
+				errors.Add(new TError(ErrorType.REFRIGERANT_ALARM, null));
+			}
+			if (system.systemType() == "KX6" || system.systemType() == "KXR6" || activeProject.superLinkVersion == 2)
+			{
+				bool hasFurthest = false;
+				bool hasNearest = false;
+				float difference = system.getFurthestLengthAfterFirstBranch(-1, 0, false, ref hasFurthest) - system.getNearestLengthAfterFirstBranch(-1, 0, false, ref hasNearest);
+				if (hasFurthest && hasNearest && difference > 40)
+				{
+					errors.Add(new TError(ErrorType.LENGTH_DIFF_40, null, difference));
+				}
+			}
+			errors.Sort();
+			for (int i = 0; i < errors.Count; i++)
+			{
+				TError error = errors[i];
+				string description = projectSpace.translator.getString(1700 + (int)error.type);
+				if (error.pipingObject is TIndoor)
+				{
+					TIndoor indoor = (TIndoor)error.pipingObject;
+					description = projectSpace.translator.getString(1750) + " " + indoor.unitNo + " " + indoor.roomName + ": " + description;
+				}
+				else if (error.Extra != null)
+				{
+					description = string.Format(description, activeProject.projectRegion.formatPipeLength(40, true), activeProject.projectRegion.formatPipeLength((float)error.Extra, true));
+				}
+				cautions.Rows.Add(new object[] { error.ImageIndex(), description });
+			}
+			if (highHeadWarningControl != null)
+			{
+				highHeadWarningControl.system = system;
+				highHeadWarningControl.Visible = system.isHighheadCondition;
+				highHeadWarningControl.Invalidate();
+			}
 		}
 
 		/// <summary>
