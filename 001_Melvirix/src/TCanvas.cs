@@ -1024,6 +1024,7 @@ namespace Melvirix
             pipeList = new ArrayList();
             controlWires = new ArrayList();
             currentStartID = startID;
+            _system.recalcCorrectedCapacities();
 
             if (startID == -1)
             {
@@ -1831,11 +1832,13 @@ namespace Melvirix
 
         /// <summary>
         /// A Refresh KX unit keeps the existing pipework: where a pipe's existing size (its
-        /// RefreshKXPreferred size) is smaller than the size the system now needs, the pipe cannot
-        /// be kept, and the user is asked whether to go on with the change.
+        /// RefreshKXPreferred size) is smaller than the catalogue's size for what it feeds (the
+        /// outdoor unit's own size for the main pipe, the size codes downstream otherwise), the
+        /// user is asked whether to go on with the change.
         /// </summary>
         private void RefreshKXCheck(TProject p, TSystem s, int houseHP, ref bool canProceed)
         {
+            TPELTETIXData peltetixData = p.projectSpace.peltetixData;
             for (int i = 0; i < s.pipingComponents.Count; i++)
             {
                 TPipingObject tmp = (TPipingObject)s.pipingComponents[i];
@@ -1856,7 +1859,38 @@ namespace Melvirix
                     preferredSuction = ((TIndoor)tmp).RefreshKXPreferredSuction;
                     preferredLiquid = ((TIndoor)tmp).RefreshKXPreferredLiquid;
                 }
-                if ((preferredSuction.HasValue && preferredSuction.Value < tmp.suction) || (preferredLiquid.HasValue && preferredLiquid.Value < tmp.liquid))
+                if (!preferredSuction.HasValue && !preferredLiquid.HasValue)
+                {
+                    continue;
+                }
+                ArrayList downStream = new ArrayList();
+                getDownStreamFromClone(tmp, downStream, true);
+                int capacity = 0;
+                for (int j = 0; j < downStream.Count; j++)
+                {
+                    if (downStream[j] is TIndoor)
+                    {
+                        capacity += Convert.ToInt32(((TIndoor)downStream[j]).capacity);
+                    }
+                }
+                float neededSuction;
+                float neededLiquid;
+                if (tmp is TIndoor)
+                {
+                    neededSuction = peltetixData.getIndoorPipeSize(capacity, "Gas");
+                    neededLiquid = peltetixData.getIndoorPipeSize(capacity, "Liquid");
+                }
+                else if (tmp.parent == -1)
+                {
+                    neededSuction = peltetixData.getOutdoorPipeSize(s.ouModel, "Gas");
+                    neededLiquid = peltetixData.getOutdoorPipeSize(s.ouModel, "Liquid");
+                }
+                else
+                {
+                    neededSuction = peltetixData.getBranchPipeSize(capacity, "Gas");
+                    neededLiquid = peltetixData.getBranchPipeSize(capacity, "Liquid");
+                }
+                if ((preferredSuction.HasValue && preferredSuction.Value < neededSuction) || (preferredLiquid.HasValue && preferredLiquid.Value < neededLiquid))
                 {
                     canProceed = p.projectSpace.translator.translateDialog(1301, 97, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, houseHP) == DialogResult.Yes;
                     return;

@@ -29,13 +29,18 @@ namespace Melvirix
 		}
 
 		/// <summary>
-		/// Takes the project into the window: its name in the caption, and every canvas of the
-		/// window on it. The caller rebuilds the canvases afterwards.
+		/// Takes the project into the window: its name in the caption, each system's sizes, checks
+		/// and corrected capacities worked out again, and every canvas of the window on it. The
+		/// caller rebuilds the canvases afterwards.
 		/// </summary>
 		public void initalizeProject(TProject project)
 		{
 			this.project = project;
 			this.Text = project.projectName;
+			for (int i = 0; i < project.systems.Count; i++)
+			{
+				((TSystem)project.systems[i]).recalcCorrectedCapacities();
+			}
 			for (int i = 0; i < scSystem.Panel2.Controls.Count; i++)
 			{
 				((TCanvas)scSystem.Panel2.Controls[i]).project = project;
