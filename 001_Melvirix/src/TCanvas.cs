@@ -1001,7 +1001,6 @@ namespace Melvirix
             _project = p;
             _system = s;
             createTitleBar();
-            drawSummaryBox();
             reBuild(false, -1);
         }
 
