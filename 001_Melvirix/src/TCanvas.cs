@@ -1784,7 +1784,6 @@ namespace Melvirix
 
         private void pCanvas_Scroll(object sender, ScrollEventArgs e)
         {
-            tbEditDiagram.Visible = false;
             pCanvas.Invalidate();
         }
 
