@@ -1000,6 +1000,11 @@ namespace Melvirix
         {
             _project = p;
             _system = s;
+            // the state a system is loaded in is the first one undo can go back to
+            if (_system.undoList.Count == 0)
+            {
+                _system.createSnapshot(true);
+            }
             createTitleBar();
             reBuild(false, -1);
         }
@@ -1115,6 +1120,19 @@ namespace Melvirix
                 tmrBlink.Enabled = blink;
                 drawSummaryBox();
                 redrawCanvas();
+                refreshCautions();
+            }
+        }
+
+        /// <summary>
+        /// The main window's caution list follows the active system of its active project.
+        /// </summary>
+        private void refreshCautions()
+        {
+            frmMain mainForm = _parentForm.ParentForm as frmMain;
+            if (mainForm != null && mainForm.ActiveProject == _parentForm && _parentForm.activeSystem == this)
+            {
+                mainForm.refreshErrorList();
             }
         }
 
@@ -1503,6 +1521,7 @@ namespace Melvirix
                 ((TCanvas)_parentForm.scSystem.Panel2.Controls[i]).createTitleBar();
             }
             _parentForm.updateStatus();
+            refreshCautions();
             if (_parentForm.ParentForm is frmMain)
             {
                 ((frmMain)_parentForm.ParentForm).showPalette(this, false);
