@@ -326,6 +326,16 @@ namespace Melvirix
 
         private void TCanvas_MouseDown(object sender, MouseEventArgs e)
         {
+            dragComponent = null;
+            if (e.Button == MouseButtons.Left)
+            {
+                TDrawingComponent2 pressed = componentAtXY(e.X, e.Y);
+                if (pressed != null && pressed.ParentObject is TIndoor)
+                {
+                    dragComponent = pressed;
+                    dragStart = e.Location;
+                }
+            }
         }
 
         /// <summary>
@@ -519,9 +529,7 @@ namespace Melvirix
                                     // worked out from the new height and the above/below choice,
                                     // not from the unit's current values.
                                     float pipeAllowance = _system.project.projectSpace.peltetixData.getOutdoorTotalPipeAllowance(_system.ouModel, _system.project.superLinkVersion, _system.IsHighheadConditionMethod(indoorUnit.id, _project.projectRegion.saveLength(System.Convert.ToSingle(frm.tbMeters.Text)), frm.rdoAboveOU.Checked, ""));
-                                    // The total run is computed as if the new height were already
-                                    // applied to this unit.
-                                    float totalPipeRun = _system.getTotalPipeRun(_system.project.projectRegion.saveLength(System.Convert.ToSingle(frm.tbMeters.Text)), indoorUnit.id);
+                                    float totalPipeRun = _system.getTotalPipeRun(indoorUnit.pipeLength, indoorUnit.id);
                                     if (totalPipeRun > pipeAllowance)
                                     {
                                         _project.projectSpace.translator.translateDialog(453, 40, MessageBoxButtons.OK, MessageBoxIcon.Hand, _system.project.projectRegion.formatPipeLength(pipeAllowance, true));

@@ -464,9 +464,37 @@ namespace Melvirix
             }
         }
 
+        /// <summary>
+        /// Moving with the left button held from an indoor unit (TCanvas_MouseDown) drags it to the
+        /// palette: the whole selection when the unit is one of several selected, else the unit.
+        /// Once dropped, the palette is shown again with the units that came back.
+        /// </summary>
         private void TCanvas_MouseMove(object sender, MouseEventArgs e)
         {
-
+            if (dragComponent == null || e.Button != MouseButtons.Left)
+            {
+                return;
+            }
+            Size dragSize = SystemInformation.DragSize;
+            if (Math.Abs(e.X - dragStart.X) < dragSize.Width && Math.Abs(e.Y - dragStart.Y) < dragSize.Height)
+            {
+                return;
+            }
+            TDrawingComponent2 dragged = dragComponent;
+            dragComponent = null;
+            DragDropEffects done;
+            if (selection.Count > 1 && selection.Contains(dragged))
+            {
+                done = this.DoDragDrop(new ArrayList(selection), DragDropEffects.Copy | DragDropEffects.Move);
+            }
+            else
+            {
+                done = this.DoDragDrop(dragged, DragDropEffects.Copy | DragDropEffects.Move);
+            }
+            if (done != DragDropEffects.None)
+            {
+                activateWindow();
+            }
         }
 
         private void TCanvas_DoubleClick(object sender, EventArgs e)
@@ -890,6 +918,9 @@ namespace Melvirix
         private bool diagramEditLength;
         private TPipingObject diagramEditObject;
         private string autoScrollDir;
+        // the indoor unit the left button went down on, and where; a drag starts from it
+        private TDrawingComponent2 dragComponent;
+        private Point dragStart;
         public bool selectMulti;
 
         public int startConnectorID;
@@ -948,6 +979,9 @@ namespace Melvirix
             pCanvas.MouseDown += new MouseEventHandler(this.TCanvas_MouseDown);
             pCanvas.MouseUp += new MouseEventHandler(this.TCanvas_MouseUp);
             pCanvas.MouseMove += new MouseEventHandler(this.TCanvas_MouseMove);
+            pCanvas.AllowDrop = true;
+            pCanvas.DragOver += new DragEventHandler(this.TCanvas_DragOver);
+            pCanvas.DragDrop += new DragEventHandler(this.TCanvas_DragDrop);
 
             tbEditDiagram = new TextEdit();
             tbEditDiagram.BorderStyle = BorderStyle.FixedSingle;
@@ -2012,9 +2046,74 @@ namespace Melvirix
             this.Dispose();
         }
 
+        /// <summary>
+        /// Places the palette item's unit on the diagram at pipingObject, the free end it was
+        /// dropped on: a TIndoor made from the item takes the free end's id, parent, order, pipe
+        /// length and bends. On a diagram with no pipework yet (pipingObject null) the unit becomes
+        /// the first component after the outdoor unit. Anything else places nothing. The unit's
+        /// palette row is marked InDiagram and its item hidden. When the drop was made on the
+        /// diagram (fromDiagram), a snapshot is taken and the diagram rebuilt here; the palette's
+        /// own call rebuilds the palette after it.
+        /// </summary>
         public void ComponentFieldToDiagram(TPaletteItem paletteItem, TPipingObject pipingObject, bool fromDiagram)
         {
-            throw new NotImplementedException();
+            if (!(paletteItem.itemPipingObject is TIndoor))
+            {
+                return;
+            }
+            TIndoor indoorUnit = (TIndoor)paletteItem.itemPipingObject.Clone();
+            if (pipingObject == null)
+            {
+                if (getFirstComponent() != null)
+                {
+                    return;
+                }
+                indoorUnit.id = _system.getNextAvailableComponentID();
+                indoorUnit.parent = -1;
+                indoorUnit.order = 1;
+                indoorUnit.pipeLength = 0;
+                indoorUnit.bends = 0;
+            }
+            else
+            {
+                if (!(pipingObject is TFreeEnd) || !_system.pipingComponents.Contains(pipingObject))
+                {
+                    return;
+                }
+                indoorUnit.id = pipingObject.id;
+                indoorUnit.parent = pipingObject.parent;
+                indoorUnit.order = pipingObject.order;
+                indoorUnit.pipeLength = pipingObject.pipeLength;
+                indoorUnit.bends = pipingObject.bends;
+                indoorUnit.downstreamOfPFD = pipingObject.downstreamOfPFD;
+                indoorUnit.downstreamOfHeader = pipingObject.downstreamOfHeader;
+                _system.pipingComponents.Remove(pipingObject);
+            }
+            indoorUnit.system = _system.id;
+            _system.pipingComponents.Add(indoorUnit);
+            _paletteForm.RemoveFromPallete(paletteItem);
+            if (fromDiagram)
+            {
+                _system.createSnapshot(true);
+                reBuild(false, -1);
+            }
+        }
+
+        /// <summary>
+        /// The component that hangs on the outdoor unit (HRV units excepted); null when the system
+        /// has no pipework yet.
+        /// </summary>
+        private TPipingObject getFirstComponent()
+        {
+            for (int i = 0; i < _system.pipingComponents.Count; i++)
+            {
+                TPipingObject tmp = (TPipingObject)_system.pipingComponents[i];
+                if (tmp.parent == -1 && !(tmp is HRV))
+                {
+                    return tmp;
+                }
+            }
+            return null;
         }
 
         public void TDrawingComponent_DoubleClick(object sender, EventArgs e)
@@ -2022,39 +2121,299 @@ namespace Melvirix
             throw new NotImplementedException();
         }
 
+        /// <summary>
+        /// A click on a pipe opens the inline length editor over the pipe's length label, as a
+        /// click on the label does. sender is the pipe of the diagram (TPipingComponent2) or an
+        /// old pipe control (TPipingComponent), found on the diagram by its object's id.
+        /// </summary>
         public void TDrawingPipe_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            TPipingObject obj = sender is TPipingComponent2 ? ((TPipingComponent2)sender).ObjectRef : ((Melvirix.Classes.TPipingComponent)sender).ObjectRef;
+            TPipingComponent2 pipe = null;
+            for (int i = 0; i < pipeList.Count; i++)
+            {
+                if (((TPipingComponent2)pipeList[i]).ObjectRef.id == obj.id)
+                {
+                    pipe = (TPipingComponent2)pipeList[i];
+                }
+            }
+            if (pipe == null || obj is TTerminator || !_system.project.projectSpace.viewSettings.pipeLength)
+            {
+                return;
+            }
+            if (tbEditDiagram.Visible)
+            {
+                editDiagramSave();
+                tbEditDiagram.Visible = false;
+            }
+            // the label's place, as paintPipeLabels draws it
+            TDrawingComponent2 parentComponent = getParentFromID(pipe.ObjectRef);
+            TPipingObject parentObject = parentComponent == null ? null : parentComponent.ParentObject;
+            int lengthX;
+            int labelY = pipe.Y + 9;
+            if (pipe.ObjectRef.parent == -1)
+            {
+                lengthX = _system.isOUCombi() ? pipe.X - 125 : pipe.X - 103;
+            }
+            else if ((parentObject is TMultiPFD) || (parentObject is THeader))
+            {
+                lengthX = pipe.X - 129 + (pipe.ObjectRef.order - 1) * 10;
+                labelY = pipe.Y + 6;
+            }
+            else if (pipe.ObjectRef.order == 1 && parentObject is TPFD)
+            {
+                lengthX = pipe.X - 103;
+            }
+            else if (pipe.ObjectRef.order == 1)
+            {
+                lengthX = pipe.X - 86;
+            }
+            else
+            {
+                lengthX = pipe.X - 96;
+            }
+            tbEditDiagram.Left = lengthX - pCanvas.HorizontalScroll.Value;
+            tbEditDiagram.Top = labelY - pCanvas.VerticalScroll.Value;
+            tbEditDiagram.Text = _project.projectRegion.formatPipeLength(pipe.ObjectRef.pipeLength, false);
+            tbEditDiagram.SelectAll();
+            tbEditDiagram.Visible = true;
+            diagramEditLength = true;
+            diagramEditObject = pipe.ObjectRef;
         }
 
         public void TDrawingPipe_DoubleClick(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            TDrawingPipe_Click(sender, e);
         }
 
+        /// <summary>
+        /// A palette item dropped on a free end (or on a diagram with no pipework) is placed there.
+        /// </summary>
         private void TCanvas_DragDrop(object sender, DragEventArgs e)
         {
-            throw new NotImplementedException();
+            if (e.Data.GetDataPresent(typeof(TPaletteItem)))
+            {
+                TPaletteItem paletteItem = (TPaletteItem)e.Data.GetData(typeof(TPaletteItem));
+                TPipingObject target;
+                if (dropTargetAt(e.X, e.Y, out target))
+                {
+                    ComponentFieldToDiagram(paletteItem, target, true);
+                    activateWindow();
+                }
+            }
         }
 
+        /// <summary>
+        /// Only a palette unit may be dropped, and only on a free end or on an empty diagram; the
+        /// cursor says whether it can be dropped here.
+        /// </summary>
         private void TCanvas_DragOver(object sender, DragEventArgs e)
         {
-            throw new NotImplementedException();
+            if (e.Data.GetDataPresent(typeof(TPaletteItem)))
+            {
+                TPaletteItem paletteItem = (TPaletteItem)e.Data.GetData(typeof(TPaletteItem));
+                TPipingObject target;
+                bool canDrop = paletteItem.itemPipingObject is TIndoor && dropTargetAt(e.X, e.Y, out target);
+                e.Effect = canDrop ? DragDropEffects.Move : DragDropEffects.None;
+                Cursor.Current = TImages.indoorIcon(paletteItem.model, !canDrop, false);
+            }
+            else if (e.Data.GetDataPresent(typeof(TDrawingComponent2)))
+            {
+                // units taken from the diagram go back to the palette, not onto the diagram
+                e.Effect = DragDropEffects.None;
+                Cursor.Current = TImages.indoorIcon(((TDrawingComponent2)e.Data.GetData(typeof(TDrawingComponent2))).ParentObject.model, true, false);
+            }
+            else
+            {
+                e.Effect = DragDropEffects.None;
+                Cursor.Current = TImages.iMulti_no;
+            }
         }
 
+        /// <summary>
+        /// Keeps the cursors DragOver sets, while units are dragged from the diagram.
+        /// </summary>
         private void TCanvas_GiveFeedback(object sender, GiveFeedbackEventArgs e)
         {
-            throw new NotImplementedException();
+            e.UseDefaultCursors = false;
         }
 
+        /// <summary>
+        /// The free end under the screen point sx, sy, or null on a diagram with no pipework;
+        /// false when neither is there.
+        /// </summary>
+        private bool dropTargetAt(int sx, int sy, out TPipingObject target)
+        {
+            target = null;
+            Point p = pCanvas.PointToClient(new Point(sx, sy));
+            TDrawingComponent2 dwComponent = componentAtXY(p.X, p.Y);
+            if (dwComponent != null && dwComponent.ParentObject is TFreeEnd)
+            {
+                target = dwComponent.ParentObject;
+                return true;
+            }
+            return getFirstComponent() == null;
+        }
+
+        /// <summary>
+        /// A branch (frmDeleteOptions) loses its upper part (the first child, drawn on its row) or
+        /// its lower part (the second child, on the rows below) together with the branch kit, the
+        /// other part taking the branch's place; or both, leaving a free end. A remote controller
+        /// leaves its unit; an indoor unit goes back to the palette and leaves a free end; any other
+        /// part leaves a free end, the units below it going back to the palette or deleted
+        /// (frmDeleteBoth).
+        /// </summary>
         private void mnuDelete_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            TDrawingComponent2 dwComponent = (TDrawingComponent2)mnuRightClick.Tag;
+            TPipingObject tmp = dwComponent.ParentObject;
+            if (tbEditDiagram.Visible)
+            {
+                tbEditDiagram.Visible = false;
+            }
+
+            if (tmp is TRemoteController || tmp is TRemoteControllerFreeEnd)
+            {
+                for (int j = 0; j < _system.pipingComponents.Count; j++)
+                {
+                    if (_system.pipingComponents[j] is TIndoor && ((TIndoor)_system.pipingComponents[j]).controllerid == tmp.id)
+                    {
+                        ((TIndoor)_system.pipingComponents[j]).controllerid = 0;
+                    }
+                }
+                _system.controllers.Remove(tmp);
+            }
+            else if (tmp is TIndoor)
+            {
+                deleteBoth(tmp, true);
+                _paletteForm.AddItemToPallete(dwComponent);
+            }
+            else
+            {
+                ArrayList dsc = new ArrayList();
+                getDownStreamFromClone(tmp, dsc, false);
+                bool unitsDownstream = false;
+                for (int i = 0; i < dsc.Count; i++)
+                {
+                    if (dsc[i] is TIndoor)
+                    {
+                        unitsDownstream = true;
+                    }
+                }
+
+                if (tmp is TBranch)
+                {
+                    using (frmDeleteOptions frm = new frmDeleteOptions())
+                    {
+                        frm.projectSpace = _project.projectSpace;
+                        frm.unitsDownstream = unitsDownstream;
+                        if (frm.ShowDialog() != DialogResult.OK)
+                        {
+                            return;
+                        }
+                        if (frm.deleteBoth)
+                        {
+                            deleteBoth(tmp, frm.addToPalette);
+                        }
+                        else
+                        {
+                            ArrayList children = getChildren(tmp);
+                            TPipingObject kept = null;
+                            if (frm.deleteTop && children.Count > 1)
+                            {
+                                kept = (TPipingObject)children[1];
+                            }
+                            else if (frm.deleteLower && children.Count > 0)
+                            {
+                                kept = (TPipingObject)children[0];
+                            }
+                            if (kept == null)
+                            {
+                                deleteBoth(tmp, frm.addToPalette);
+                            }
+                            else
+                            {
+                                // The kept part is unhooked while the branch goes with the other
+                                // part, then hangs where the branch's free end was left; its pipe
+                                // now runs from the branch's parent.
+                                kept.parent = -2;
+                                deleteBoth(tmp, frm.addToPalette);
+                                for (int i = 0; i < _system.pipingComponents.Count; i++)
+                                {
+                                    TPipingObject freeEnd = (TPipingObject)_system.pipingComponents[i];
+                                    if (freeEnd is TFreeEnd && freeEnd.parent == tmp.parent && freeEnd.order == tmp.order)
+                                    {
+                                        _system.pipingComponents.Remove(freeEnd);
+                                        break;
+                                    }
+                                }
+                                kept.parent = tmp.parent;
+                                kept.order = tmp.order;
+                                kept.pipeLength += tmp.pipeLength;
+                                kept.bends += tmp.bends;
+                            }
+                        }
+                    }
+                }
+                else
+                {
+                    bool addToPalette = true;
+                    if (unitsDownstream)
+                    {
+                        using (frmDeleteBoth frm = new frmDeleteBoth())
+                        {
+                            frm.projectSpace = _project.projectSpace;
+                            if (frm.ShowDialog() != DialogResult.OK)
+                            {
+                                return;
+                            }
+                            addToPalette = frm.addToPalette;
+                        }
+                    }
+                    deleteBoth(tmp, addToPalette);
+                }
+            }
+
+            _system.createSnapshot(true);
+            reBuild(false, -1);
+            activateWindow();
         }
 
+        /// <summary>
+        /// A branch kit goes in above the clicked part: it takes the part's place and its pipe, and
+        /// has the part on its row and a new free end below it, both with pipes still to be given a
+        /// length.
+        /// </summary>
         private void mnuInsertBranch_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            TDrawingComponent2 dwComponent = (TDrawingComponent2)mnuRightClick.Tag;
+            TPipingObject tmp = dwComponent.ParentObject;
+
+            TBranch branch = new TBranch();
+            branch.id = _system.getNextAvailableComponentID();
+            branch.parent = tmp.parent;
+            branch.order = tmp.order;
+            branch.system = tmp.system;
+            branch.pipeLength = tmp.pipeLength;
+            branch.bends = tmp.bends;
+            branch.downstreamOfPFD = tmp.downstreamOfPFD;
+            _system.pipingComponents.Add(branch);
+
+            tmp.parent = branch.id;
+            tmp.order = 1;
+            tmp.pipeLength = 0;
+            tmp.bends = 0;
+
+            TFreeEnd freeEnd = new TFreeEnd();
+            freeEnd.id = _system.getNextAvailableComponentID();
+            freeEnd.parent = branch.id;
+            freeEnd.order = 2;
+            freeEnd.system = tmp.system;
+            freeEnd.downstreamOfPFD = tmp.downstreamOfPFD;
+            _system.pipingComponents.Add(freeEnd);
+
+            _system.createSnapshot(true);
+            reBuild(false, -1);
         }
     }
 }

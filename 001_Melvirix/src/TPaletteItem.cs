@@ -85,5 +85,14 @@ namespace Melvirix
 			if (e.Button == MouseButtons.Left)
 				DoDragDrop(this, DragDropEffects.Move);
 		}
+
+		/// <summary>
+		/// Keeps the cursors the diagram's and the palette's DragOver set (TImages).
+		/// </summary>
+		protected override void OnGiveFeedback(GiveFeedbackEventArgs e)
+		{
+			base.OnGiveFeedback(e);
+			e.UseDefaultCursors = false;
+		}
 	}
 }
