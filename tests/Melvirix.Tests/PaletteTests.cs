@@ -64,6 +64,7 @@ namespace Melvirix.Tests
 			Assert.Equal(2, placed.unitNo);
 			Assert.Equal(1, placed.parent);
 			Assert.Equal(4f, placed.pipeLength);
+			Assert.Equal(main.projectSpace.peltetixData.getIndoorTC("FDT56KXE6F", FanSpeed.fsHigh), placed.coolingCapability);
 			DataRow row = canvas.system.palette.Tables["Palette"].Rows[1];
 			Assert.True((bool)row["InDiagram"]);
 			Assert.False(paletteItem.Visible);
