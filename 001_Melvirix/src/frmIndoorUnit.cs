@@ -289,10 +289,7 @@ namespace Melvirix
 
             groupOptionalParts.Height = diff2;
 
-            // The selected-parts grid is placed relative to grpUnitInfo.Top, not
-            // groupOptionalParts.Top, so the two grids only stack cleanly while both groups share
-            // the same top.
-            groupSelectedOptionalParts.Top = grpUnitInfo.Top + diff2;
+            groupSelectedOptionalParts.Top = groupOptionalParts.Top + diff2;
             groupSelectedOptionalParts.Height = diff2;
 
             
@@ -970,39 +967,630 @@ namespace Melvirix
 			loadModels();			
 		}
 
+		// Fills the model list with the models of the chosen type and selects the unit's own
+		// model, or the first one when the type has changed. A model that is no longer sold is
+		// listed only when it is the unit's own (exceptionModel).
 		private void loadModels()
 		{
-			throw new NotImplementedException();
+			cboModelName.Properties.Items.Clear();
+
+			string indoorType = _project.projectSpace.peltetixData.getIndoorTypeFromTypeName(cboModelType.Text, _project.projectSpace.translator);
+			System.Data.DataTable dtModels = _project.projectSpace.peltetixData.getIndoorModels(indoorType, _project.ProjectMode);
+			foreach (System.Data.DataRow dr in dtModels.Rows)
+			{
+				string model = (string)dr["Model"];
+				if (_project.projectSpace.peltetixData.isIndoorUnitAvailable(model) || model == exceptionModel)
+				{
+					cboModelName.Properties.Items.Add(model);
+				}
+			}
+
+			int index = cboModelName.Properties.Items.IndexOf(_indoor.model);
+			if (index == -1 && cboModelName.Properties.Items.Count > 0)
+			{
+				index = 0;
+			}
+			cboModelName.SelectedIndex = index;
 		}
 
+		// Fills the fan speeds (texts 27 ultra-high, 28 high, 29 medium, 30 low). On init the
+		// unit's own speed is selected; afterwards the chosen speed is kept, high by default.
 		private void doFanSpeed(bool init)
 		{
-			throw new NotImplementedException();
+			string current = cboFanSpeed.Text;
+			cboFanSpeed.Properties.Items.Clear();
+			for (int id = 27; id <= 30; id++)
+			{
+				cboFanSpeed.Properties.Items.Add(_project.projectSpace.translator.getString(id));
+			}
+
+			int index = 1;
+			if (init)
+			{
+				if (_indoor.fanspeed == FanSpeed.fsUltraHigh)
+					index = 0;
+				else if (_indoor.fanspeed == FanSpeed.fsMedium)
+					index = 2;
+				else if (_indoor.fanspeed == FanSpeed.fsLow)
+					index = 3;
+			}
+			else if (cboFanSpeed.Properties.Items.IndexOf(current) != -1)
+			{
+				index = cboFanSpeed.Properties.Items.IndexOf(current);
+			}
+			cboFanSpeed.SelectedIndex = index;
 		}
 
+		// The fan speed chosen in the list, read as updateSoundData reads it.
+		private FanSpeed selectedFanSpeed()
+		{
+			if (cboFanSpeed.Text == _project.projectSpace.translator.getString(27))
+				return FanSpeed.fsUltraHigh;
+			else if (cboFanSpeed.Text == _project.projectSpace.translator.getString(29))
+				return FanSpeed.fsMedium;
+			else if (cboFanSpeed.Text == _project.projectSpace.translator.getString(30))
+				return FanSpeed.fsLow;
+			return FanSpeed.fsHigh;
+		}
+
+		// The quantity on the unit's palette row; a unit scheduled as a group of several shares
+		// the group's requirements.
+		private int paletteQty()
+		{
+			int qty = 1;
+			foreach (System.Data.DataRow row in _system.palette.Tables["Palette"].Rows)
+			{
+				if ((int)row["ID"] == _indoor.paletteID && row["Qty"] != System.DBNull.Value)
+				{
+					qty = (int)row["Qty"];
+				}
+			}
+			return qty;
+		}
+
+		// The requirements of a grouped unit are set for the whole group through
+		// btnSetRequirements (frmGroupDuties); a single unit takes them in the boxes.
 		private void SetRequirementsEnabled()
 		{
-			throw new NotImplementedException();
+			bool grouped = paletteQty() > 1;
+			tbTotalCooling.Enabled = !grouped;
+			tbSensCooling.Enabled = !grouped;
+			tbTotalHeating.Enabled = !grouped;
+			btnSetRequirements.Enabled = grouped;
 		}
 
+		// A SAF-DX airflow must be a whole number within the model's airflow range, where its
+		// capacity can be worked out.
 		private void CalcAirflowWarning()
 		{
-			throw new NotImplementedException();
+			airflowwarningset = false;
+			if (_project.projectSpace.peltetixData.isIndoorUnitDX(cboModelName.Text))
+			{
+				try
+				{
+					_project.projectSpace.peltetixData.GetSAFDXCooling(cboModelName.Text, Convert.ToInt32(tbAirflow.Text));
+				}
+				catch
+				{
+					airflowwarningset = true;
+				}
+			}
+			pbAirflowWarn.Image = imageList1.Images[1];
+			pbAirflowWarn.Visible = airflowwarningset;
 		}
 
+		// On 3-pipe systems the setting follows the upstream PFD. The master address can be
+		// typed only by a slave of an enabled 2-pipe setting.
 		private void EnableDisableMasterSlave()
 		{
-			throw new NotImplementedException();
+			chkEnableMasterSlave.Enabled = !_system.threePipe;
+			chkMasterIU.Enabled = chkEnableMasterSlave.Checked;
+			tbMasterIUAddress.ReadOnly = _system.threePipe || !chkEnableMasterSlave.Checked || chkMasterIU.Checked;
 		}
 
+		// A master's master address is its own address; a slave on a 3-pipe system takes the
+		// address of its master unit. A 2-pipe slave keeps the address typed for it.
 		private void CalculateMasterAddress()
 		{
-			throw new NotImplementedException();
+			if (!chkEnableMasterSlave.Checked)
+			{
+				return;
+			}
+			if (chkMasterIU.Checked)
+			{
+				tbMasterIUAddress.Text = tbIUAddress.Text;
+			}
+			else if (_system.threePipe && _system.isIndoorSUB(_indoor))
+			{
+				int masterUnitNo = _system.getSlaveMasterUnitNo(_indoor);
+				for (int i = 0; i < _system.pipingComponents.Count; i++)
+				{
+					if (_system.pipingComponents[i] is TIndoor && ((TIndoor)_system.pipingComponents[i]).unitNo == masterUnitNo)
+					{
+						tbMasterIUAddress.Text = ((TIndoor)_system.pipingComponents[i]).address.ToString();
+					}
+				}
+			}
 		}
 
+		// gridControl1 lists the optional parts scheduled for the unit (the OptionalParts column of
+		// its palette row, models separated by commas) that are not selected; gridControl2 the
+		// selected parts, which OK writes back to the unit.
 		private void SetUpGrid(DevExpress.XtraGrid.GridControl grid)
 		{
-			throw new NotImplementedException();
+			if (grid == gridControl1)
+			{
+				List<OptionalPart> availableParts = new List<OptionalPart>();
+				foreach (System.Data.DataRow row in _system.palette.Tables["Palette"].Rows)
+				{
+					if ((int)row["ID"] == _indoor.paletteID && row["OptionalParts"] != System.DBNull.Value)
+					{
+						foreach (string partModel in ((string)row["OptionalParts"]).Split(','))
+						{
+							bool selected = false;
+							foreach (OptionalPart part in _indoorParts)
+							{
+								if (part.Model == partModel.Trim())
+									selected = true;
+							}
+							if (partModel.Trim() != "" && !selected)
+							{
+								OptionalPart part = new OptionalPart();
+								part.Model = partModel.Trim();
+								availableParts.Add(part);
+							}
+						}
+					}
+				}
+				bsOptionalParts.DataSource = availableParts;
+				grid.DataSource = bsOptionalParts;
+			}
+			else
+			{
+				bsSelectedParts.DataSource = _indoorParts;
+				grid.DataSource = bsSelectedParts;
+			}
+		}
+
+		// Shows the nominal capacities of the chosen model, fan speed, airflow and HRV, as the
+		// Load does, and checks the required capacities against them.
+		private void updateNominalCapacities()
+		{
+			double coolingCap;
+			double sensCap = 0;
+			double heatingCap;
+			if (_project.projectSpace.peltetixData.isIndoorUnitDX(cboModelName.Text))
+			{
+				coolingCap = _project.projectSpace.peltetixData.GetSAFDXCooling_NOMINAL(cboModelName.Text);
+				heatingCap = _project.projectSpace.peltetixData.GetSAFDXHeating_NOMINAL(cboModelName.Text);
+				try
+				{
+					coolingCap = _project.projectSpace.peltetixData.GetSAFDXCooling(cboModelName.Text, Convert.ToInt32(tbAirflow.Text));
+					heatingCap = _project.projectSpace.peltetixData.GetSAFDXHeating(cboModelName.Text, Convert.ToInt32(tbAirflow.Text));
+
+					HRVContainer selectedHRVContainer = (HRVContainer)cboHRV.SelectedItem;
+					if (selectedHRVContainer != null && !selectedHRVContainer.IsNewButton && selectedHRVContainer.HRV_Object != null)
+					{
+						double supplyAirDB = SAFDXCalcs.SupplyAirDB(cSystem.designConditions.cooling.outdoorDryBulb, cSystem.designConditions.cooling.indoorDryBulb,
+							Convert.ToDouble(selectedHRVContainer.HRV_Object.TempExchangeEfficiency / 100));
+						double? supplyAirWB = SAFDXCalcs.SupplyAirWB(cSystem.designConditions.cooling.outdoorDryBulb, cSystem.designConditions.cooling.outdoorWetBulb,
+							cSystem.designConditions.cooling.indoorDryBulb, cSystem.designConditions.cooling.indoorWetBulb,
+							supplyAirDB, Convert.ToDouble(selectedHRVContainer.HRV_Object.EnthalpyEfficiency / 100));
+						if (supplyAirWB != null)
+						{
+							sensCap = _project.projectSpace.peltetixData.getSAFDXSensible(
+								Convert.ToSingle(coolingCap), Convert.ToInt32(tbAirflow.Text), cboModelName.Text,
+								cSystem.designConditions.cooling, supplyAirDB, supplyAirWB.Value);
+						}
+					}
+				}
+				catch
+				{
+				}
+
+				if (sensCap > 0)
+					lbNomCooling.Text = _project.projectRegion.formatCapacity(Convert.ToSingle(coolingCap), true) + " / " + _project.projectRegion.formatCapacity(Convert.ToSingle(sensCap), true);
+				else
+					lbNomCooling.Text = _project.projectRegion.formatCapacity(Convert.ToSingle(coolingCap), true);
+			}
+			else
+			{
+				coolingCap = _project.projectSpace.peltetixData.getIndoorTC(cboModelName.Text, selectedFanSpeed());
+				sensCap = _project.projectSpace.peltetixData.getIndoorSHCJapan(cboModelName.Text, selectedFanSpeed(), _project.superLinkVersion, _project.projectSpace.peltetixData.isIndoorUnitOA(cboModelName.Text));
+				heatingCap = _project.projectSpace.peltetixData.getIndoorHeating(cboModelName.Text, selectedFanSpeed());
+				lbNomCooling.Text = _project.projectRegion.formatCapacity(Convert.ToSingle(coolingCap), true) + " / " + _project.projectRegion.formatCapacity(Convert.ToSingle(sensCap), true);
+			}
+			lbNomHeating.Text = _project.projectRegion.formatCapacity(Convert.ToSingle(heatingCap), true);
+
+			float required;
+			if (float.TryParse(tbTotalCooling.Text, out required))
+				checkTC(_project.projectRegion.saveCapacity(required), coolingCap);
+			if (float.TryParse(tbSensCooling.Text, out required))
+				checkSH(_project.projectRegion.saveCapacity(required), sensCap);
+			if (float.TryParse(tbTotalHeating.Text, out required))
+				checkTH(_project.projectRegion.saveCapacity(required), heatingCap);
+		}
+
+		private void frmIndoorUnit_Shown(object sender, System.EventArgs e)
+		{
+			isShown = true;
+		}
+
+		// The changes below refresh the dialog only once it is shown; the Load fills it itself.
+		private void cboModelType_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			loadModels();
+			SetFormHeight();
+		}
+
+		private void cboModelName_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			if (cboModelName.Text == previousModel)
+			{
+				return;
+			}
+			previousModel = cboModelName.Text;
+			if (!isShown)
+			{
+				return;
+			}
+			populatePanels(null);
+			comboPanelModel.Enabled = chkPanel.Checked;
+			doFanSpeed(false);
+			updateSoundData();
+			CalcAirflowWarning();
+			updateNominalCapacities();
+		}
+
+		private void cboFanSpeed_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			if (!isShown)
+			{
+				return;
+			}
+			updateSoundData();
+			updateNominalCapacities();
+		}
+
+		private void tbRoomname_TextChanged(object sender, System.EventArgs e)
+		{
+			lbIndoorUnitNo.Text = _indoor.unitNo.ToString() + ". " + tbRoomname.Text;
+		}
+
+		private void tbTotalCooling_TextChanged(object sender, System.EventArgs e)
+		{
+			float required;
+			if (float.TryParse(tbTotalCooling.Text, out required))
+			{
+				checkTC(_project.projectRegion.saveCapacity(required), _indoor.coolingCapability);
+			}
+		}
+
+		private void tbSensCooling_TextChanged(object sender, System.EventArgs e)
+		{
+			float required;
+			if (float.TryParse(tbSensCooling.Text, out required))
+			{
+				checkSH(_project.projectRegion.saveCapacity(required), _indoor.sensibleCapability);
+			}
+		}
+
+		private void tbTotalHeating_TextChanged(object sender, System.EventArgs e)
+		{
+			float required;
+			if (float.TryParse(tbTotalHeating.Text, out required))
+			{
+				checkTH(_project.projectRegion.saveCapacity(required), _indoor.heatingCapability);
+			}
+		}
+
+		private void btnSetRequirements_Click(object sender, System.EventArgs e)
+		{
+			int numIDU = paletteQty();
+			using (frmGroupDuties frm = new frmGroupDuties())
+			{
+				frm.system = _system;
+				frm.indoor = _indoor;
+				frm.numIDU = numIDU;
+				frm.requiredCooling = _indoor.requiredTotalCapacity * numIDU;
+				frm.requiredSensible = _indoor.requiredSensibleCapacity * numIDU;
+				frm.requiredHeating = _indoor.requiredHeatingCapacity * numIDU;
+				if (frm.ShowDialog() == DialogResult.OK)
+				{
+					// the dialog hands back this unit's share
+					tbTotalCooling.Text = _project.projectRegion.formatCapacity(frm.requiredCooling, false);
+					tbSensCooling.Text = _project.projectRegion.formatCapacity(frm.requiredSensible, false);
+					tbTotalHeating.Text = _project.projectRegion.formatCapacity(frm.requiredHeating, false);
+				}
+			}
+		}
+
+		// The pipe from the upstream component may not make the furthest run from the outdoor
+		// unit longer than the outdoor unit allows.
+		private void tbPipeFromComponent_TextChanged(object sender, System.EventArgs e)
+		{
+			float length;
+			if (isShown && float.TryParse(tbPipeFromComponent.Text, out length))
+			{
+				float furthestLength = _system.getFurthestLength(_indoor.id, _project.projectRegion.saveLength(length));
+				picLengthWarning.Visible = furthestLength > _project.projectSpace.peltetixData.getOutdoorMaxOutdoorToIndoor(_system.ouModel);
+			}
+		}
+
+		private void tbNoOfBends_KeyPress(object sender, KeyPressEventArgs e)
+		{
+			if (!char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar))
+			{
+				e.Handled = true;
+			}
+		}
+
+		// The height changes the total pipe run and whether the high-head allowance applies, as in
+		// the indoor unit heights dialog.
+		private void rdoAboveOU_CheckedChanged(object sender, System.EventArgs e)
+		{
+			float height;
+			if (isShown && float.TryParse(tbMeters.Text, out height))
+			{
+				float newHeight = _project.projectRegion.saveLength(height);
+				float pipeAllowance = _project.projectSpace.peltetixData.getOutdoorTotalPipeAllowance(_system.ouModel, _project.superLinkVersion, _system.IsHighheadConditionMethod(_indoor.id, newHeight, rdoAboveOU.Checked, cboModelName.Text));
+				picHeightWarning.Visible = _system.getTotalPipeRun(newHeight, _indoor.id) > pipeAllowance;
+			}
+		}
+
+		private void tbMeters_TextChanged(object sender, System.EventArgs e)
+		{
+			rdoAboveOU_CheckedChanged(sender, e);
+		}
+
+		private void tbIUAddress_TextChanged(object sender, System.EventArgs e)
+		{
+			int address;
+			if (int.TryParse(tbIUAddress.Text, out address))
+			{
+				checkDuplicateIUAddress(address);
+			}
+			if (isShown)
+			{
+				CalculateMasterAddress();
+			}
+		}
+
+		private void chkPanel_CheckedChanged(object sender, System.EventArgs e)
+		{
+			comboPanelModel.Enabled = chkPanel.Checked;
+			if (isShown)
+			{
+				userClickedPanel = true;
+			}
+		}
+
+		private void chkEnableMasterSlave_CheckedChanged(object sender, System.EventArgs e)
+		{
+			if (!isShown)
+			{
+				return;
+			}
+			if (!chkEnableMasterSlave.Checked)
+			{
+				chkMasterIU.Checked = false;
+			}
+			EnableDisableMasterSlave();
+			CalculateMasterAddress();
+		}
+
+		private void chkMasterIU_CheckedChanged(object sender, System.EventArgs e)
+		{
+			if (!isShown)
+			{
+				return;
+			}
+			EnableDisableMasterSlave();
+			CalculateMasterAddress();
+		}
+
+		// "<NEW>" adds an HRV to the system through the HRV details dialog; if that is cancelled
+		// the previous choice comes back.
+		private void cboHRV_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			if (disableHRVIndexChanged)
+			{
+				return;
+			}
+			HRVContainer selectedHRVContainer = (HRVContainer)cboHRV.SelectedItem;
+			if (selectedHRVContainer != null && selectedHRVContainer.IsNewButton)
+			{
+				HRV hrv = new HRV();
+				hrv.id = _system.getNextAvailableComponentID();
+				hrv.UnitNo = cboHRV.Properties.Items.Count;
+				using (Melvirix.Forms.TfrmHRV_Details frm = new Melvirix.Forms.TfrmHRV_Details())
+				{
+					frm.Init(_project, _system, hrv);
+					if (frm.ShowDialog() == DialogResult.OK)
+					{
+						_system.pipingComponents.Add(hrv);
+						PopulateHRVList(hrv.id);
+					}
+					else
+					{
+						disableHRVIndexChanged = true;
+						cboHRV.SelectedIndex = previousSelectedHRVIndex;
+						disableHRVIndexChanged = false;
+					}
+				}
+			}
+			else
+			{
+				previousSelectedHRVIndex = cboHRV.SelectedIndex;
+			}
+			if (isShown)
+			{
+				updateNominalCapacities();
+			}
+		}
+
+		private void btnHRVDetails_Click(object sender, System.EventArgs e)
+		{
+			HRVContainer selectedHRVContainer = (HRVContainer)cboHRV.SelectedItem;
+			if (selectedHRVContainer != null && !selectedHRVContainer.IsNewButton)
+			{
+				using (Melvirix.Forms.TfrmHRV_Details frm = new Melvirix.Forms.TfrmHRV_Details())
+				{
+					frm.Init(_project, _system, selectedHRVContainer.HRV_Object);
+					if (frm.ShowDialog() == DialogResult.OK)
+					{
+						// the efficiencies change the supply air and so the capacities
+						updateNominalCapacities();
+					}
+				}
+			}
+		}
+
+		private void tbAirflow_TextChanged(object sender, System.EventArgs e)
+		{
+			if (disableAirflowChange)
+			{
+				return;
+			}
+			CalcAirflowWarning();
+			if (isShown)
+			{
+				updateNominalCapacities();
+			}
+		}
+
+		// Dragging a part from one grid and dropping it on the other selects or deselects it.
+		private void gridView_MouseDown(object sender, MouseEventArgs e)
+		{
+			GridView view = (GridView)sender;
+			downHitInfo = null;
+			downHit_GC = null;
+			DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo hitInfo = view.CalcHitInfo(new Point(e.X, e.Y));
+			if (e.Button == MouseButtons.Left && hitInfo.InRow)
+			{
+				downHitInfo = hitInfo;
+				downHit_GC = view.GridControl;
+			}
+		}
+
+		private void gridView_MouseMove(object sender, MouseEventArgs e)
+		{
+			GridView view = (GridView)sender;
+			if (e.Button == MouseButtons.Left && downHitInfo != null)
+			{
+				Size dragSize = SystemInformation.DragSize;
+				Rectangle dragRect = new Rectangle(new Point(downHitInfo.HitPoint.X - dragSize.Width / 2, downHitInfo.HitPoint.Y - dragSize.Height / 2), dragSize);
+				if (!dragRect.Contains(new Point(e.X, e.Y)))
+				{
+					object part = view.GetRow(downHitInfo.RowHandle);
+					downHitInfo = null;
+					if (part is OptionalPart)
+					{
+						view.GridControl.DoDragDrop(part, DragDropEffects.Move);
+					}
+				}
+			}
+		}
+
+		private void gridControl_DragOver(object sender, DragEventArgs e)
+		{
+			if (e.Data.GetDataPresent(typeof(OptionalPart)) && sender != downHit_GC)
+				e.Effect = DragDropEffects.Move;
+			else
+				e.Effect = DragDropEffects.None;
+		}
+
+		private void gridControl_DragDrop(object sender, DragEventArgs e)
+		{
+			OptionalPart part = (OptionalPart)e.Data.GetData(typeof(OptionalPart));
+			if (sender == gridControl2)
+			{
+				bsOptionalParts.Remove(part);
+				bsSelectedParts.Add(part);
+			}
+			else
+			{
+				bsSelectedParts.Remove(part);
+				bsOptionalParts.Add(part);
+			}
+			downHit_GC = null;
+		}
+
+		// Writes the dialog back to the unit and to its palette row. The requirements of a grouped
+		// unit were written by frmGroupDuties.
+		private void btnOk_Click(object sender, System.EventArgs e)
+		{
+			bool grouped = paletteQty() > 1;
+
+			_indoor.model = cboModelName.Text;
+			_indoor.capacity = _project.projectSpace.peltetixData.getIndoorCapacityCode(cboModelName.Text);
+			_indoor.fanspeed = selectedFanSpeed();
+			_indoor.roomName = tbRoomname.Text;
+			if (!grouped)
+			{
+				_indoor.requiredTotalCapacity = tbTotalCooling.Text == "" ? 0 : _project.projectRegion.saveCapacity(Convert.ToSingle(tbTotalCooling.Text));
+				_indoor.requiredSensibleCapacity = tbSensCooling.Text == "" ? 0 : _project.projectRegion.saveCapacity(Convert.ToSingle(tbSensCooling.Text));
+				_indoor.requiredHeatingCapacity = tbTotalHeating.Text == "" ? 0 : _project.projectRegion.saveCapacity(Convert.ToSingle(tbTotalHeating.Text));
+			}
+			_indoor.pipeLength = _project.projectRegion.saveLength(Convert.ToSingle(tbPipeFromComponent.Text));
+			_indoor.bends = Convert.ToInt32(tbNoOfBends.Text);
+			_indoor.aboveOutdoor = rdoAboveOU.Checked;
+			_indoor.height = _project.projectRegion.saveLength(Convert.ToSingle(tbMeters.Text));
+			_indoor.address = Convert.ToInt32(tbIUAddress.Text);
+
+			_indoor.includePanel = chkPanel.Checked;
+			if (comboPanelModel.SelectedItem != null)
+			{
+				// the item is the panel model, a space and its name
+				_indoor.panelModel = ((string)comboPanelModel.SelectedItem).Split(' ')[0];
+			}
+
+			if (!_system.threePipe)
+			{
+				_indoor.enableMasterSlaveSetting2pipe = chkEnableMasterSlave.Checked;
+				_indoor.masterAddress2pipe = tbMasterIUAddress.Text == "" ? -1 : Convert.ToInt32(tbMasterIUAddress.Text);
+			}
+			_indoor.isMaster = chkMasterIU.Checked;
+
+			HRVContainer selectedHRVContainer = (HRVContainer)cboHRV.SelectedItem;
+			if (selectedHRVContainer != null && !selectedHRVContainer.IsNewButton)
+				_indoor.HRV_ID = selectedHRVContainer.HRV_Object.id;
+			else
+				_indoor.HRV_ID = -1;
+			if (_project.projectSpace.peltetixData.isIndoorUnitDX(cboModelName.Text) && !airflowwarningset)
+				_indoor.SAF_DX_Airflow = Convert.ToInt32(tbAirflow.Text);
+			else
+				_indoor.SAF_DX_Airflow = 0;
+
+			_indoor.OptionParts = new System.Collections.Generic.List<TMHIData.OptionalPart>(_indoorParts);
+
+			foreach (System.Data.DataRow rowItem in _system.palette.Tables["Palette"].Rows)
+			{
+				if ((int)rowItem["ID"] == _indoor.paletteID)
+				{
+					rowItem.BeginEdit();
+					rowItem["RoomName"] = _indoor.roomName;
+					rowItem["Type"] = _project.projectSpace.peltetixData.getIndoorTypeFromModel(_indoor.model);
+					rowItem["ModelName"] = _indoor.model;
+					rowItem["FanSpeed"] = cboFanSpeed.Text;
+					rowItem["IUAdd"] = _indoor.address;
+					rowItem["Capacity"] = Convert.ToInt32(_indoor.capacity);
+					if (!grouped)
+					{
+						rowItem["TCCooling"] = _indoor.requiredTotalCapacity;
+						rowItem["SHCCooling"] = _indoor.requiredSensibleCapacity;
+						rowItem["TCHeating"] = _indoor.requiredHeatingCapacity;
+					}
+					rowItem.EndEdit();
+				}
+			}
+
+			this.DialogResult = DialogResult.OK;
+		}
+
+		private void btnCancel_Click(object sender, System.EventArgs e)
+		{
+			this.DialogResult = DialogResult.Cancel;
 		}
     }
 }

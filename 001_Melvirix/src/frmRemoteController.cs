@@ -229,7 +229,7 @@ namespace Melvirix{
                         this.comboSlaveRemoteType.Properties.Items.Add
                             (this.system.project.projectSpace.translator.getString(337) + " RC-E5");
                         this.comboSlaveRemoteType.Properties.Items.Add
-                            (this.system.project.projectSpace.translator.getString(337) + " RC-EX1");
+                            (this.system.project.projectSpace.translator.getString(337) + " RC-EX1A");
                         this.comboSlaveRemoteType.Properties.Items.Add
                             (this.system.project.projectSpace.translator.getString(337) + " RC-EX3A");
                         this.comboSlaveRemoteType.Properties.Items.Add(this.system.project.projectSpace.translator.getString(338));

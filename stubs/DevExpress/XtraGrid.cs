@@ -58,6 +58,17 @@ namespace DevExpress.XtraGrid
             grid.CellBeginEdit += Grid_CellBeginEdit;
             grid.Scroll += delegate { PlaceEditor(); };
             grid.ColumnWidthChanged += delegate { PlaceEditor(); };
+            grid.MouseDown += delegate(object s, MouseEventArgs e) { if (View != null) View.RaiseMouseDown(e); };
+            grid.MouseMove += delegate(object s, MouseEventArgs e) { if (View != null) View.RaiseMouseMove(e); };
+            grid.DragOver += delegate(object s, DragEventArgs e) { OnDragOver(e); };
+            grid.DragDrop += delegate(object s, DragEventArgs e) { OnDragDrop(e); };
+        }
+
+        /// <summary>Whether rows may be dropped on the grid; the drag events come from the grid inside.</summary>
+        public new bool AllowDrop
+        {
+            get { return base.AllowDrop; }
+            set { base.AllowDrop = value; grid.AllowDrop = value; }
         }
 
         public object DataSource
@@ -505,6 +516,28 @@ namespace DevExpress.XtraGrid.Views.Grid
             return GridControl.Grid.Rows[rowHandle].DataBoundItem;
         }
 
+        /// <summary>What lies under a point of the grid control (client coordinates).</summary>
+        public DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo CalcHitInfo(System.Drawing.Point pt)
+        {
+            DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo info = new DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo();
+            info.HitPoint = pt;
+            info.RowHandle = -1;
+            if (GridControl == null) return info;
+            DataGridView.HitTestInfo hit = GridControl.Grid.HitTest(pt.X, pt.Y);
+            if (hit.RowIndex >= 0 && (hit.Type == DataGridViewHitTestType.Cell || hit.Type == DataGridViewHitTestType.RowHeader))
+            {
+                info.InRow = true;
+                info.RowHandle = hit.RowIndex;
+            }
+            return info;
+        }
+
+        public event MouseEventHandler MouseDown;
+        public event MouseEventHandler MouseMove;
+
+        internal void RaiseMouseDown(MouseEventArgs e) { if (MouseDown != null) MouseDown(this, e); }
+        internal void RaiseMouseMove(MouseEventArgs e) { if (MouseMove != null) MouseMove(this, e); }
+
         public event RowCellCustomDrawEventHandler CustomDrawCell;
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event CellValueChangedEventHandler CellValueChanged;
@@ -567,6 +600,9 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
     public class GridHitInfo
     {
         internal GridHitInfo() { }
+        public bool InRow { get; internal set; }
+        public int RowHandle { get; internal set; }
+        public System.Drawing.Point HitPoint { get; internal set; }
     }
 }
 
