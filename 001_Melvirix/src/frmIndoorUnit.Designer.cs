@@ -333,9 +333,9 @@ namespace Melvirix
 			// 
 			// tbTotalCooling
 			// 
-			this.tbTotalCooling.Location = new System.Drawing.Point(100, 19);
+			this.tbTotalCooling.Location = new System.Drawing.Point(110, 19);
 			this.tbTotalCooling.Name = "tbTotalCooling";
-			this.tbTotalCooling.Size = new System.Drawing.Size(70, 20);
+			this.tbTotalCooling.Size = new System.Drawing.Size(60, 20);
 			this.tbTotalCooling.TabIndex = 16;
 			this.tbTotalCooling.TextChanged += new System.EventHandler(this.tbTotalCooling_TextChanged);
 			// 
@@ -369,9 +369,9 @@ namespace Melvirix
 			// 
 			// tbSensCooling
 			// 
-			this.tbSensCooling.Location = new System.Drawing.Point(100, 45);
+			this.tbSensCooling.Location = new System.Drawing.Point(110, 45);
 			this.tbSensCooling.Name = "tbSensCooling";
-			this.tbSensCooling.Size = new System.Drawing.Size(70, 20);
+			this.tbSensCooling.Size = new System.Drawing.Size(60, 20);
 			this.tbSensCooling.TabIndex = 20;
 			this.tbSensCooling.TextChanged += new System.EventHandler(this.tbSensCooling_TextChanged);
 			// 
@@ -405,9 +405,9 @@ namespace Melvirix
 			// 
 			// tbTotalHeating
 			// 
-			this.tbTotalHeating.Location = new System.Drawing.Point(100, 71);
+			this.tbTotalHeating.Location = new System.Drawing.Point(110, 71);
 			this.tbTotalHeating.Name = "tbTotalHeating";
-			this.tbTotalHeating.Size = new System.Drawing.Size(70, 20);
+			this.tbTotalHeating.Size = new System.Drawing.Size(60, 20);
 			this.tbTotalHeating.TabIndex = 24;
 			this.tbTotalHeating.TextChanged += new System.EventHandler(this.tbTotalHeating_TextChanged);
 			// 
@@ -432,9 +432,9 @@ namespace Melvirix
 			// 
 			// btnSetRequirements
 			// 
-			this.btnSetRequirements.Location = new System.Drawing.Point(100, 97);
+			this.btnSetRequirements.Location = new System.Drawing.Point(70, 97);
 			this.btnSetRequirements.Name = "btnSetRequirements";
-			this.btnSetRequirements.Size = new System.Drawing.Size(120, 23);
+			this.btnSetRequirements.Size = new System.Drawing.Size(150, 23);
 			this.btnSetRequirements.TabIndex = 27;
 			this.btnSetRequirements.Text = "Group Requirements";
 			this.btnSetRequirements.Click += new System.EventHandler(this.btnSetRequirements_Click);
@@ -480,7 +480,7 @@ namespace Melvirix
 			// lbCapCooling
 			// 
 			this.lbCapCooling.AutoSize = true;
-			this.lbCapCooling.Location = new System.Drawing.Point(90, 16);
+			this.lbCapCooling.Location = new System.Drawing.Point(70, 16);
 			this.lbCapCooling.Name = "lbCapCooling";
 			this.lbCapCooling.Size = new System.Drawing.Size(42, 13);
 			this.lbCapCooling.TabIndex = 30;
@@ -489,7 +489,7 @@ namespace Melvirix
 			// lbCapHeating
 			// 
 			this.lbCapHeating.AutoSize = true;
-			this.lbCapHeating.Location = new System.Drawing.Point(170, 16);
+			this.lbCapHeating.Location = new System.Drawing.Point(172, 16);
 			this.lbCapHeating.Name = "lbCapHeating";
 			this.lbCapHeating.Size = new System.Drawing.Size(44, 13);
 			this.lbCapHeating.TabIndex = 31;
@@ -498,7 +498,7 @@ namespace Melvirix
 			// label3
 			// 
 			this.label3.AutoSize = true;
-			this.label3.Location = new System.Drawing.Point(90, 30);
+			this.label3.Location = new System.Drawing.Point(70, 30);
 			this.label3.Name = "label3";
 			this.label3.Size = new System.Drawing.Size(53, 13);
 			this.label3.TabIndex = 32;
@@ -508,7 +508,7 @@ namespace Melvirix
 			// label10
 			// 
 			this.label10.AutoSize = true;
-			this.label10.Location = new System.Drawing.Point(170, 30);
+			this.label10.Location = new System.Drawing.Point(172, 30);
 			this.label10.Name = "label10";
 			this.label10.Size = new System.Drawing.Size(21, 13);
 			this.label10.TabIndex = 33;
@@ -527,7 +527,7 @@ namespace Melvirix
 			// label5
 			// 
 			this.label5.AutoSize = true;
-			this.label5.Location = new System.Drawing.Point(80, 46);
+			this.label5.Location = new System.Drawing.Point(62, 46);
 			this.label5.Name = "label5";
 			this.label5.Size = new System.Drawing.Size(10, 13);
 			this.label5.TabIndex = 35;
@@ -536,7 +536,7 @@ namespace Melvirix
 			// lbNomCooling
 			// 
 			this.lbNomCooling.AutoSize = true;
-			this.lbNomCooling.Location = new System.Drawing.Point(90, 46);
+			this.lbNomCooling.Location = new System.Drawing.Point(70, 46);
 			this.lbNomCooling.Name = "lbNomCooling";
 			this.lbNomCooling.Size = new System.Drawing.Size(0, 13);
 			this.lbNomCooling.TabIndex = 36;
@@ -545,7 +545,7 @@ namespace Melvirix
 			// lbNomHeating
 			// 
 			this.lbNomHeating.AutoSize = true;
-			this.lbNomHeating.Location = new System.Drawing.Point(170, 46);
+			this.lbNomHeating.Location = new System.Drawing.Point(172, 46);
 			this.lbNomHeating.Name = "lbNomHeating";
 			this.lbNomHeating.Size = new System.Drawing.Size(0, 13);
 			this.lbNomHeating.TabIndex = 37;
@@ -563,7 +563,7 @@ namespace Melvirix
 			// label6
 			// 
 			this.label6.AutoSize = true;
-			this.label6.Location = new System.Drawing.Point(80, 64);
+			this.label6.Location = new System.Drawing.Point(62, 64);
 			this.label6.Name = "label6";
 			this.label6.Size = new System.Drawing.Size(10, 13);
 			this.label6.TabIndex = 39;
@@ -572,7 +572,7 @@ namespace Melvirix
 			// lbCoolingCapability
 			// 
 			this.lbCoolingCapability.AutoSize = true;
-			this.lbCoolingCapability.Location = new System.Drawing.Point(90, 64);
+			this.lbCoolingCapability.Location = new System.Drawing.Point(70, 64);
 			this.lbCoolingCapability.Name = "lbCoolingCapability";
 			this.lbCoolingCapability.Size = new System.Drawing.Size(0, 13);
 			this.lbCoolingCapability.TabIndex = 40;
@@ -582,7 +582,7 @@ namespace Melvirix
 			// lbHeatingCapability
 			// 
 			this.lbHeatingCapability.AutoSize = true;
-			this.lbHeatingCapability.Location = new System.Drawing.Point(170, 64);
+			this.lbHeatingCapability.Location = new System.Drawing.Point(172, 64);
 			this.lbHeatingCapability.Name = "lbHeatingCapability";
 			this.lbHeatingCapability.Size = new System.Drawing.Size(0, 13);
 			this.lbHeatingCapability.TabIndex = 41;
@@ -601,7 +601,7 @@ namespace Melvirix
 			// label7
 			// 
 			this.label7.AutoSize = true;
-			this.label7.Location = new System.Drawing.Point(80, 82);
+			this.label7.Location = new System.Drawing.Point(62, 82);
 			this.label7.Name = "label7";
 			this.label7.Size = new System.Drawing.Size(10, 13);
 			this.label7.TabIndex = 43;
@@ -610,7 +610,7 @@ namespace Melvirix
 			// lbActualCooling
 			// 
 			this.lbActualCooling.AutoSize = true;
-			this.lbActualCooling.Location = new System.Drawing.Point(90, 82);
+			this.lbActualCooling.Location = new System.Drawing.Point(70, 82);
 			this.lbActualCooling.Name = "lbActualCooling";
 			this.lbActualCooling.Size = new System.Drawing.Size(0, 13);
 			this.lbActualCooling.TabIndex = 44;
@@ -620,7 +620,7 @@ namespace Melvirix
 			// lbActualHeating
 			// 
 			this.lbActualHeating.AutoSize = true;
-			this.lbActualHeating.Location = new System.Drawing.Point(170, 82);
+			this.lbActualHeating.Location = new System.Drawing.Point(172, 82);
 			this.lbActualHeating.Name = "lbActualHeating";
 			this.lbActualHeating.Size = new System.Drawing.Size(0, 13);
 			this.lbActualHeating.TabIndex = 45;
@@ -639,7 +639,7 @@ namespace Melvirix
 			// label9
 			// 
 			this.label9.AutoSize = true;
-			this.label9.Location = new System.Drawing.Point(80, 104);
+			this.label9.Location = new System.Drawing.Point(62, 104);
 			this.label9.Name = "label9";
 			this.label9.Size = new System.Drawing.Size(10, 13);
 			this.label9.TabIndex = 47;
@@ -648,7 +648,7 @@ namespace Melvirix
 			// lbSoundPressureLevel
 			// 
 			this.lbSoundPressureLevel.AutoSize = true;
-			this.lbSoundPressureLevel.Location = new System.Drawing.Point(90, 104);
+			this.lbSoundPressureLevel.Location = new System.Drawing.Point(70, 104);
 			this.lbSoundPressureLevel.Name = "lbSoundPressureLevel";
 			this.lbSoundPressureLevel.Size = new System.Drawing.Size(0, 13);
 			this.lbSoundPressureLevel.TabIndex = 48;
@@ -1192,8 +1192,7 @@ namespace Melvirix
 			// 
 			// frmIndoorUnit
 			// 
-			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 			this.CancelButton = this.btnCancel;
 			this.ClientSize = new System.Drawing.Size(754, 458);
 			this.Controls.Add(this.lbIndoorUnitNo);

@@ -1244,11 +1244,11 @@ namespace Melvirix
 
 		private void cboFanSpeed_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
+			updateSoundData();
 			if (!isShown)
 			{
 				return;
 			}
-			updateSoundData();
 			updateNominalCapacities();
 		}
 
