@@ -1550,7 +1550,10 @@ namespace Melvirix
 				_indoor.enableMasterSlaveSetting2pipe = chkEnableMasterSlave.Checked;
 				_indoor.masterAddress2pipe = tbMasterIUAddress.Text == "" ? -1 : Convert.ToInt32(tbMasterIUAddress.Text);
 			}
-			_indoor.isMaster = chkMasterIU.Checked;
+			if (chkEnableMasterSlave.Checked)
+			{
+				_indoor.isMaster = chkMasterIU.Checked;
+			}
 
 			HRVContainer selectedHRVContainer = (HRVContainer)cboHRV.SelectedItem;
 			if (selectedHRVContainer != null && !selectedHRVContainer.IsNewButton)

@@ -102,7 +102,7 @@ namespace Melvirix.Tests
 		public void changingModelFanSpeedAndRoomNameShowsCapacitiesAndWarningsAndOkWritesBack()
 		{
 			TProject project = projectSpace.NewProject();
-			TSystem system = (TSystem)project.systems[0];
+			TSystem system = project.NewSystem();
 			TIndoor indoor = addIndoor(system, 1, "FDT56KXE6F", 1, 1000, 1);
 			indoor.requiredTotalCapacity = 7;
 			frmIndoorUnit frm = openIndoorUnit(system, indoor);
@@ -144,7 +144,7 @@ namespace Melvirix.Tests
 		public void anAddressAnotherUnitOfTheSuperlinkHasShowsTheWarning()
 		{
 			TProject project = projectSpace.NewProject();
-			TSystem system = (TSystem)project.systems[0];
+			TSystem system = project.NewSystem();
 			TIndoor indoor = addIndoor(system, 1, "FDT56KXE6F", 1, 1000, 1);
 			addIndoor(system, 2, "FDK36KXE6F", 2, 2000, 1);
 			frmIndoorUnit frm = openIndoorUnit(system, indoor);
@@ -166,7 +166,7 @@ namespace Melvirix.Tests
 		public void aGroupedUnitTakesItsShareOfTheGroupRequirements()
 		{
 			TProject project = projectSpace.NewProject();
-			TSystem system = (TSystem)project.systems[0];
+			TSystem system = project.NewSystem();
 			TIndoor head = addIndoor(system, 1, "FDT56KXE6F", 1, 1000, 2);
 			TIndoor member = addIndoor(system, 2, "FDT56KXE6F", 2, 1001, 2);
 			frmIndoorUnit frm = openIndoorUnit(system, head);
@@ -207,7 +207,7 @@ namespace Melvirix.Tests
 		public void groupRequirementsThatAreNotNumbersAreNotTaken()
 		{
 			TProject project = projectSpace.NewProject();
-			TSystem system = (TSystem)project.systems[0];
+			TSystem system = project.NewSystem();
 			TIndoor head = addIndoor(system, 1, "FDT56KXE6F", 1, 1000, 2);
 			head.requiredTotalCapacity = 3;
 			using (frmGroupDuties frm = new frmGroupDuties())
@@ -229,7 +229,7 @@ namespace Melvirix.Tests
 		public void aWiredMasterWithASlaveControllerIsAccepted()
 		{
 			TProject project = projectSpace.NewProject();
-			TSystem system = (TSystem)project.systems[0];
+			TSystem system = project.NewSystem();
 			using (frmRemoteController frm = openRemoteController(system, eProjectMode.Hz50, false, 2))
 			{
 				Assert.Equal("Wired RC-EX1", frm.comboRemoteType.Text);
@@ -246,7 +246,7 @@ namespace Melvirix.Tests
 		public void aSlaveIndoorUnitRefusesAWiredSlaveUnderANonRcExMaster()
 		{
 			TProject project = projectSpace.NewProject();
-			TSystem system = (TSystem)project.systems[0];
+			TSystem system = project.NewSystem();
 			using (frmRemoteController frm = openRemoteController(system, eProjectMode.Hz50, true, 1))
 			{
 				Assert.Equal("Wired RC-E5", frm.comboRemoteType.Text);
@@ -262,7 +262,7 @@ namespace Melvirix.Tests
 		public void theSixtyHertzSlaveListOffersRcEx1A()
 		{
 			TProject project = projectSpace.NewProject();
-			TSystem system = (TSystem)project.systems[0];
+			TSystem system = project.NewSystem();
 			using (frmRemoteController frm = openRemoteController(system, eProjectMode.Hz60, false, 1))
 			{
 				Assert.Equal("Wired RC-EX1A", frm.comboSlaveRemoteType.Properties.Items[1]);
@@ -271,10 +271,38 @@ namespace Melvirix.Tests
 		}
 
 		[Fact]
+		public void aTwoPipeMasterTakesItsOwnAddressAsMasterAddress()
+		{
+			TProject project = projectSpace.NewProject();
+			project.EnableMasterSlaveSetting = true;
+			TSystem system = project.NewSystem();
+			TIndoor indoor = addIndoor(system, 1, "FDT56KXE6F", 4, 1000, 1);
+			frmIndoorUnit frm = openIndoorUnit(system, indoor);
+			try
+			{
+				TextBox masterAddress = find<TextBox>(frm, "tbMasterIUAddress");
+				Assert.True(masterAddress.ReadOnly);
+				frm.chkEnableMasterSlave.Checked = true;
+				Assert.False(masterAddress.ReadOnly);
+				frm.chkMasterIU.Checked = true;
+				Assert.True(masterAddress.ReadOnly);
+				Assert.Equal("4", masterAddress.Text);
+				find<Button>(frm, "btnOk").PerformClick();
+				Assert.True(indoor.enableMasterSlaveSetting2pipe);
+				Assert.True(indoor.isMaster);
+				Assert.Equal(4, indoor.masterAddress2pipe);
+			}
+			finally
+			{
+				frm.Dispose();
+			}
+		}
+
+		[Fact]
 		public void theSelectedPartsGridStartsWhereTheOptionalPartsGridEnds()
 		{
 			TProject project = projectSpace.NewProject();
-			TSystem system = (TSystem)project.systems[0];
+			TSystem system = project.NewSystem();
 			TIndoor indoor = addIndoor(system, 1, "FDT56KXE6F", 1, 1000, 1);
 			frmIndoorUnit frm = openIndoorUnit(system, indoor);
 			try
@@ -292,7 +320,7 @@ namespace Melvirix.Tests
 		public void aSafDxAirflowOutsideTheModelsRangeIsFlagged()
 		{
 			TProject project = projectSpace.NewProject();
-			TSystem system = (TSystem)project.systems[0];
+			TSystem system = project.NewSystem();
 			TIndoor indoor = addIndoor(system, 1, "SAF-DX250E6", 1, 1000, 1);
 			indoor.SAF_DX_Airflow = 250;
 			frmIndoorUnit frm = openIndoorUnit(system, indoor);
