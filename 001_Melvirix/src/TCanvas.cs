@@ -1001,7 +1001,6 @@ namespace Melvirix
             _project = p;
             _system = s;
             createTitleBar();
-            drawSummaryBox();
             reBuild(false, -1);
         }
 
@@ -1785,7 +1784,6 @@ namespace Melvirix
 
         private void pCanvas_Scroll(object sender, ScrollEventArgs e)
         {
-            tbEditDiagram.Visible = false;
             pCanvas.Invalidate();
         }
 
