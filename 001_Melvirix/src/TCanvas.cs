@@ -2017,9 +2017,129 @@ namespace Melvirix
             throw new NotImplementedException();
         }
 
+        /// <summary>
+        /// A double-click on an indoor unit opens its dialog, on a remote controller the choice of
+        /// its master and slave controllers; OK takes a snapshot and lays the diagram out again.
+        /// </summary>
         public void TDrawingComponent_DoubleClick(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            TDrawingComponent2 component = (TDrawingComponent2)sender;
+            if (component.ParentObject is TIndoor)
+            {
+                using (frmIndoorUnit frm = new frmIndoorUnit())
+                {
+                    // The system goes in before the project: the Project setter lays the dialog
+                    // out from the system.
+                    frm.cSystem = _system;
+                    frm.Project = _project;
+                    frm.IndoorUnit = (TIndoor)component.ParentObject;
+                    frm.canvas = this;
+                    if (frm.ShowDialog() == DialogResult.OK)
+                    {
+                        _system.createSnapshot(true);
+                        reBuild(false, -1);
+                    }
+                }
+            }
+            else if (component.ParentObject is TRemoteController)
+            {
+                TRemoteController controller = (TRemoteController)component.ParentObject;
+                TIndoor indoor = null;
+                for (int i = 0; i < _system.pipingComponents.Count; i++)
+                {
+                    if (_system.pipingComponents[i] is TIndoor && ((TIndoor)_system.pipingComponents[i]).id == controller.masterIndoor)
+                    {
+                        indoor = (TIndoor)_system.pipingComponents[i];
+                    }
+                }
+                if (indoor == null)
+                {
+                    return;
+                }
+                eProjectMode mode = (eProjectMode)_project.ProjectMode;
+                // A slave of a master/slave setting (on 3 pipe the setting of the PFD above it).
+                bool masterSlave = _system.threePipe ? _system.UpstreamPFDEnabledMasterSlaveSetting(indoor) : indoor.enableMasterSlaveSetting2pipe;
+
+                using (frmRemoteController frm = new frmRemoteController(_project.superLinkVersion))
+                {
+                    frm.system = _system;
+                    frm.indoorModel = indoor.model;
+                    frm.projectMode = mode;
+                    frm.indoorIsSlave = masterSlave && indoor.isSlave;
+                    frm.chkSlave.Checked = controller.hasSlave;
+                    // The lists are built when the dialog is shown; the stored controllers are then
+                    // found in them by their entries.
+                    frm.Shown += delegate
+                    {
+                        frm.initialIndex = frm.comboRemoteType.Properties.Items.IndexOf(remoteControllerEntry(controller.model, controller.wired, controller.hotel, indoor.model));
+                        frm.comboRemoteType.SelectedIndex = frm.initialIndex;
+                        if (controller.hasSlave)
+                        {
+                            frm.initialSlaveIndex = frm.comboSlaveRemoteType.Properties.Items.IndexOf(remoteControllerEntry(controller.slaveModel, controller.slave_wired, controller.slave_hotel, indoor.model));
+                            frm.comboSlaveRemoteType.SelectedIndex = frm.initialSlaveIndex;
+                        }
+                    };
+                    if (frm.ShowDialog() == DialogResult.OK)
+                    {
+                        // The list entries back to model, wired and hotel: 650 hotel, 338 infrared,
+                        // 337 on its own the wired controller of the unit's type, otherwise the
+                        // model named in the entry.
+                        TTranslator translator = _project.projectSpace.translator;
+                        for (int pass = 0; pass < 2; pass++)
+                        {
+                            string entry = pass == 0 ? frm.comboRemoteType.Text : frm.comboSlaveRemoteType.Text;
+                            bool wired = entry != translator.getString(650) && entry != translator.getString(338);
+                            bool hotel = entry == translator.getString(650);
+                            string model;
+                            if (!wired || entry == translator.getString(337))
+                                model = _project.projectSpace.peltetixData.getRemoteControllerModel(wired, hotel, indoor.model, mode);
+                            else if (entry.StartsWith(translator.getString(337) + " "))
+                                model = entry.Substring(translator.getString(337).Length + 1);
+                            else if (entry.StartsWith("Intesis "))
+                                model = entry.Substring("Intesis ".Length);
+                            else
+                                model = entry;
+                            if (pass == 0)
+                            {
+                                controller.model = model;
+                                controller.wired = wired;
+                                controller.hotel = hotel;
+                            }
+                            else
+                            {
+                                controller.hasSlave = frm.chkSlave.Checked && entry != "";
+                                if (controller.hasSlave)
+                                {
+                                    controller.slaveModel = model;
+                                    controller.slave_wired = wired;
+                                    controller.slave_hotel = hotel;
+                                }
+                            }
+                        }
+                        _system.createSnapshot(true);
+                        reBuild(false, -1);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// The entry frmRemoteController lists for a stored controller.
+        /// </summary>
+        private string remoteControllerEntry(string model, bool wired, bool hotel, string indoorModel)
+        {
+            TTranslator translator = _project.projectSpace.translator;
+            if (hotel)
+                return translator.getString(650);
+            if (!wired)
+                return translator.getString(338);
+            if (model != null && model.StartsWith("MH-RC-"))
+                return "Intesis " + model;
+            if (model != null && model.StartsWith("CompTrol"))
+                return model;
+            if (!_project.projectSpace.peltetixData.indoorSupportsSuperlinkII(indoorModel))
+                return translator.getString(337);
+            return translator.getString(337) + " " + model;
         }
 
         public void TDrawingPipe_Click(object sender, EventArgs e)
