@@ -570,23 +570,20 @@ namespace Melvirix
                     if (model == "HEAD8-540-3")
                         model = "BranchPipeSet2_dim";
 
-                    // Each test here compares against the current value of model. After a line
-                    // rewrites it, the following tests for the same input no longer match, so the
-                    // earliest matching line decides.
                     if (model == "FDCL280KXZE1")
                         model = "FDCL280KXZE1_dim";
-                    if (model == "FDCL280KXZE1")
-                        model = "FDCL335KXZE1_dim";
+                    if (model == "FDCL335KXZE1")
+                        model = "FDCL280KXZE1_dim";
                     if (model == "FDCL400KXZE1")
                         model = "FDCL400KXZE1_dim";
-                    if (model == "FDCL400KXZE1")
-                        model = "FDCL450KXZE1_dim";
-                    if (model == "FDCL400KXZE1")
-                        model = "FDCL475KXZE1_dim";
-                    if (model == "FDCL400KXZE1")
-                        model = "FDCL500KXZE1_dim";
-                    if (model == "FDCL400KXZE1")
-                        model = "FDCL560KXZE1_dim";
+                    if (model == "FDCL450KXZE1")
+                        model = "FDCL400KXZE1_dim";
+                    if (model == "FDCL475KXZE1")
+                        model = "FDCL400KXZE1_dim";
+                    if (model == "FDCL500KXZE1")
+                        model = "FDCL400KXZE1_dim";
+                    if (model == "FDCL560KXZE1")
+                        model = "FDCL400KXZE1_dim";
 
                     // This runs after the FDCL lines, so only KXZX names not yet rewritten are
                     // changed.

@@ -231,7 +231,7 @@ namespace Melvirix
                     if ((printArray.system.ouModel == null) || (printArray.system.ouModel == ""))
                     {
                         // Ability information has not been entered
-                        image = System.Drawing.Image.FromFile(Application.StartupPath + "\\Images\\224-450KXE4.bmp");
+                        image = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, System.IO.Path.Combine("Images", "224-450KXE4.bmp")));
                     }
                     else if (printArray.system.project.projectSpace.peltetixData.isOutDoorCombination(printArray.system.ouModel) == true)
                     {
@@ -239,25 +239,25 @@ namespace Melvirix
                         // the single-unit name printed at the origin. bLogo2 marks that a third
                         // unit is present.
                         bLogo1 = false;
-                        image = System.Drawing.Image.FromFile(Application.StartupPath + "\\Images\\" + printArray.system.project.projectSpace.peltetixData.getOutdoorAImage(printArray.system.ouModel) + ".bmp");
-                        image2 = System.Drawing.Image.FromFile(Application.StartupPath + "\\Images\\" + printArray.system.project.projectSpace.peltetixData.getOutdoorBImage(printArray.system.ouModel) + ".bmp");
+                        image = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, System.IO.Path.Combine("Images", printArray.system.project.projectSpace.peltetixData.getOutdoorAImage(printArray.system.ouModel) + ".bmp")));
+                        image2 = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, System.IO.Path.Combine("Images", printArray.system.project.projectSpace.peltetixData.getOutdoorBImage(printArray.system.ouModel) + ".bmp")));
                         if (printArray.system.ouCominationModelC != "")
                         {
                             bLogo2 = true;
-                            image3 = System.Drawing.Image.FromFile(Application.StartupPath + "\\Images\\" + printArray.system.project.projectSpace.peltetixData.getOutdoorCImage(printArray.system.ouModel) + ".bmp");
+                            image3 = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, System.IO.Path.Combine("Images", printArray.system.project.projectSpace.peltetixData.getOutdoorCImage(printArray.system.ouModel) + ".bmp")));
                         }
                     }
                     else if (printArray.system.project.projectSpace.peltetixData.isOutdoorRefreshKX(printArray.system.ouModel) == true)
                     {
-                        image = System.Drawing.Image.FromFile(Application.StartupPath + "\\Images\\FDCR.bmp");
+                        image = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, System.IO.Path.Combine("Images", "FDCR.bmp")));
                     }
                     else
                     {
-                        image = System.Drawing.Image.FromFile(Application.StartupPath + "\\Images\\" + printArray.system.project.projectSpace.peltetixData.getSingleOutdoorImage(printArray.system.ouModel) + ".bmp");
+                        image = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, System.IO.Path.Combine("Images", printArray.system.project.projectSpace.peltetixData.getSingleOutdoorImage(printArray.system.ouModel) + ".bmp")));
                     }
                     // This image is loaded for every outdoor layout and is used only for its
                     // proportions.
-                    System.Drawing.Image image1 = System.Drawing.Image.FromFile(Application.StartupPath + "\\Images\\514-680KXE4.bmp");
+                    System.Drawing.Image image1 = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, System.IO.Path.Combine("Images", "514-680KXE4.bmp")));
  
                     // The reference image only fixes the common baseline height (_tmpY) for all
                     // outdoor images. It is never drawn itself.

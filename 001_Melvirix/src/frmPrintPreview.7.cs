@@ -245,7 +245,7 @@ namespace Melvirix
         }
         private void printWiringPowerSource(float x, float y, CreateAreaEventArgs e, int breakers, bool show240v, bool show415v, string ouModel)
         {
-            Image img = Image.FromFile(Application.StartupPath + "\\Resources\\power_source.bmp");
+            Image img = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, System.IO.Path.Combine("Resources", "power_source.bmp")));
             RectangleF rect = new RectangleF();
             rect.X = x - 10; rect.Y = y; rect.Width = 20; rect.Height = 10;
             e.Graph.DrawImage(img, rect, BorderSide.None, Color.White);
@@ -384,10 +384,10 @@ namespace Melvirix
         }
         private void link1_CreateDetailHeaderArea(object sender, CreateAreaEventArgs e)
         {
-            Image img = Image.FromFile(Application.StartupPath + "\\Resources\\PELTETIX_header.jpg");
+            Image img = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, System.IO.Path.Combine("Resources", "PELTETIX_header.jpg")));
             float ratio = Convert.ToSingle(img.Width) / Convert.ToSingle( img.Height);
             Image.GetThumbnailImageAbort tt = new Image.GetThumbnailImageAbort(ThumbnailCallback);
-            Bitmap img2 = new Bitmap(Application.StartupPath + "\\Resources\\PELTETIX_header.jpg");
+            Bitmap img2 = new Bitmap(System.IO.Path.Combine(Application.StartupPath, System.IO.Path.Combine("Resources", "PELTETIX_header.jpg")));
             // Thumbnails are taken 200 px high but drawn 50 high, keeping four times the
             // resolution. The width follows the aspect ratio, e.g. a 4:1 image gives 800x200.
             Image thumbB = img.GetThumbnailImage(Convert.ToInt32(200 * ratio), 200, tt, new System.IntPtr());

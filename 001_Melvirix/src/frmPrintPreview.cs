@@ -1,6 +1,9 @@
 using System;
 using System.Collections;
 using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 using DevExpress.Utils;
@@ -238,11 +241,99 @@ namespace Melvirix
         }
 
         /// <summary>
-        /// The report body: chooses the sections from the option flags.
+        /// The report body: chooses the sections from the option flags. A PDF button of the unit
+        /// dialogs prints only the datasheets of its models; otherwise each chosen section follows
+        /// in the order of the flags, each starting on a page of its own.
         /// </summary>
         private void link1_CreateDetailArea(object sender, CreateAreaEventArgs e)
         {
-            throw new NotImplementedException();
+            pageNo = 0;
+            if (printTechPDFButton)
+            {
+                printTechnicalPDFButton(e);
+                return;
+            }
+
+            if (coverPage)
+            {
+                pageNo++;
+                printCoverPage(e);
+            }
+
+            if (pipingDiagram)
+            {
+                for (int i = 0; i < pipingPrintArrays.Count; i++)
+                {
+                    TPrintPiping printArray = (TPrintPiping)pipingPrintArrays[i];
+                    for (int page = 0; page < printArray.pipingDiagramPageCount; page++)
+                    {
+                        if (pageNo > 0)
+                            pageBreak(e);
+                        pageNo++;
+                        printPipingDiagram(e, page, printArray, cautions);
+                    }
+                }
+            }
+
+            if (wiringDiagram)
+            {
+                for (int i = 0; i < pipingPrintArrays.Count; i++)
+                {
+                    if (pageNo > 0)
+                        pageBreak(e);
+                    pageNo++;
+                    printWiringDiagram(e, (TPrintPiping)pipingPrintArrays[i]);
+                }
+            }
+
+            if (materials)
+            {
+                if (pageNo > 0)
+                    pageBreak(e);
+                pageNo++;
+                printProjectMaterials(e);
+            }
+
+            if (estimate)
+            {
+                if (pageNo > 0)
+                    pageBreak(e);
+                pageNo++;
+                printEstimate(e);
+            }
+
+            if (indoorList)
+            {
+                if (pageNo > 0)
+                    pageBreak(e);
+                pageNo++;
+                printIndoorList(e);
+            }
+
+            if (technical)
+            {
+                // printTechnical draws its first sheet without a break of its own.
+                if (pageNo > 0)
+                    pageBreak(e);
+                pageNo++;
+                printTechnical(e);
+            }
+
+            if (cautions)
+            {
+                if (pageNo > 0)
+                    pageBreak(e);
+                pageNo++;
+                printCautions(e);
+            }
+
+            if (weightOfCo2)
+            {
+                if (pageNo > 0)
+                    pageBreak(e);
+                pageNo++;
+                printWeightOfCo2(e);
+            }
         }
 
         /// <summary>
@@ -250,90 +341,544 @@ namespace Melvirix
         /// </summary>
         private void pageBreak(CreateAreaEventArgs e)
         {
-            throw new NotImplementedException();
-        }
-
-        private void printDottedLine(float basex, float basey, float x1, float y1, float x2, float y2, CreateAreaEventArgs e, float scale, System.Drawing.Color c, bool style)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void printDottedLine(float basex, float basey, float x1, float y1, float x2, float y2, CreateAreaEventArgs e, float scale, System.Drawing.Color c, bool style, PrintPosAdjustment adjustment)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void printPowerLine(float basex, float basey, float x1, float y1, float x2, float y2, CreateAreaEventArgs e, float scale)
-        {
-            throw new NotImplementedException();
+            e.Graph.PrintingSystem.InsertPageBreak();
         }
 
         /// <summary>
-        /// Draws one component of the piping diagram and what hangs below it.
+        /// A line of dots (style true) or dashes (style false), placed as printLine places its
+        /// line: only the segment is scaled, the base is not.
+        /// </summary>
+        private void printDottedLine(float basex, float basey, float x1, float y1, float x2, float y2, CreateAreaEventArgs e, float scale, Color c, bool style)
+        {
+            x1 = x1 * scale + basex;
+            x2 = x2 * scale + basex;
+            y1 = y1 * scale + basey;
+            y2 = y2 * scale + basey;
+
+            LineBrick line = e.Graph.DrawLine(new PointF(x1, y1), new PointF(x2, y2), c, 0.5f);
+            if (style)
+                line.LineStyle = DashStyle.Dot;
+            else
+                line.LineStyle = DashStyle.Dash;
+        }
+
+        /// <summary>
+        /// X1 and Y1 shift the start point, X2 and Y2 the end point.
+        /// </summary>
+        private void printDottedLine(float basex, float basey, float x1, float y1, float x2, float y2, CreateAreaEventArgs e, float scale, Color c, bool style, PrintPosAdjustment adjustment)
+        {
+            printDottedLine(basex, basey, x1 + adjustment.X1 / scale, y1 + adjustment.Y1 / scale, x2 + adjustment.X2 / scale, y2 + adjustment.Y2 / scale, e, scale, c, style);
+        }
+
+        /// <summary>
+        /// The power supply cable of the wiring sketch: a solid line, thicker than the others.
+        /// </summary>
+        private void printPowerLine(float basex, float basey, float x1, float y1, float x2, float y2, CreateAreaEventArgs e, float scale)
+        {
+            x1 = x1 * scale + basex;
+            x2 = x2 * scale + basex;
+            y1 = y1 * scale + basey;
+            y2 = y2 * scale + basey;
+
+            e.Graph.DrawLine(new PointF(x1, y1), new PointF(x2, y2), Color.Black, 0.85f);
+        }
+
+        /// <summary>
+        /// Draws one component of the piping diagram and what hangs below it. Positions are the
+        /// canvas grid (150 by 75 per cell) times the cell size; the pipe comes from originX,
+        /// originY (the outlet of the part above it) down to the component's row and across to
+        /// it, labelled with its sizes above and its length below.
         /// </summary>
         private void printItem(TDrawingComponent2 component, CreateAreaEventArgs e, float zoomx, float zoomy, float originX, float originY, bool isStart, int pageNumber, bool option, TSystem system, TPrintPiping printArray, bool showCautions, PrintPosAdjustment adjustment)
         {
-            throw new NotImplementedException();
-        }
+            TPipingObject pipingObject = component.ParentObject;
+            // cell units, as the symbol routines take them
+            float x = Convert.ToSingle(component.X) / 150;
+            float y = Convert.ToSingle(component.Y) / 75 + topOffset / zoomy;
+            float px = x * zoomx;
+            float py = y * zoomy;
 
-        private void printSystemSummary(CreateAreaEventArgs e, TPrintPiping printArray, float y, float x)
-        {
-            throw new NotImplementedException();
+            // the pipe
+            if (Math.Abs(originY - py) > 0.5f)
+            {
+                printLine(0, 0, originX, originY, originX, py, e, 1, adjustment);
+            }
+            printLine(0, 0, originX, py, px, py, e, 1, adjustment);
+
+            float labelX = Math.Min(originX, px) + 0.05f * zoomx;
+            if (system.project.projectSpace.viewSettings.pipeSize && pipingObject.suction > 0)
+            {
+                string strPipeSize;
+                if (system.threePipe == false)
+                {
+                    strPipeSize = system.project.projectRegion.formatPipeDiameter(pipingObject.suction) + ", " + system.project.projectRegion.formatPipeDiameter(pipingObject.liquid);
+                }
+                else
+                {
+                    strPipeSize = system.project.projectRegion.formatPipeDiameter(pipingObject.suction) + ", " + system.project.projectRegion.formatPipeDiameter(pipingObject.discharge) + ", " + system.project.projectRegion.formatPipeDiameter(pipingObject.liquid);
+                }
+                printText(labelX, py - e.Graph.MeasureString(strPipeSize).Height, strPipeSize, e, Color.Black, adjustment);
+            }
+            if (system.project.projectSpace.viewSettings.pipeLength)
+            {
+                printText(labelX, py + 0.02f * zoomy, system.project.projectRegion.formatPipeLength(pipingObject.pipeLength, true), e, Color.Black, adjustment);
+            }
+
+            // the component; outX, outY is where the pipes below it leave
+            float outX = px;
+            float outY = py;
+            if (pipingObject is TBranch)
+            {
+                printBranchKit(x, y, e, zoomx, zoomy, adjustment);
+                outX = px + 0.07f * zoomx;
+                if (system.project.projectSpace.viewSettings.unitName && pipingObject.model != null)
+                {
+                    printText(px, py + 0.12f * zoomy, pipingObject.model, e, Color.Black, adjustment);
+                }
+            }
+            else if (pipingObject is THeader)
+            {
+                printHeader(x, y, e, zoomx, zoomy, ((THeader)pipingObject).numPipes, (THeader)pipingObject, adjustment, showCautions);
+                outX = px + 0.075f * ((THeader)pipingObject).numPipes * zoomx;
+                if (system.project.projectSpace.viewSettings.unitName && pipingObject.model != null)
+                {
+                    printText(px, py + 0.06f * zoomx, pipingObject.model, e, Color.Black, adjustment);
+                }
+            }
+            else if (pipingObject is TPFD)
+            {
+                printPFD(x, y, e, zoomx, zoomy, adjustment);
+                outX = px + 0.1f * zoomx;
+                if (system.project.projectSpace.viewSettings.unitName && pipingObject.model != null)
+                {
+                    printText(px, py + 0.06f * zoomx, pipingObject.model, e, Color.Black, adjustment);
+                }
+            }
+            else if (pipingObject is TMultiPFD)
+            {
+                printMultiPFD(x, y, e, zoomx, zoomy, adjustment);
+                outX = px + 0.4f * zoomx;
+                if (system.project.projectSpace.viewSettings.unitName && pipingObject.model != null)
+                {
+                    printText(px, py + 0.06f * zoomx, pipingObject.model, e, Color.Black, adjustment);
+                }
+            }
+            else if (pipingObject is TFreeEnd)
+            {
+                printFreeEnd(x, y, e, zoomx, zoomy, adjustment);
+            }
+            else if (pipingObject is TTerminator)
+            {
+                printPipeTerminator(x, y, e, zoomx, zoomy, adjustment);
+            }
+            else
+            {
+                // an indoor unit (or an HRV or optional part): a box with its model, the unit
+                // number above it and the room name below it
+                float boxWidth = 0.6f * zoomx;
+                float boxHeight = 0.36f * zoomy;
+                printThinLine(px, py - boxHeight / 2, 0, 0, boxWidth, 0, e, 1, adjustment);
+                printThinLine(px, py - boxHeight / 2, boxWidth, 0, boxWidth, boxHeight, e, 1, adjustment);
+                printThinLine(px, py - boxHeight / 2, boxWidth, boxHeight, 0, boxHeight, e, 1, adjustment);
+                printThinLine(px, py - boxHeight / 2, 0, boxHeight, 0, 0, e, 1, adjustment);
+                float textHeight = e.Graph.MeasureString("X").Height;
+                if (pipingObject.model != null)
+                {
+                    printTextClipCEx(px + adjustment.X1, py - textHeight / 2 + adjustment.Y1, pipingObject.model, e, Color.Black, boxWidth);
+                }
+                if (pipingObject is TIndoor)
+                {
+                    TIndoor indoor = (TIndoor)pipingObject;
+                    printTextClipC(px + adjustment.X1, py - boxHeight / 2 - textHeight + adjustment.Y1, indoor.unitNo.ToString(), e, Color.Black, boxWidth);
+                    if (system.project.projectSpace.viewSettings.unitName && indoor.roomName != null && indoor.roomName != "")
+                    {
+                        printTextClip(px + adjustment.X1, py + boxHeight / 2 + adjustment.Y1, indoor.roomName, e, Color.Black, boxWidth * 1.5f);
+                    }
+                }
+
+                // show warning symbols - indoor unit
+                if (showCautions)
+                {
+                    float cautionSize = ((0.225F * zoomx) / 2.5F);
+                    float _XX = px + boxWidth + 0.02f * zoomx;
+                    float _YY = py - boxHeight / 2 + adjustment.Y1;
+                    if (component.warningCapacity)
+                    {
+                        e.Graph.DrawImage(TImages.WarningCapacity, new RectangleF(_XX, _YY, cautionSize, cautionSize), BorderSide.None, Color.Transparent);
+                        _XX += cautionSize;
+                    }
+                    if (component.warningAddress || component.warningMasterSlave)
+                    {
+                        e.Graph.DrawImage(TImages.WarningAddress, new RectangleF(_XX, _YY, cautionSize, cautionSize), BorderSide.None, Color.Transparent);
+                        _XX += cautionSize;
+                    }
+                    if (component.warningLength || component.warningHeight || component.warningHeightSpecial)
+                    {
+                        e.Graph.DrawImage(TImages.WarningLength, new RectangleF(_XX, _YY, cautionSize, cautionSize), BorderSide.None, Color.Transparent);
+                    }
+                }
+                outX = px + boxWidth / 2;
+                outY = py + boxHeight / 2;
+            }
+
+            // what hangs below it on this page, in the order of its ports
+            ArrayList list = (ArrayList)printArray.drawingComponents[pageNumber];
+            ArrayList children = new ArrayList();
+            for (int i = 0; i < list.Count; i++)
+            {
+                TDrawingComponent2 child = (TDrawingComponent2)list[i];
+                if (child.ParentObject.parent == pipingObject.id && child.ParentObject.id != pipingObject.id
+                    && !(child.ParentObject is TRemoteController) && !(child.ParentObject is TRemoteControllerFreeEnd))
+                {
+                    TSortItem item = new TSortItem();
+                    item.id = i;
+                    item.value = child.ParentObject.order;
+                    children.Add(item);
+                }
+            }
+            TSorter.sort(children);
+            for (int i = 0; i < children.Count; i++)
+            {
+                TDrawingComponent2 child = (TDrawingComponent2)list[((TSortItem)children[i]).id];
+                float childOutX = outX;
+                float childOutY = outY;
+                if (pipingObject is THeader)
+                {
+                    // each port of a header leaves from its own place along the bar
+                    childOutX = px + 0.075f * (child.ParentObject.order - 0.5f) * zoomx;
+                }
+                else if (pipingObject is TMultiPFD)
+                {
+                    childOutX = px + (0.1f * (child.ParentObject.order - 1) + 0.05f) * zoomx;
+                    childOutY = py + 0.05f * zoomx;
+                }
+                else if (pipingObject is TBranch && child.ParentObject.order > 1)
+                {
+                    childOutX = px + 0.035f * zoomx;
+                    childOutY = py + 0.0525f * zoomy;
+                }
+                printItem(child, e, zoomx, zoomy, childOutX, childOutY, false, pageNumber, option, system, printArray, showCautions, adjustment);
+            }
         }
 
         /// <summary>
-        /// Exactly one of centralController and bmsController is given.
+        /// The summary box under the page header: the outdoor unit and its address, the number of
+        /// indoor units, their total cooling and heating and the total pipe run.
+        /// </summary>
+        private void printSystemSummary(CreateAreaEventArgs e, TPrintPiping printArray, float y, float x)
+        {
+            TSystem system = printArray.system;
+            int count = 0;
+            float cooling = 0;
+            float heating = 0;
+            for (int i = 0; i < system.pipingComponents.Count; i++)
+            {
+                if (system.pipingComponents[i] is TIndoor)
+                {
+                    count++;
+                    cooling += ((TIndoor)system.pipingComponents[i]).cooling;
+                    heating += ((TIndoor)system.pipingComponents[i]).heating;
+                }
+            }
+
+            ArrayList lines = new ArrayList();
+            if (system.ouModel != null && system.ouModel != "")
+            {
+                lines.Add(system.ouModel);
+            }
+            lines.Add(_project.projectSpace.translator.getString(51) + " : " + system.superlink.ToString("00") + " / " + system.ouAddress.ToString("00"));
+            lines.Add(_project.projectSpace.translator.getString(477) + " : " + count.ToString());
+            lines.Add(_project.projectSpace.translator.getString(474) + " : " + system.project.projectRegion.formatCapacity(cooling, true));
+            lines.Add(_project.projectSpace.translator.getString(476) + " : " + system.project.projectRegion.formatCapacity(heating, true));
+            lines.Add(_project.projectSpace.translator.getString(230) + " : " + system.project.projectRegion.formatPipeLength(system.getTotalPipeRun(), true));
+
+            float height = e.Graph.MeasureString("X").Height;
+            float width = 0;
+            for (int i = 0; i < lines.Count; i++)
+            {
+                width = Math.Max(width, e.Graph.MeasureString((string)lines[i]).Width);
+            }
+            // the box starts half a line below the header's last line
+            float top = y + height * 1.5f;
+            e.Graph.DrawRect(new RectangleF(x, top, width + 6, height * lines.Count + 4), BorderSide.All, Color.White, Color.Black);
+            for (int i = 0; i < lines.Count; i++)
+            {
+                printText(x + 3, top + 2 + height * i, (string)lines[i], e, Color.Black);
+            }
+        }
+
+        /// <summary>
+        /// The wiring sketch of one system: its title, the power supply and its breaker, then the
+        /// indoor units and controllers in rows (sortIndoorUnitsForRemoteWiring). The unit of the
+        /// sketch fits a full row (16 slots in landscape, 10 in portrait) across the page.
+        /// </summary>
+        private void printWiringDiagram(CreateAreaEventArgs e, TPrintPiping printArray)
+        {
+            float unit;
+            if (link1.Landscape)
+            {
+                unit = e.Graph.ClientPageSize.Width / 16.6f;
+            }
+            else
+            {
+                unit = e.Graph.ClientPageSize.Width / 10.6f;
+            }
+
+            e.Graph.StringFormat = e.Graph.StringFormat.ChangeAlignment(StringAlignment.Near);
+            e.Graph.StringFormat = e.Graph.StringFormat.ChangeLineAlignment(StringAlignment.Near);
+            e.Graph.Font = TImages.printBold;
+            printText(0, 0, _project.projectSpace.translator.getString(126) + " : " + printArray.system.systemName, e, Color.Black);
+            float y = e.Graph.Font.GetHeight() * 2;
+
+            e.Graph.Font = TImages.wiringFont;
+            float lineHeight = e.Graph.MeasureString("X").Height;
+            // the power supply, its breaker below it and the supply cable down to the first row
+            printWiringPowerSource(6f * 2, y, e, 1, true, false, printArray.system.ouModel);
+            e.Graph.Font = TImages.wiringFont;
+            float breakerY = y + 10 + lineHeight * 3;
+            printPowerLine(0, 0, 6f * 2, y + 10, 6f * 2, breakerY, e, 1);
+            printWiringCBreaker(6f * 2, breakerY, e, true);
+            float middleY = breakerY + 10 + 25 + unit * 0.5f;
+            printPowerLine(0, 0, 6f * 2, breakerY + 10, 6f * 2, middleY - 25, e, 1);
+
+            sortIndoorUnitsForRemoteWiring(unit, e, middleY, link1.Landscape, printArray);
+        }
+
+        /// <summary>
+        /// A controller of the wiring sketch: a box of the indoor unit's size, joined to the
+        /// superlink (AB) like the units, with its model below it. Exactly one of
+        /// centralController and bmsController is given.
         /// </summary>
         private void printWiringCentral(float x, float middleY, TCentralController centralController, TBMSController bmsController, CreateAreaEventArgs e, float unit)
         {
-            throw new NotImplementedException();
-        }
-
-        private void printWiringINConnectors(float slot, float unit, CreateAreaEventArgs e, float middleY, bool withIndoorControl)
-        {
-            throw new NotImplementedException();
+            string model;
+            if (centralController != null)
+            {
+                model = centralController.model;
+            }
+            else
+            {
+                model = bmsController.model;
+            }
+            RectangleF rect = new RectangleF(x, middleY, unit / 3 * 1.6f, unit / 3 * 1.6f);
+            e.Graph.Font = TImages.wiringIndoor;
+            e.Graph.DrawRect(rect, BorderSide.All, Color.White, Color.Black);
+            e.Graph.StringFormat = e.Graph.StringFormat.ChangeAlignment(StringAlignment.Near);
+            e.Graph.StringFormat = e.Graph.StringFormat.ChangeLineAlignment(StringAlignment.Near);
+            printText(x - unit / 40f + rect.Width - e.Graph.MeasureString("AB").Width, middleY, "AB", e, Color.Black);
+            printText(x - 3, middleY + rect.Height + 17 + unit / 4f, model, e, Color.Black);
+            // the power lead, as on the indoor units
+            printPowerLine(0, 0, rect.X + rect.Width / 4, rect.Top, rect.X + rect.Width / 4, rect.Top - 25, e, 1);
         }
 
         /// <summary>
-        /// Note the order: startY comes before startX.
+        /// The lines that come over from the previous page: the power cable, the control line and
+        /// (for a slave) the remote line, each from an incoming mark at the left edge to the row's
+        /// first unit.
+        /// </summary>
+        private void printWiringINConnectors(float slot, float unit, CreateAreaEventArgs e, float middleY, bool withIndoorControl)
+        {
+            float powerX = (slot * unit) + (unit / 3 * 1.6f / 4);
+            float controlX = (slot * unit) + ((unit * 1.6f) / 4);
+            printConnectorMark(e, 0, middleY - 25, Color.Black);
+            printPowerLine(0, 0, 6f, middleY - 25, powerX, middleY - 25, e, 1);
+            printConnectorMark(e, 0, middleY - (unit / 5), Color.Red);
+            printDottedLine(0, 0, 6f, middleY - (unit / 5), controlX - (unit / 5), middleY - (unit / 5), e, 1, Color.Red, false);
+            printDottedLine(0, 0, controlX - (unit / 5), middleY - (unit / 5), controlX, middleY, e, 1, Color.Red, false);
+            if (withIndoorControl)
+            {
+                float remoteY = middleY + (unit / 5) + (unit / 3 * 1.6f);
+                printConnectorMark(e, 0, remoteY, Color.Purple);
+                printDottedLine(0, 0, 6f, remoteY, controlX - (unit / 5), remoteY, e, 1, Color.Purple, true);
+                printDottedLine(0, 0, controlX - (unit / 5), remoteY, controlX, middleY + (unit / 3 * 1.6f), e, 1, Color.Purple, true);
+            }
+        }
+
+        /// <summary>
+        /// The lines that go on to the next page: from the last unit (startX, startY) on to the
+        /// next slot, each ending in an outgoing mark.
         /// </summary>
         private void printWiringOFFConnectors(float slot, float unit, CreateAreaEventArgs e, float middleY, float startY, float startX, bool withIndoorControl)
         {
-            throw new NotImplementedException();
-        }
-
-        private void printSnakedPower(float slot, float unit, CreateAreaEventArgs e, float middleY, float startX, float startY, float snakeY, TSystem system, bool secondOnLine, bool isCentral)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void printSnakedOutdoorControl(float slot, float unit, CreateAreaEventArgs e, float middleY, float startX, float startY, TSystem system, bool secondOnLine, bool isCentral)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void printSnakedIndoorControl(float slot, float unit, CreateAreaEventArgs e, float middleY, float startX, float startY, TSystem system)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void printCores(CreateAreaEventArgs e, float x, float y, bool option, System.Drawing.Color c, int cores)
-        {
-            throw new NotImplementedException();
+            float powerX = startX - ((unit * 1.6f) / 4) + (unit / 3 * 1.6f / 4);
+            float endX = slot * unit;
+            printPowerLine(0, 0, powerX, middleY - 25, endX, middleY - 25, e, 1);
+            printConnectorMark(e, endX, middleY - 25, Color.Black);
+            printDottedLine(0, 0, startX, startY, startX + (unit / 5), startY - (unit / 5), e, 1, Color.Red, false);
+            printDottedLine(0, 0, startX + (unit / 5), startY - (unit / 5), endX, startY - (unit / 5), e, 1, Color.Red, false);
+            printConnectorMark(e, endX, startY - (unit / 5), Color.Red);
+            if (withIndoorControl)
+            {
+                float remoteY = startY + (unit / 5) + (unit / 3 * 1.6f);
+                printDottedLine(0, 0, startX, startY + (unit / 3 * 1.6f), startX + (unit / 5), remoteY, e, 1, Color.Purple, true);
+                printDottedLine(0, 0, startX + (unit / 5), remoteY, endX, remoteY, e, 1, Color.Purple, true);
+                printConnectorMark(e, endX, remoteY, Color.Purple);
+            }
         }
 
         /// <summary>
-        /// The smallest unit number downstream of the given port, or 999 when there is none.
+        /// An off-page mark: an arrow head pointing right with its tip at x + 6.
+        /// </summary>
+        private void printConnectorMark(CreateAreaEventArgs e, float x, float y, Color c)
+        {
+            e.Graph.DrawLine(new PointF(x, y - 3), new PointF(x + 6, y), c, 0.75f);
+            e.Graph.DrawLine(new PointF(x + 6, y), new PointF(x, y + 3), c, 0.75f);
+        }
+
+        /// <summary>
+        /// The power cable from the last unit of the previous row (its power line at snakeY) round
+        /// to the first unit of this row: right of the last unit, up over this row, back to the
+        /// left edge and along this row's power line.
+        /// </summary>
+        private void printSnakedPower(float slot, float unit, CreateAreaEventArgs e, float middleY, float startX, float startY, float snakeY, TSystem system, bool secondOnLine, bool isCentral)
+        {
+            float powerX = startX - ((unit * 1.6f) / 4) + (unit / 3 * 1.6f / 4);
+            float rightX = startX + unit * 0.45f;
+            float crossY = middleY - 25 - snakeOffset(unit, secondOnLine);
+            float leftX = unit * 0.2f;
+            float newX = (slot * unit) + (unit / 3 * 1.6f / 4);
+            printPowerLine(0, 0, powerX, snakeY, rightX, snakeY, e, 1);
+            printPowerLine(0, 0, rightX, snakeY, rightX, crossY, e, 1);
+            printPowerLine(0, 0, rightX, crossY, leftX, crossY, e, 1);
+            printPowerLine(0, 0, leftX, crossY, leftX, middleY - 25, e, 1);
+            printPowerLine(0, 0, leftX, middleY - 25, newX, middleY - 25, e, 1);
+        }
+
+        /// <summary>
+        /// The red control line from the last unit of the previous row (startX, startY) round to
+        /// this row's first unit, inside the power cable's loop.
+        /// </summary>
+        private void printSnakedOutdoorControl(float slot, float unit, CreateAreaEventArgs e, float middleY, float startX, float startY, TSystem system, bool secondOnLine, bool isCentral)
+        {
+            float rightX = startX + (unit / 5);
+            float crossY = middleY - 25 - snakeOffset(unit, secondOnLine) + 4;
+            float leftX = unit * 0.1f;
+            float newX = (slot * unit) + ((unit * 1.6f) / 4);
+            printDottedLine(0, 0, startX, startY, rightX, startY - (unit / 5), e, 1, Color.Red, false);
+            printDottedLine(0, 0, rightX, startY - (unit / 5), rightX, crossY, e, 1, Color.Red, false);
+            printDottedLine(0, 0, rightX, crossY, leftX, crossY, e, 1, Color.Red, false);
+            printDottedLine(0, 0, leftX, crossY, leftX, middleY - (unit / 5), e, 1, Color.Red, false);
+            printDottedLine(0, 0, leftX, middleY - (unit / 5), newX - (unit / 5), middleY - (unit / 5), e, 1, Color.Red, false);
+            printDottedLine(0, 0, newX - (unit / 5), middleY - (unit / 5), newX, middleY, e, 1, Color.Red, false);
+        }
+
+        /// <summary>
+        /// The purple remote line of a master and its slave on the next row, below the boxes.
+        /// </summary>
+        private void printSnakedIndoorControl(float slot, float unit, CreateAreaEventArgs e, float middleY, float startX, float startY, TSystem system)
+        {
+            float box = unit / 3 * 1.6f;
+            float rightX = startX + (unit / 5);
+            float crossY = middleY - 25 - snakeOffset(unit, false) - 4;
+            float leftX = unit * 0.3f;
+            float newX = (slot * unit) + ((unit * 1.6f) / 4);
+            printDottedLine(0, 0, startX, startY + box, rightX, startY + (unit / 5) + box, e, 1, Color.Purple, true);
+            printDottedLine(0, 0, rightX, startY + (unit / 5) + box, rightX + unit * 0.5f, startY + (unit / 5) + box, e, 1, Color.Purple, true);
+            printDottedLine(0, 0, rightX + unit * 0.5f, startY + (unit / 5) + box, rightX + unit * 0.5f, crossY, e, 1, Color.Purple, true);
+            printDottedLine(0, 0, rightX + unit * 0.5f, crossY, leftX, crossY, e, 1, Color.Purple, true);
+            printDottedLine(0, 0, leftX, crossY, leftX, middleY + (unit / 5) + box, e, 1, Color.Purple, true);
+            printDottedLine(0, 0, leftX, middleY + (unit / 5) + box, newX - (unit / 5), middleY + (unit / 5) + box, e, 1, Color.Purple, true);
+            printDottedLine(0, 0, newX - (unit / 5), middleY + (unit / 5) + box, newX, middleY + box, e, 1, Color.Purple, true);
+        }
+
+        /// <summary>
+        /// How far above a row's power line the snaked lines cross over to it: less between rows of
+        /// controllers only, which are closer together.
+        /// </summary>
+        private float snakeOffset(float unit, bool secondOnLine)
+        {
+            if (secondOnLine)
+                return unit * 0.15f;
+            return unit * 0.35f;
+        }
+
+        /// <summary>
+        /// Marks the number of cores of a cable with that many short slashes across it, centred on
+        /// x, y: across a vertical cable, or across a horizontal one when horizontal is set.
+        /// </summary>
+        private void printCores(CreateAreaEventArgs e, float x, float y, bool horizontal, Color c, int cores)
+        {
+            float step = 2.5f;
+            float first = -step * (cores - 1) / 2;
+            for (int i = 0; i < cores; i++)
+            {
+                float d = first + step * i;
+                if (horizontal)
+                    e.Graph.DrawLine(new PointF(x + d - 1.5f, y + 3), new PointF(x + d + 1.5f, y - 3), c, 0.5f);
+                else
+                    e.Graph.DrawLine(new PointF(x - 3, y + d + 1.5f), new PointF(x + 3, y + d - 1.5f), c, 0.5f);
+            }
+        }
+
+        /// <summary>
+        /// The smallest unit number downstream of the given port (0: of every port), or localMin
+        /// when there is none smaller; callers start localMin at 999.
         /// </summary>
         private int getSmallestUnitNoDownstream(TPipingObject pipingObject, int localMin, int port, TSystem system)
         {
-            throw new NotImplementedException();
+            for (int i = 0; i < system.pipingComponents.Count; i++)
+            {
+                TPipingObject child = (TPipingObject)system.pipingComponents[i];
+                if (child.parent == pipingObject.id && child.id != pipingObject.id && (port == 0 || child.order == port))
+                {
+                    if (child is TIndoor && ((TIndoor)child).unitNo < localMin)
+                    {
+                        localMin = ((TIndoor)child).unitNo;
+                    }
+                    localMin = getSmallestUnitNoDownstream(child, localMin, 0, system);
+                }
+            }
+            return localMin;
         }
 
         /// <summary>
-        /// The model to print in place of the given remote controller model.
+        /// The model to print in place of the given remote controller model: the catalogue's
+        /// controller of the same kind (wired, hotel) for the project mode, when the given one is
+        /// not sold in that mode. Otherwise the model itself.
         /// </summary>
         private string alternativeRemoteControllerModel(string model, eProjectMode mode)
+        {
+            DataTable table = _project.projectSpace.peltetixData.dsPELTETIXData.Tables["RemoteControllers"];
+            foreach (DataRow row in table.Rows)
+            {
+                if (row["Model"].ToString() == model)
+                {
+                    if (Convert.ToBoolean(row[mode.ToString()]))
+                    {
+                        return model;
+                    }
+                    string alternative = _project.projectSpace.peltetixData.getRemoteControllerModel(Convert.ToBoolean(row["Wired"]), Convert.ToBoolean(row["Hotel"]), "", mode);
+                    if (alternative != "")
+                    {
+                        return alternative;
+                    }
+                    break;
+                }
+            }
+            return model;
+        }
+
+        private void printCoverPage(CreateAreaEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void printEstimate(CreateAreaEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void printIndoorList(CreateAreaEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void printCautions(CreateAreaEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void printWeightOfCo2(CreateAreaEventArgs e)
         {
             throw new NotImplementedException();
         }
