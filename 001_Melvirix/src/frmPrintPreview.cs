@@ -562,8 +562,8 @@ namespace Melvirix
         }
 
         /// <summary>
-        /// The summary box under the page header: the outdoor unit and its address, the number of
-        /// indoor units, their total cooling and heating and the total pipe run.
+        /// The summary box under the page header: the outdoor unit and its addresses, the number
+        /// of indoor units and their total cooling and heating.
         /// </summary>
         private void printSystemSummary(CreateAreaEventArgs e, TPrintPiping printArray, float y, float x)
         {
@@ -590,7 +590,6 @@ namespace Melvirix
             lines.Add(_project.projectSpace.translator.getString(477) + " : " + count.ToString());
             lines.Add(_project.projectSpace.translator.getString(474) + " : " + system.project.projectRegion.formatCapacity(cooling, true));
             lines.Add(_project.projectSpace.translator.getString(476) + " : " + system.project.projectRegion.formatCapacity(heating, true));
-            lines.Add(_project.projectSpace.translator.getString(230) + " : " + system.project.projectRegion.formatPipeLength(system.getTotalPipeRun(), true));
 
             float height = e.Graph.MeasureString("X").Height;
             float width = 0;
