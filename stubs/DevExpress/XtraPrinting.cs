@@ -132,9 +132,19 @@ namespace DevExpress.XtraPrinting
         internal override void Draw(Graphics g, int pageNumber, int pageCount, float areaWidth)
         {
             Fill(g, rect, backColor);
+            // Text is clipped to its rectangle, give or take the few pixels by which the drawn
+            // text can come out wider than it measured.
+            Region clip = g.Clip;
+            RectangleF bounds = rect;
+            bounds.Inflate(Math.Max(3, rect.Width * 0.08f), 2);
+            g.SetClip(bounds, CombineMode.Intersect);
             using (SolidBrush brush = new SolidBrush(foreColor))
             using (StringFormat sf = format.ToStringFormat())
+            {
+                sf.FormatFlags |= StringFormatFlags.NoClip;
                 g.DrawString(text, font, brush, rect, sf);
+            }
+            g.Clip = clip;
             DrawBorder(g, rect, sides, Color.Black);
         }
     }

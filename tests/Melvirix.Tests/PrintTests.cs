@@ -120,7 +120,6 @@ namespace Melvirix.Tests
 				// the branch kit's apex at one cell across, the box of unit 2 at two cells
 				Assert.Contains(linesOf(ps, 0), l => Math.Abs(l.StartPoint.X - cell) < 0.1f && Math.Abs(l.EndPoint.X - cell * 1.07f) < 0.1f);
 				Assert.Contains(linesOf(ps, 0), l => Math.Abs(l.StartPoint.X - 2 * cell) < 0.1f && Math.Abs(l.EndPoint.X - 2 * cell) < 0.1f && l.EndPoint.Y != l.StartPoint.Y);
-				ps.RenderPage(0, 1.5f).Save("/tmp/pt/piping.png");
 				TextBrick unit2 = findText(ps, 0, "FDK22KXE6F");
 				Assert.InRange(unit2.Rect.X, 2 * cell, 2.3f * cell);
 				Assert.Equal(0.6f * cell, unit2.Rect.Width, 1);
@@ -129,6 +128,128 @@ namespace Melvirix.Tests
 			{
 				preview.Close();
 			}
+		}
+		[Fact]
+		public void theWiringDiagramPutsTheMasterAndItsSlaveInOneRowWithTheRemoteOnTheMaster()
+		{
+			TSystem system = twoUnitSystem();
+			frmPrintPreview preview = previewOf(system);
+			preview.wiringDiagram = true;
+			try
+			{
+				PrintingSystem ps = show(preview);
+				Assert.Equal(1, ps.PageCount);
+				// ten slots and a little across the portrait page; the first unit in slot 0.4
+				float unit = 736.32f / 10.6f;
+				TextBrick first = findText(ps, 0, "Out01\r\nIn 01");
+				TextBrick second = findText(ps, 0, "Out01\r\nIn 02");
+				Assert.Equal(second.Rect.X - first.Rect.X, unit, 1);
+				Assert.Equal(first.Rect.Y, second.Rect.Y, 1);
+				Assert.InRange(first.Rect.X, 0.4f * unit, 0.4f * unit + unit / 3 * 1.6f);
+				int remotes = 0;
+				foreach (Brick brick in ps.GetPageBricks(0))
+					if (brick is TextBrick && ((TextBrick)brick).Text == "R")
+						remotes++;
+				Assert.Equal(1, remotes);
+				Assert.NotNull(findText(ps, 0, "Power Supply"));
+				Assert.NotNull(findText(ps, 0, "Earth Leakage Breaker"));
+			}
+			finally
+			{
+				preview.Close();
+			}
+		}
+		[Fact]
+		public void theDatasheetButtonPrintsTheSharedSheetsOfItsModelOnePageEach()
+		{
+			TSystem system = twoUnitSystem();
+			frmPrintPreview preview = new frmPrintPreview();
+			preview._project = system.project;
+			preview.printTechPDFButton = true;
+			// FDT56KXZE1 has no sheets of its own; it shares FDT28KXZE1's dimension and spec sheets
+			preview.technicalModels.Add("FDT56KXZE1");
+			try
+			{
+				PrintingSystem ps = show(preview);
+				Assert.Equal(2, ps.PageCount);
+				for (int page = 0; page < 2; page++)
+				{
+					int sheets = 0;
+					foreach (Brick brick in ps.GetPageBricks(page))
+						if (brick is ImageBrick && ((ImageBrick)brick).Image.Width == 210)
+							sheets++;
+					Assert.Equal(1, sheets);
+				}
+			}
+			finally
+			{
+				preview.Close();
+			}
+		}
+
+		[Fact]
+		public void everyPageHasTheLogoHeaderAndItsPageOfTotalFooterAndTheyGoToThePdf()
+		{
+			TSystem system = twoUnitSystem();
+			frmPrintPreview preview = previewOf(system);
+			preview.pipingDiagram = true;
+			preview.wiringDiagram = true;
+			string fileName = Path.Combine(Path.GetTempPath(), "melvirix-print-test.pdf");
+			try
+			{
+				PrintingSystem ps = show(preview);
+				Assert.Equal(2, ps.PageCount);
+				for (int page = 0; page < 2; page++)
+				{
+					IList<Brick> bricks = ps.GetPageBricks(page);
+					ImageBrick logo = (ImageBrick)bricks[0];
+					// the 400 x 100 logo, 50 high at the top left
+					Assert.Equal(new RectangleF(0, 0, 200, 50), logo.Rect);
+					PageInfoBrick footer = (PageInfoBrick)bricks[bricks.Count - 1];
+					Assert.Equal("Page " + (page + 1) + " of 2", footer.GetText(page + 1, ps.PageCount));
+				}
+				// the wiring page starts at the top of the second page, below the header
+				Assert.Equal(0, findText(ps, 1, "System : Level 1").Rect.Y);
+
+				File.Delete(fileName);
+				ps.ExportToPdf(fileName);
+				Process pdfinfo = Process.Start(new ProcessStartInfo("pdfinfo", fileName) { UseShellExecute = false, RedirectStandardOutput = true });
+				string info = pdfinfo.StandardOutput.ReadToEnd();
+				pdfinfo.WaitForExit();
+				Assert.Matches(@"Pages:\s+2\n", info);
+				Assert.Contains("(A4)", info);
+			}
+			finally
+			{
+				preview.Close();
+				File.Delete(fileName);
+			}
+		}
+
+		[Theory]
+		[InlineData("FDCL335KXZE1", "FDCL280KXZE1_dim.tif")]
+		[InlineData("FDCL560KXZE1", "FDCL400KXZE1_dim.tif")]
+		public void theLargerFdclUnitsShareTheDimensionSheetOfTheirGroup(string model, string sheet)
+		{
+			frmPrintPreview preview = new frmPrintPreview();
+			object[] arguments = new object[] { model, "dim", null };
+			typeof(frmPrintPreview).GetMethod("KX4TifExists", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(preview, arguments);
+			Assert.EndsWith("\\tech\\" + sheet, (string)arguments[2]);
+			preview.Dispose();
+		}
+
+		[Theory]
+		[InlineData("RC-EX1A", eProjectMode.Hz50, "RC-E5")]
+		[InlineData("RC-EX1A", eProjectMode.Hz60, "RC-EX1A")]
+		[InlineData("RC-E5", eProjectMode.Chinese, "RC-EC5")]
+		[InlineData("XYZ-1", eProjectMode.Hz50, "XYZ-1")]
+		public void aControllerNotSoldInTheProjectModeIsPrintedAsThatModesControllerOfItsKind(string model, eProjectMode mode, string printed)
+		{
+			frmPrintPreview preview = new frmPrintPreview();
+			preview._project = twoUnitSystem().project;
+			string result = (string)typeof(frmPrintPreview).GetMethod("alternativeRemoteControllerModel", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(preview, new object[] { model, mode });
+			Assert.Equal(printed, result);
+			preview.Dispose();
 		}
 	}
 }
