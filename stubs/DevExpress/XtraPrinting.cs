@@ -775,8 +775,10 @@ namespace DevExpress.XtraPrinting.Control
             get { return zoom; }
             set
             {
+                int page = CurrentPageIndex;
                 zoom = Math.Max(0.1f, Math.Min(5f, value));
                 documentChanged();
+                ShowPage(page);
             }
         }
 
