@@ -857,9 +857,43 @@ namespace Melvirix
             return model;
         }
 
+        /// <summary>
+        /// The cover page: the title, the project's name and number, the date, and the printed
+        /// systems with their outdoor units, a quarter of the way down the page.
+        /// </summary>
         private void printCoverPage(CreateAreaEventArgs e)
         {
-            throw new NotImplementedException();
+            float paperWidth = e.Graph.ClientPageSize.Width;
+            float ypos = e.Graph.ClientPageSize.Height / 4;
+            e.Graph.StringFormat = e.Graph.StringFormat.ChangeAlignment(StringAlignment.Near);
+            e.Graph.StringFormat = e.Graph.StringFormat.ChangeLineAlignment(StringAlignment.Near);
+            Font title = new Font(TImages.printBold.FontFamily, TImages.printBold.Size * 2, FontStyle.Bold);
+            e.Graph.Font = title;
+            printTextClipC(0, ypos, _project.projectName, e, Color.Black, paperWidth);
+            ypos += e.Graph.Font.GetHeight() * 2;
+            title.Dispose();
+
+            e.Graph.Font = TImages.printReg;
+            float itemH = e.Graph.Font.GetHeight();
+            printTextClipC(0, ypos, _project.projectSpace.translator.getString(179) + " : " + _project.projectName, e, Color.Black, paperWidth);
+            ypos += itemH;
+            printTextClipC(0, ypos, _project.projectSpace.translator.getString(342) + " : " + _project.projectNumber, e, Color.Black, paperWidth);
+            ypos += itemH;
+            printTextClipC(0, ypos, DateTime.Now.ToLongDateString(), e, Color.Black, paperWidth);
+            ypos += itemH * 3;
+
+            for (int i = 0; i < pipingPrintArrays.Count; i++)
+            {
+                TSystem system = ((TPrintPiping)pipingPrintArrays[i]).system;
+                string text = _project.projectSpace.translator.getString(126) + " : " + system.systemName;
+                if (system.ouModel != null && system.ouModel != "")
+                {
+                    text += " (" + system.ouModel + ")";
+                }
+                printTextClipC(0, ypos, text, e, Color.Black, paperWidth);
+                ypos += itemH;
+            }
+            objectsShiftedForFrontPage = true;
         }
 
         private void printEstimate(CreateAreaEventArgs e)
@@ -867,9 +901,72 @@ namespace Melvirix
             throw new NotImplementedException();
         }
 
+        /// <summary>
+        /// The indoor units of the printed systems, ordered by SuperLink, outdoor address and unit
+        /// number, under the captions of the list's columns: SL, OU, the unit, its cooling (total
+        /// and sensible), its heating and its capacity.
+        /// </summary>
         private void printIndoorList(CreateAreaEventArgs e)
         {
-            throw new NotImplementedException();
+            e.Graph.StringFormat = e.Graph.StringFormat.ChangeAlignment(StringAlignment.Near);
+            e.Graph.StringFormat = e.Graph.StringFormat.ChangeLineAlignment(StringAlignment.Near);
+            e.Graph.Font = TImages.printBold;
+            float itemH = e.Graph.Font.GetHeight();
+            float ypos = 0;
+
+            // column positions: SL, OU, unit, model, total cooling, sensible, heating, capacity
+            float[] x = new float[] { 0, 30, 60, 95, 270, 350, 430, 510 };
+            printText(x[0], ypos, colSL1.Caption, e, Color.Black);
+            printText(x[1], ypos, colOU.Caption, e, Color.Black);
+            printText(x[4], ypos, _project.projectSpace.translator.getString(49) + " " + colTCCooling.Caption, e, Color.Black);
+            printText(x[5], ypos, colSHCCooling.Caption, e, Color.Black);
+            printText(x[6], ypos, _project.projectSpace.translator.getString(50) + " " + colTCHeating.Caption, e, Color.Black);
+            printText(x[7], ypos, colIUCap.Caption, e, Color.Black);
+            ypos += itemH * 1.5f;
+
+            sortList.Clear();
+            for (int i = 0; i < pipingPrintArrays.Count; i++)
+            {
+                TSystem system = ((TPrintPiping)pipingPrintArrays[i]).system;
+                for (int j = 0; j < system.pipingComponents.Count; j++)
+                {
+                    if (system.pipingComponents[j] is TIndoor)
+                    {
+                        TSortItem item = new TSortItem();
+                        item.id = i;
+                        item.order = j;
+                        item.value = system.superlink * 100 + system.ouAddress;
+                        item.value2 = ((TIndoor)system.pipingComponents[j]).unitNo;
+                        sortList.Add(item);
+                    }
+                }
+            }
+            TSorter.sort2(sortList);
+
+            e.Graph.Font = TImages.printReg;
+            itemH = e.Graph.Font.GetHeight();
+            TProjectRegion region = _project.projectRegion;
+            for (int i = 0; i < sortList.Count; i++)
+            {
+                TSortItem item = (TSortItem)sortList[i];
+                TSystem system = ((TPrintPiping)pipingPrintArrays[item.id]).system;
+                TIndoor indoor = (TIndoor)system.pipingComponents[item.order];
+                if (checkForPageBreak(ypos + itemH + 50, e.Graph))
+                {
+                    pageBreak(e);
+                    ypos = 0;
+                }
+                printText(x[0], ypos, system.superlink.ToString("00"), e, Color.Black);
+                printText(x[1], ypos, system.ouAddress.ToString("00"), e, Color.Black);
+                printText(x[2], ypos, indoor.unitNo.ToString() + ".", e, Color.Black);
+                printTextClip(x[3], ypos, indoor.model, e, Color.Black, x[4] - x[3] - 5);
+                printText(x[4], ypos, region.formatCapacity(indoor.cooling, true), e, Color.Black);
+                printText(x[5], ypos, region.formatCapacity(indoor.sensible, true), e, Color.Black);
+                printText(x[6], ypos, region.formatCapacity(indoor.heating, true), e, Color.Black);
+                printText(x[7], ypos, region.formatCapacity(indoor.capacity, true), e, Color.Black);
+                ypos += itemH;
+            }
+            sortList.Clear();
         }
 
         private void printCautions(CreateAreaEventArgs e)
@@ -883,27 +980,92 @@ namespace Melvirix
         }
 
         /// <summary>
-        /// Also fills sortList with the rows printMaterialsSection prints.
+        /// The project's BMS controllers. Also fills sortList with the rows printMaterialsSection
+        /// prints: one material per model, with its quantity.
         /// </summary>
         private ArrayList getBMSControllers()
         {
-            throw new NotImplementedException();
+            ArrayList list = new ArrayList();
+            sortList.Clear();
+            for (int i = 0; i < _project.BMSControllers.Count; i++)
+            {
+                TBMSController bms = (TBMSController)_project.BMSControllers[i];
+                list.Add(bms);
+                addMaterial(bms.model);
+            }
+            return list;
         }
 
         /// <summary>
-        /// Also fills sortList with the rows printMaterialsSection prints.
+        /// The project's central controllers. Also fills sortList with the rows
+        /// printMaterialsSection prints: one material per model, with its quantity.
         /// </summary>
         private ArrayList getCentralControllers()
         {
-            throw new NotImplementedException();
+            ArrayList list = new ArrayList();
+            sortList.Clear();
+            for (int i = 0; i < _project.centralControllers.Count; i++)
+            {
+                TCentralController centralController = (TCentralController)_project.centralControllers[i];
+                list.Add(centralController);
+                addMaterial(centralController.model);
+            }
+            return list;
         }
 
         /// <summary>
+        /// Counts one more of the model in sortList.
+        /// </summary>
+        private void addMaterial(string model)
+        {
+            for (int i = 0; i < sortList.Count; i++)
+            {
+                material row = (material)sortList[i];
+                if (row.model == model)
+                {
+                    row.qty++;
+                    sortList[i] = row;
+                    return;
+                }
+            }
+            material newRow = new material();
+            newRow.qty = 1;
+            newRow.model = model;
+            sortList.Add(newRow);
+        }
+
+        /// <summary>
+        /// Prints the title, the header over the quantity column and one row per material (its
+        /// quantity right-aligned, then its model), starting a new page when a row would not fit.
         /// Returns the y position after the section.
         /// </summary>
         private float printMaterialsSection(string title, string header, ArrayList rows, float ypos, float itemH, CreateAreaEventArgs e)
         {
-            throw new NotImplementedException();
+            if (checkForPageBreak(ypos + itemH * 3 + 50, e.Graph))
+            {
+                pageBreak(e);
+                ypos = 0;
+            }
+            e.Graph.Font = TImages.printUL;
+            printText(0, ypos, title, e, Color.Black);
+            ypos += itemH * 1.5f;
+            e.Graph.Font = TImages.printBold;
+            printTextClipR(0, ypos, header, e, Color.Black, 30);
+            ypos += itemH;
+            e.Graph.Font = TImages.printReg;
+            for (int i = 0; i < rows.Count; i++)
+            {
+                material row = (material)rows[i];
+                if (checkForPageBreak(ypos + itemH + 50, e.Graph))
+                {
+                    pageBreak(e);
+                    ypos = 0;
+                }
+                printTextClipR(0, ypos, row.qty.ToString(), e, Color.Black, 30);
+                printText(45, ypos, row.model, e, Color.Black);
+                ypos += itemH;
+            }
+            return ypos;
         }
     }
 }

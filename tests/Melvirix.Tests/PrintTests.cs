@@ -251,5 +251,78 @@ namespace Melvirix.Tests
 			Assert.Equal(printed, result);
 			preview.Dispose();
 		}
+		[Fact]
+		public void theCoverPageNamesTheProjectAndItsSystems()
+		{
+			TSystem system = twoUnitSystem();
+			frmPrintPreview preview = previewOf(system);
+			preview.coverPage = true;
+			preview.pipingDiagram = true;
+			try
+			{
+				PrintingSystem ps = show(preview);
+				Assert.Equal(2, ps.PageCount);
+				TextBrick number = findText(ps, 0, "Project Number : P-7");
+				// centred across the page: printTextClipC's box is the page wide, moved left by half the text
+				Assert.Equal(736.32f, number.Rect.Width, 1);
+				Assert.NotNull(findText(ps, 0, "System : Level 1 (FDC224KXE6)"));
+				Assert.NotNull(findText(ps, 1, "FDK22KXE6F"));
+			}
+			finally
+			{
+				preview.Close();
+			}
+		}
+
+		[Fact]
+		public void theIndoorListGivesEachUnitARowInUnitOrder()
+		{
+			TSystem system = twoUnitSystem();
+			system.superlink = 1;
+			((TIndoor)system.pipingComponents[1]).unitNo = 2;
+			((TIndoor)system.pipingComponents[2]).unitNo = 1;
+			((TIndoor)system.pipingComponents[2]).cooling = 2.2f;
+			frmPrintPreview preview = previewOf(system);
+			preview.indoorList = true;
+			try
+			{
+				PrintingSystem ps = show(preview);
+				Assert.NotNull(findText(ps, 0, "IU Capacity"));
+				TextBrick first = findText(ps, 0, "FDK22KXE6F");
+				TextBrick second = findText(ps, 0, "FDT56KXZE1");
+				Assert.True(first.Rect.Y < second.Rect.Y);
+				Assert.Equal(first.Rect.Y, findText(ps, 0, "2.2 kW").Rect.Y);
+				Assert.Equal(first.Rect.Y, findText(ps, 0, "1.").Rect.Y);
+			}
+			finally
+			{
+				preview.Close();
+			}
+		}
+
+		[Fact]
+		public void theMaterialsListCountsTheControllersOfEachModel()
+		{
+			TSystem system = twoUnitSystem();
+			system.project.centralControllers.Add(new TCentralController { id = 10, model = "SC-SL2NA-E" });
+			system.project.centralControllers.Add(new TCentralController { id = 11, model = "SC-SL2NA-E" });
+			system.project.BMSControllers.Add(new TBMSController { id = 12, model = "SC-WGWNA-A" });
+			frmPrintPreview preview = previewOf(system);
+			preview.materials = true;
+			try
+			{
+				PrintingSystem ps = show(preview);
+				TextBrick bms = findText(ps, 0, "SC-WGWNA-A");
+				TextBrick central = findText(ps, 0, "SC-SL2NA-E");
+				Assert.True(findText(ps, 0, "BMS Controllers").Rect.Y < bms.Rect.Y);
+				Assert.True(findText(ps, 0, "Central Controllers").Rect.Y < central.Rect.Y);
+				Assert.Equal(central.Rect.Y, findText(ps, 0, "2").Rect.Y);
+				Assert.Null(findText(ps, 0, "There are no central or BMS controllers in this project."));
+			}
+			finally
+			{
+				preview.Close();
+			}
+		}
 	}
 }
