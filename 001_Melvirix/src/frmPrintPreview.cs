@@ -552,12 +552,45 @@ namespace Melvirix
                     childOutX = px + (0.1f * (child.ParentObject.order - 1) + 0.05f) * zoomx;
                     childOutY = py + 0.05f * zoomx;
                 }
-                else if (pipingObject is TBranch && child.ParentObject.order > 1)
+                else if (child.Y != component.Y)
                 {
-                    childOutX = px + 0.035f * zoomx;
-                    childOutY = py + 0.0525f * zoomy;
+                    // as on the canvas, the pipe to a lower row drops a third of a cell along
+                    childOutX = px + zoomx / 3;
                 }
                 printItem(child, e, zoomx, zoomy, childOutX, childOutY, false, pageNumber, option, system, printArray, showCautions, adjustment);
+            }
+
+            // the pipes to the parts that go on another page end at their outgoing connectors: those
+            // in the next column, from this row down to the next component of this column
+            ArrayList connectorList = (ArrayList)printArray.connectors[pageNumber];
+            for (int i = 0; i < connectorList.Count; i++)
+            {
+                TConnector connector = (TConnector)connectorList[i];
+                if (connector.pageIndex != pageNumber || connector.inDirection || connector.X != component.X + 150 || connector.Y < component.Y)
+                {
+                    continue;
+                }
+                bool own = true;
+                for (int j = 0; j < list.Count; j++)
+                {
+                    TDrawingComponent2 other = (TDrawingComponent2)list[j];
+                    if (other.X == component.X && other.Y > component.Y && other.Y <= connector.Y)
+                    {
+                        own = false;
+                    }
+                }
+                if (own)
+                {
+                    float connectorX = Convert.ToSingle(connector.X) / 150 * zoomx;
+                    float connectorY = Convert.ToSingle(connector.Y) / 75 * zoomy + topOffset;
+                    float pipeX = outX;
+                    if (connector.Y != component.Y)
+                    {
+                        pipeX = px + zoomx / 3;
+                        printLine(0, 0, pipeX, py, pipeX, connectorY, e, 1, adjustment);
+                    }
+                    printLine(0, 0, pipeX, connectorY, connectorX, connectorY, e, 1, adjustment);
+                }
             }
         }
 
