@@ -1002,9 +1002,57 @@ namespace Melvirix
             sortList.Clear();
         }
 
+        /// <summary>
+        /// The cautions of each printed system, as frmMain lists them (refreshErrorList into the
+        /// system's own copy of the caution table): a numbered list under the system's name, each
+        /// caution with its icon.
+        /// </summary>
         private void printCautions(CreateAreaEventArgs e)
         {
-            throw new NotImplementedException();
+            e.Graph.StringFormat = e.Graph.StringFormat.ChangeAlignment(StringAlignment.Near);
+            e.Graph.StringFormat = e.Graph.StringFormat.ChangeLineAlignment(StringAlignment.Near);
+            float ypos = 0;
+            for (int i = 0; i < pipingPrintArrays.Count; i++)
+            {
+                TPrintPiping printArray = (TPrintPiping)pipingPrintArrays[i];
+                frmMain.refreshErrorList(printArray.canvas, _project, _project.projectSpace, printArray.cautionDataSet);
+                ArrayList cautionList = new ArrayList();
+                foreach (DataRow row in printArray.cautionDataSet.Tables["Cautions"].Rows)
+                {
+                    int imageIndex = Convert.ToInt32(row["ImageIndex"]);
+                    cautionList.Add(new CautionContainer(printArray.system.systemName, row["Description"].ToString(), imageIndex.ToString(), imageIndex));
+                }
+
+                e.Graph.Font = TImages.printUL;
+                float itemH = e.Graph.Font.GetHeight();
+                if (checkForPageBreak(ypos + itemH * 3 + 50, e.Graph))
+                {
+                    pageBreak(e);
+                    ypos = 0;
+                }
+                printText(0, ypos, _project.projectSpace.translator.getString(979) + " - " + _project.projectSpace.translator.getString(126) + " : " + printArray.system.systemName, e, Color.Black);
+                ypos += itemH * 1.5f;
+
+                e.Graph.Font = TImages.printReg;
+                PrintedBulletedList bullets = new PrintedBulletedList();
+                for (int j = 0; j < cautionList.Count; j++)
+                {
+                    CautionContainer caution = (CautionContainer)cautionList[j];
+                    bullets.BulletNumber++;
+                    _bulletNumber = bullets.BulletNumber;
+                    float height = Math.Max(e.Graph.MeasureString(caution.Description).Height, 12);
+                    if (checkForPageBreak(ypos + height + 50, e.Graph))
+                    {
+                        pageBreak(e);
+                        ypos = 0;
+                    }
+                    printTextClipR(0, ypos, _bulletNumber.ToString() + ".", e, Color.Black, 20);
+                    e.Graph.DrawImage(printArray.CautionImages.Images[caution.Priority], new RectangleF(25, ypos, 12, 12), BorderSide.None, Color.Transparent);
+                    printText(42, ypos, caution.Description, e, Color.Black);
+                    ypos += height + 2;
+                }
+                ypos += itemH * 2;
+            }
         }
 
         private void printWeightOfCo2(CreateAreaEventArgs e)

@@ -553,10 +553,14 @@ namespace DevExpress.XtraPrinting
                     PdfSharp.Pdf.PdfPage page = document.AddPage();
                     page.Width = PdfSharp.Drawing.XUnit.FromPoint(pageSize.Width * 72 / 96);
                     page.Height = PdfSharp.Drawing.XUnit.FromPoint(pageSize.Height * 72 / 96);
+                    // The page goes in as a JPEG at three times its size (288 dpi), which the PDF
+                    // keeps as it is.
                     using (Bitmap bitmap = RenderPage(i, 3))
                     using (MemoryStream stream = new MemoryStream())
+                    using (EncoderParameters quality = new EncoderParameters(1))
                     {
-                        bitmap.Save(stream, ImageFormat.Png);
+                        quality.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, 90L);
+                        bitmap.Save(stream, jpegEncoder(), quality);
                         stream.Position = 0;
                         using (PdfSharp.Drawing.XGraphics gfx = PdfSharp.Drawing.XGraphics.FromPdfPage(page))
                         using (PdfSharp.Drawing.XImage image = PdfSharp.Drawing.XImage.FromStream(stream))
@@ -569,6 +573,13 @@ namespace DevExpress.XtraPrinting
             {
                 document.Dispose();
             }
+        }
+
+        private static ImageCodecInfo jpegEncoder()
+        {
+            foreach (ImageCodecInfo codec in ImageCodecInfo.GetImageEncoders())
+                if (codec.FormatID == ImageFormat.Jpeg.Guid) return codec;
+            return null;
         }
 
         /// <summary>True when the machine has a printer to print on.</summary>

@@ -324,5 +324,44 @@ namespace Melvirix.Tests
 				preview.Close();
 			}
 		}
+		[Fact]
+		public void aFullWiringRowWrapsToTheNextAndAFullPageGoesOnWithConnectors()
+		{
+			TSystem system = twoUnitSystem();
+			system.controllers.Clear();
+			frmPrintPreview preview = previewOf(system);
+			object printArray = preview.pipingPrintArrays[0];
+			ArrayList components = (ArrayList)((ArrayList)printArray.GetType().GetField("drawingComponents").GetValue(printArray))[0];
+			for (int no = 3; no <= 55; no++)
+			{
+				TIndoor indoor = new TIndoor { id = 100 + no, parent = 1, order = no, unitNo = no, address = no, model = "FDK22KXE6F" };
+				system.pipingComponents.Add(indoor);
+				components.Add(new TDrawingComponent2 { ParentObject = indoor });
+			}
+			preview.wiringDiagram = true;
+			try
+			{
+				PrintingSystem ps = show(preview);
+				Assert.Equal(2, ps.PageCount);
+				float unit = 736.32f / 10.6f;
+				TextBrick first = findText(ps, 0, "Out01\r\nIn 01");
+				// ten units to a row; the eleventh starts the next row, 2.425 units lower
+				TextBrick eleventh = findText(ps, 0, "Out01\r\nIn 11");
+				Assert.Equal(first.Rect.X, eleventh.Rect.X, 1);
+				Assert.Equal(first.Rect.Y + 2.425f * unit, eleventh.Rect.Y, 1);
+				// five rows fill the page; unit 51 opens the next page 0.75 units down, where the
+				// lines come in from an arrow at the left edge
+				Assert.Null(findText(ps, 0, "Out01\r\nIn 51"));
+				TextBrick continued = findText(ps, 1, "Out01\r\nIn 51");
+				Assert.Equal(first.Rect.X, continued.Rect.X, 1);
+				Assert.Equal(0.75f * unit + unit / 3 * 1.6f / 2.4f, continued.Rect.Y, 1);
+				Assert.Contains(linesOf(ps, 1), l => l.StartPoint.X == 0 && l.EndPoint.X == 6 && l.Color == Color.Black);
+				Assert.Contains(linesOf(ps, 0), l => l.EndPoint.X == 10.4f * unit + 6 && l.Color == Color.Red);
+			}
+			finally
+			{
+				preview.Close();
+			}
+		}
 	}
 }
