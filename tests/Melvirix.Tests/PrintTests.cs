@@ -363,5 +363,32 @@ namespace Melvirix.Tests
 				preview.Close();
 			}
 		}
+		[Fact]
+		public void theTechnicalSectionFollowsTheDiagramsWithTheTickedSheetsOfTheSystemsModels()
+		{
+			TSystem system = twoUnitSystem();
+			frmPrintPreview preview = previewOf(system);
+			preview.pipingDiagram = true;
+			preview.technical = true;
+			preview.technicalSpecTable = true;
+			try
+			{
+				PrintingSystem ps = show(preview);
+				// the piping page, then FDT56KXZE1's spec sheet (shared with FDT28KXZE1) at the top
+				// of a page of its own; its dimension sheet is not ticked
+				Assert.Equal(2, ps.PageCount);
+				ImageBrick sheet = null;
+				foreach (Brick brick in ps.GetPageBricks(1))
+					if (brick is ImageBrick && ((ImageBrick)brick).Image.Width == 210)
+						sheet = (ImageBrick)brick;
+				Assert.Equal(0, sheet.Rect.Y);
+				// the page less the 50 of the header above it
+				Assert.Equal(1064.64f - 50, sheet.Rect.Height, 1);
+			}
+			finally
+			{
+				preview.Close();
+			}
+		}
 	}
 }
