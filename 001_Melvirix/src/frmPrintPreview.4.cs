@@ -125,7 +125,7 @@ namespace Melvirix
 					if (!firstPage)
 						pageBreak(e);
 
-					Image img = Image.FromFile(filepath);
+					Image img = Image.FromFile(filepath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
 					// Worked example with a 600 x 850 page: pageAspect is 600 / 800 = 0.75. A 1200
 					// x 800 image has aspect 1.5, which is wider than the page, so it is drawn 600
 					// x 400. A 600 x 1000 image has aspect 0.6, so it is drawn 480 x 800 at x =
@@ -333,7 +333,7 @@ namespace Melvirix
 					if (!firstPage)
 						pageBreak(e);
 					
-					Image img = Image.FromFile(filepath);
+					Image img = Image.FromFile(filepath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
 					float imgAspect = (System.Convert.ToSingle(img.Width) / System.Convert.ToSingle(img.Height));
 					float imgWidth, imgHeight;
 					if (imgAspect > pageAspect)

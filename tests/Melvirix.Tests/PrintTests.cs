@@ -159,15 +159,21 @@ namespace Melvirix.Tests
 				preview.Close();
 			}
 		}
-		[Fact]
-		public void theDatasheetButtonPrintsTheSharedSheetsOfItsModelOnePageEach()
+		/// <summary>
+		/// FDT56KXZE1 has no sheets of its own: it shares FDT28KXZE1's dimension and spec sheets,
+		/// found under the shared name. FDT28KXZE1's own are found under the name built from the
+		/// model.
+		/// </summary>
+		[Theory]
+		[InlineData("FDT56KXZE1")]
+		[InlineData("FDT28KXZE1")]
+		public void theDatasheetButtonPrintsTheSheetsOfItsModelOnePageEach(string model)
 		{
 			TSystem system = twoUnitSystem();
 			frmPrintPreview preview = new frmPrintPreview();
 			preview._project = system.project;
 			preview.printTechPDFButton = true;
-			// FDT56KXZE1 has no sheets of its own; it shares FDT28KXZE1's dimension and spec sheets
-			preview.technicalModels.Add("FDT56KXZE1");
+			preview.technicalModels.Add(model);
 			try
 			{
 				PrintingSystem ps = show(preview);
