@@ -929,9 +929,125 @@ namespace Melvirix
             objectsShiftedForFrontPage = true;
         }
 
+        /// <summary>
+        /// The cost estimate: every unit, kit and controller of the printed systems and the
+        /// project's central and BMS controllers, counted per model, each priced from the price
+        /// list (CSV\prices.csv, by short code), then the sum, the project's discount (percent) and
+        /// the total after it.
+        /// </summary>
         private void printEstimate(CreateAreaEventArgs e)
         {
-            throw new NotImplementedException();
+            TPrices prices = new TPrices();
+            sortList.Clear();
+            for (int i = 0; i < pipingPrintArrays.Count; i++)
+            {
+                TSystem system = ((TPrintPiping)pipingPrintArrays[i]).system;
+                if (system.isOUCombi())
+                {
+                    addMaterial(system.ouCominationModelA);
+                    addMaterial(system.ouCominationModelB);
+                    if (system.ouCominationModelC != null && system.ouCominationModelC != "")
+                        addMaterial(system.ouCominationModelC);
+                    addMaterial(system.outdoorBranchKit);
+                }
+                else if (system.ouModel != null && system.ouModel != "")
+                {
+                    addMaterial(system.ouModel);
+                }
+                for (int j = 0; j < system.pipingComponents.Count; j++)
+                {
+                    TPipingObject item = (TPipingObject)system.pipingComponents[j];
+                    if (item.model != null && item.model != "")
+                        addMaterial(item.model);
+                    if (item is TIndoor && ((TIndoor)item).includePanel)
+                        addMaterial(((TIndoor)item).panelModel);
+                }
+                for (int j = 0; j < system.controllers.Count; j++)
+                {
+                    TRemoteController controller = (TRemoteController)system.controllers[j];
+                    addMaterial(controller.model);
+                    if (controller.hasSlave)
+                        addMaterial(controller.slaveModel);
+                }
+            }
+            for (int i = 0; i < _project.centralControllers.Count; i++)
+            {
+                addMaterial(((TCentralController)_project.centralControllers[i]).model);
+            }
+            for (int i = 0; i < _project.BMSControllers.Count; i++)
+            {
+                addMaterial(((TBMSController)_project.BMSControllers[i]).model);
+            }
+
+            e.Graph.StringFormat = e.Graph.StringFormat.ChangeAlignment(StringAlignment.Near);
+            e.Graph.StringFormat = e.Graph.StringFormat.ChangeLineAlignment(StringAlignment.Near);
+            e.Graph.Font = TImages.printUL;
+            float itemH = e.Graph.Font.GetHeight();
+            float ypos = 0;
+            printText(0, ypos, _project.projectSpace.translator.getString(1601), e, Color.Black);
+            printText(0, itemH, _project.projectSpace.translator.getString(179) + " : " + _project.projectName, e, Color.Black);
+            ypos += itemH * 3;
+
+            // columns: quantity (right-aligned), model, description, unit price and amount
+            // (right-aligned)
+            e.Graph.Font = TImages.printBold;
+            float paperWidth = e.Graph.ClientPageSize.Width;
+            printTextClipR(0, ypos, _project.projectSpace.translator.getString(59), e, Color.Black, 30);
+            printText(45, ypos, _project.projectSpace.translator.getString(1606), e, Color.Black);
+            printText(200, ypos, _project.projectSpace.translator.getString(1602), e, Color.Black);
+            printTextClipR(paperWidth - 200, ypos, _project.projectSpace.translator.getString(1603), e, Color.Black, 90);
+            printTextClipR(paperWidth - 100, ypos, _project.projectSpace.translator.getString(1604), e, Color.Black, 100);
+            ypos += itemH * 1.5f;
+
+            e.Graph.Font = TImages.printReg;
+            itemH = e.Graph.Font.GetHeight();
+            float sum = 0;
+            for (int i = 0; i < sortList.Count; i++)
+            {
+                material row = (material)sortList[i];
+                row.description = prices.getDescription(row.model);
+                row.cost = 0;
+                foreach (DataRow price in prices.dsPrices.Tables["Prices"].Rows)
+                {
+                    if (price["ShortCode"] != DBNull.Value && (string)price["ShortCode"] == row.model && price["Price"] != DBNull.Value)
+                    {
+                        row.cost = (float)price["Price"];
+                        break;
+                    }
+                }
+                sum += row.cost * row.qty;
+                if (checkForPageBreak(ypos + itemH + 50, e.Graph))
+                {
+                    pageBreak(e);
+                    ypos = 0;
+                }
+                printTextClipR(0, ypos, row.qty.ToString(), e, Color.Black, 30);
+                printTextClip(45, ypos, row.model, e, Color.Black, 150);
+                printTextClip(200, ypos, row.description, e, Color.Black, paperWidth - 410);
+                printTextClipR(paperWidth - 200, ypos, row.cost.ToString("N2"), e, Color.Black, 90);
+                printTextClipR(paperWidth - 100, ypos, (row.cost * row.qty).ToString("N2"), e, Color.Black, 100);
+                ypos += itemH;
+            }
+            sortList.Clear();
+
+            float discount = sum * _project.discount / 100;
+            if (checkForPageBreak(ypos + itemH * 4 + 50, e.Graph))
+            {
+                pageBreak(e);
+                ypos = 0;
+            }
+            ypos += itemH / 2;
+            printLine(0, 0, paperWidth - 200, ypos, paperWidth, ypos, e, 1);
+            ypos += itemH / 2;
+            printText(paperWidth - 300, ypos, _project.projectSpace.translator.getString(327), e, Color.Black);
+            printTextClipR(paperWidth - 100, ypos, sum.ToString("N2"), e, Color.Black, 100);
+            ypos += itemH;
+            printText(paperWidth - 300, ypos, _project.projectSpace.translator.getString(1605) + " " + _project.discount.ToString("0.0") + " %", e, Color.Black);
+            printTextClipR(paperWidth - 100, ypos, (-discount).ToString("N2"), e, Color.Black, 100);
+            ypos += itemH;
+            e.Graph.Font = TImages.printBold;
+            printText(paperWidth - 300, ypos, _project.projectSpace.translator.getString(327), e, Color.Black);
+            printTextClipR(paperWidth - 100, ypos, (sum - discount).ToString("N2"), e, Color.Black, 100);
         }
 
         /// <summary>

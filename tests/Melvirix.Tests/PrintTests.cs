@@ -396,5 +396,31 @@ namespace Melvirix.Tests
 				preview.Close();
 			}
 		}
+		[Fact]
+		public void theEstimatePricesEachModelFromThePriceListAndTakesTheDiscountOffTheSum()
+		{
+			string folder = Path.Combine(Application.StartupPath, "CSV");
+			Directory.CreateDirectory(folder);
+			File.WriteAllText(Path.Combine(folder, "prices.csv"), "FDC224KXE6,FDC224KXE6,Outdoor unit 22.4 kW,D1,5000\nFDT56KXZE1,FDT56KXZE1,Cassette 5.6 kW,D2,1000\nFDK22KXE6F,FDK22KXE6F,Wall 2.2 kW,D3,800\nRC-E5,RC-E5,Wired remote,D4,100\n");
+			TSystem system = twoUnitSystem();
+			system.project.discount = 10;
+			frmPrintPreview preview = previewOf(system);
+			preview.estimate = true;
+			try
+			{
+				PrintingSystem ps = show(preview);
+				TextBrick unit = findText(ps, 0, "FDK22KXE6F");
+				Assert.Equal(unit.Rect.Y, findText(ps, 0, "Wall 2.2 kW").Rect.Y);
+				Assert.Equal(unit.Rect.Y, findText(ps, 0, 800f.ToString("N2")).Rect.Y);
+				Assert.NotNull(findText(ps, 0, 6900f.ToString("N2")));
+				Assert.NotNull(findText(ps, 0, (-690f).ToString("N2")));
+				Assert.NotNull(findText(ps, 0, 6210f.ToString("N2")));
+			}
+			finally
+			{
+				preview.Close();
+				File.Delete(Path.Combine(folder, "prices.csv"));
+			}
+		}
 	}
 }
