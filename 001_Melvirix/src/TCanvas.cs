@@ -47,7 +47,7 @@ namespace Melvirix
                         for (int j = 0; j < _system.palette.Tables["Palette"].Rows.Count; j++)
                         {
                             DataRow row = _system.palette.Tables["Palette"].Rows[j];
-                            if ((int)row["ID"] == ((TIndoor)dsc[i]).paletteID)
+                            if (row.RowState != DataRowState.Deleted && (int)row["ID"] == ((TIndoor)dsc[i]).paletteID)
                             {
                                 float tcC = 0;
                                 float shC = 0;
@@ -141,7 +141,7 @@ namespace Melvirix
                                             DataRow cass = _system.palette.Tables["Palette"].Rows[k];
                                             // Every remaining row with the same Order receives the
                                             // saved values, not just the first one.
-                                            if ((long)cass["Order"] == order)
+                                            if (cass.RowState != DataRowState.Deleted && (long)cass["Order"] == order)
                                             {
                                                 cass.BeginEdit();
                                                 cass["TCCooling"] = tcC;
@@ -168,7 +168,7 @@ namespace Melvirix
                                 for (int k = 0; k < _system.palette.Tables["Palette"].Rows.Count; k++)
                                 {
                                     DataRow cass = _system.palette.Tables["Palette"].Rows[k];
-                                    if ((long)cass["Order"] == oGroup)
+                                    if (cass.RowState != DataRowState.Deleted && (long)cass["Order"] == oGroup)
                                     {
                                         for (int l = 0; l < _system.pipingComponents.Count; l++)
                                         {
@@ -1001,7 +1001,6 @@ namespace Melvirix
             _project = p;
             _system = s;
             createTitleBar();
-            drawSummaryBox();
             reBuild(false, -1);
         }
 
@@ -1024,6 +1023,7 @@ namespace Melvirix
             pipeList = new ArrayList();
             controlWires = new ArrayList();
             currentStartID = startID;
+            _system.recalcCorrectedCapacities();
 
             if (startID == -1)
             {
@@ -1784,7 +1784,6 @@ namespace Melvirix
 
         private void pCanvas_Scroll(object sender, ScrollEventArgs e)
         {
-            tbEditDiagram.Visible = false;
             pCanvas.Invalidate();
         }
 
@@ -1831,11 +1830,13 @@ namespace Melvirix
 
         /// <summary>
         /// A Refresh KX unit keeps the existing pipework: where a pipe's existing size (its
-        /// RefreshKXPreferred size) is smaller than the size the system now needs, the pipe cannot
-        /// be kept, and the user is asked whether to go on with the change.
+        /// RefreshKXPreferred size) is smaller than the catalogue's size for what it feeds (the
+        /// outdoor unit's own size for the main pipe, the size codes downstream otherwise), the
+        /// user is asked whether to go on with the change.
         /// </summary>
         private void RefreshKXCheck(TProject p, TSystem s, int houseHP, ref bool canProceed)
         {
+            TPELTETIXData peltetixData = p.projectSpace.peltetixData;
             for (int i = 0; i < s.pipingComponents.Count; i++)
             {
                 TPipingObject tmp = (TPipingObject)s.pipingComponents[i];
@@ -1856,7 +1857,38 @@ namespace Melvirix
                     preferredSuction = ((TIndoor)tmp).RefreshKXPreferredSuction;
                     preferredLiquid = ((TIndoor)tmp).RefreshKXPreferredLiquid;
                 }
-                if ((preferredSuction.HasValue && preferredSuction.Value < tmp.suction) || (preferredLiquid.HasValue && preferredLiquid.Value < tmp.liquid))
+                if (!preferredSuction.HasValue && !preferredLiquid.HasValue)
+                {
+                    continue;
+                }
+                ArrayList downStream = new ArrayList();
+                getDownStreamFromClone(tmp, downStream, true);
+                int capacity = 0;
+                for (int j = 0; j < downStream.Count; j++)
+                {
+                    if (downStream[j] is TIndoor)
+                    {
+                        capacity += Convert.ToInt32(((TIndoor)downStream[j]).capacity);
+                    }
+                }
+                float neededSuction;
+                float neededLiquid;
+                if (tmp is TIndoor)
+                {
+                    neededSuction = peltetixData.getIndoorPipeSize(capacity, "Gas");
+                    neededLiquid = peltetixData.getIndoorPipeSize(capacity, "Liquid");
+                }
+                else if (tmp.parent == -1)
+                {
+                    neededSuction = peltetixData.getOutdoorPipeSize(s.ouModel, "Gas");
+                    neededLiquid = peltetixData.getOutdoorPipeSize(s.ouModel, "Liquid");
+                }
+                else
+                {
+                    neededSuction = peltetixData.getBranchPipeSize(capacity, "Gas");
+                    neededLiquid = peltetixData.getBranchPipeSize(capacity, "Liquid");
+                }
+                if ((preferredSuction.HasValue && preferredSuction.Value < neededSuction) || (preferredLiquid.HasValue && preferredLiquid.Value < neededLiquid))
                 {
                     canProceed = p.projectSpace.translator.translateDialog(1301, 97, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, houseHP) == DialogResult.Yes;
                     return;
