@@ -671,6 +671,14 @@ namespace Melvirix
 		}
 
 		/// <summary>
+		/// The global warming potential of the outdoor unit's refrigerant.
+		/// </summary>
+		public float getOUGWP(string model)
+		{
+			return Convert.ToSingle(getDouble(findOutdoorModel(model), "GWP"));
+		}
+
+		/// <summary>
 		/// Additional refrigerant (kg) per metre of liquid pipe of a diameter (mm).
 		/// </summary>
 		public float getAdditionalCharge(float liquid)

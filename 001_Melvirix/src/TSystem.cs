@@ -829,7 +829,7 @@ namespace Melvirix
 		/// The outdoor unit's factory charge plus the additional charge of every liquid pipe
 		/// (kg).
 		/// </summary>
-		private float getRefrigerantCharge()
+		public float getRefrigerantCharge()
 		{
 			float charge = peltetixData.getOUFactoryCharge(ouModel);
 			for (int i = 0; i < pipingComponents.Count; i++)

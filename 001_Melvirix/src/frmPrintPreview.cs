@@ -1171,9 +1171,50 @@ namespace Melvirix
             }
         }
 
+        /// <summary>
+        /// The refrigerant of each printed system: its charge (the outdoor unit's factory charge and
+        /// the additional charge of the liquid pipes), the refrigerant's global warming potential
+        /// and the weight of CO2 that the charge stands for, then the total.
+        /// </summary>
         private void printWeightOfCo2(CreateAreaEventArgs e)
         {
-            throw new NotImplementedException();
+            e.Graph.StringFormat = e.Graph.StringFormat.ChangeAlignment(StringAlignment.Near);
+            e.Graph.StringFormat = e.Graph.StringFormat.ChangeLineAlignment(StringAlignment.Near);
+            TTranslator translator = _project.projectSpace.translator;
+            e.Graph.Font = TImages.printBold;
+            float itemH = e.Graph.Font.GetHeight();
+            float ypos = 0;
+            float[] x = new float[] { 0, 200, 350, 500 };
+            printText(x[0], ypos, translator.getString(126), e, Color.Black);
+            printText(x[1], ypos, translator.getString(1607), e, Color.Black);
+            printText(x[2], ypos, translator.getString(1608), e, Color.Black);
+            printText(x[3], ypos, translator.getString(1609), e, Color.Black);
+            ypos += itemH * 1.5f;
+
+            e.Graph.Font = TImages.printReg;
+            itemH = e.Graph.Font.GetHeight();
+            float total = 0;
+            for (int i = 0; i < pipingPrintArrays.Count; i++)
+            {
+                TSystem system = ((TPrintPiping)pipingPrintArrays[i]).system;
+                float charge = system.getRefrigerantCharge();
+                float gwp = _project.projectSpace.peltetixData.getOUGWP(system.ouModel);
+                float co2 = charge * gwp / 1000;
+                total += co2;
+                if (checkForPageBreak(ypos + itemH + 50, e.Graph))
+                {
+                    pageBreak(e);
+                    ypos = 0;
+                }
+                printText(x[0], ypos, system.systemName, e, Color.Black);
+                printText(x[1], ypos, charge.ToString("0.00") + " kg", e, Color.Black);
+                printText(x[2], ypos, gwp.ToString("0"), e, Color.Black);
+                printText(x[3], ypos, co2.ToString("0.00") + " t", e, Color.Black);
+                ypos += itemH;
+            }
+            e.Graph.Font = TImages.printBold;
+            printText(x[0], ypos + itemH / 2, translator.getString(327), e, Color.Black);
+            printText(x[3], ypos + itemH / 2, total.ToString("0.00") + " t", e, Color.Black);
         }
 
         /// <summary>

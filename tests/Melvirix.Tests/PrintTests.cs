@@ -422,5 +422,30 @@ namespace Melvirix.Tests
 				File.Delete(Path.Combine(folder, "prices.csv"));
 			}
 		}
+
+		[Fact]
+		public void theWeightOfCo2IsTheChargeTimesTheRefrigerantsWarmingPotential()
+		{
+			TSystem system = twoUnitSystem();
+			system.recalcCorrectedCapacities();
+			float charge = system.getRefrigerantCharge();
+			frmPrintPreview preview = previewOf(system);
+			preview.weightOfCo2 = true;
+			try
+			{
+				PrintingSystem ps = show(preview);
+				Assert.NotNull(findText(ps, 0, charge.ToString("0.00") + " kg"));
+				// the system's row and the total
+				int co2Texts = 0;
+				foreach (Brick brick in ps.GetPageBricks(0))
+					if (brick is TextBrick && ((TextBrick)brick).Text == (charge * 2088 / 1000).ToString("0.00") + " t")
+						co2Texts++;
+				Assert.Equal(2, co2Texts);
+			}
+			finally
+			{
+				preview.Close();
+			}
+		}
 	}
 }
