@@ -42,7 +42,21 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        /// <summary>Why the value was refused; a grid shows it when Validating cancels.</summary>
+        public string ErrorText { get; set; }
+
         public event EventHandler EditValueChanged;
+
+        internal void SetText(string text)
+        {
+            editValue = text;
+            Text = text;
+        }
+
+        internal void RunValidating(CancelEventArgs e)
+        {
+            OnValidating(e);
+        }
 
         protected override void OnTextChanged(EventArgs e)
         {
@@ -57,19 +71,26 @@ namespace DevExpress.XtraEditors
             eventSource.RaiseEnter(this);
         }
 
+        /// <summary>The item's Validating runs first; the control's own Validating listeners then see its Cancel.</summary>
         protected override void OnValidating(CancelEventArgs e)
         {
+            ErrorText = null;
             eventSource.RaiseValidating(this, e);
-            if (!e.Cancel) base.OnValidating(e);
+            base.OnValidating(e);
         }
     }
 
-    /// <summary>A combo box whose list is Properties.Items.</summary>
+    /// <summary>
+    /// A combo box whose list is Properties.Items. Every change of the chosen item, by the user
+    /// or by code, first raises EditValueChanging, which may refuse it.
+    /// </summary>
     public class ComboBoxEdit : ComboBox
     {
         private readonly RepositoryItemComboBox properties;
         internal RepositoryItemComboBox eventSource; // a grid column's item while used in a grid
         private int acceptedIndex = -1;
+        private bool filling;
+        internal event EventHandler ValueChanged;
 
         public ComboBoxEdit()
         {
@@ -82,23 +103,41 @@ namespace DevExpress.XtraEditors
 
         public event ConvertEditValueEventHandler CustomDisplayText;
 
+        /// <summary>Takes a grid column's items and shows value, without raising EditValueChanging.</summary>
+        internal void Fill(RepositoryItemComboBox from, string value)
+        {
+            filling = true;
+            Items.Clear();
+            foreach (object o in from.Items.list) Items.Add(o);
+            int index = -1;
+            for (int i = 0; i < Items.Count; i++)
+                if (Convert.ToString(Items[i]) == value) index = i;
+            if (index >= 0 || DropDownStyle == ComboBoxStyle.DropDownList) SelectedIndex = index;
+            else Text = value;
+            acceptedIndex = SelectedIndex;
+            filling = false;
+        }
+
+        internal void RunValidating(CancelEventArgs e)
+        {
+            OnValidating(e);
+        }
+
         protected override void OnEnter(EventArgs e)
         {
             base.OnEnter(e);
-            acceptedIndex = SelectedIndex;
             eventSource.RaiseEnter(this);
         }
 
         protected override void OnValidating(CancelEventArgs e)
         {
             eventSource.RaiseValidating(this, e);
-            if (!e.Cancel) base.OnValidating(e);
+            base.OnValidating(e);
         }
 
         protected override void OnDropDown(EventArgs e)
         {
             base.OnDropDown(e);
-            acceptedIndex = SelectedIndex;
             CancelEventArgs ce = new CancelEventArgs();
             eventSource.RaiseQueryPopUp(this, ce);
             if (ce.Cancel) BeginInvoke(new MethodInvoker(delegate { DroppedDown = false; }));
@@ -107,20 +146,42 @@ namespace DevExpress.XtraEditors
         protected override void OnDropDownClosed(EventArgs e)
         {
             base.OnDropDownClosed(e);
-            eventSource.RaiseClosed(this, new ClosedEventArgs());
+            eventSource.RaiseClosed(this, new ClosedEventArgs(PopupCloseMode.Normal));
         }
 
-        protected override void OnSelectionChangeCommitted(EventArgs e)
+        protected override void OnSelectedIndexChanged(EventArgs e)
         {
-            ChangingEventArgs ce = new ChangingEventArgs();
-            eventSource.RaiseEditValueChanging(this, ce);
-            if (ce.Cancel)
+            if (!filling && SelectedIndex != acceptedIndex)
             {
-                SelectedIndex = acceptedIndex;
+                ChangingEventArgs ce = new ChangingEventArgs(acceptedIndex >= 0 && acceptedIndex < Items.Count ? Items[acceptedIndex] : null, SelectedItem);
+                eventSource.RaiseEditValueChanging(this, ce);
+                if (ce.Cancel)
+                {
+                    filling = true;
+                    SelectedIndex = acceptedIndex;
+                    filling = false;
+                    return;
+                }
+                acceptedIndex = SelectedIndex;
+                base.OnSelectedIndexChanged(e);
+                if (ValueChanged != null) ValueChanged(this, e);
                 return;
             }
-            acceptedIndex = SelectedIndex;
-            base.OnSelectionChangeCommitted(e);
+            base.OnSelectedIndexChanged(e);
+        }
+
+        /// <summary>With DrawItem handlers on the item the list is drawn by them (or plainly in the colours they set).</summary>
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            base.OnDrawItem(e);
+            if (e.Index < 0 || e.Index >= Items.Count) return;
+            ListBoxDrawItemEventArgs de = new ListBoxDrawItemEventArgs(e.Graphics, e.Bounds, Items[e.Index], e.Index, e.State);
+            eventSource.RaiseDrawItem(this, de);
+            if (de.Handled) return;
+            e.DrawBackground();
+            Color color = (e.State & DrawItemState.Selected) != 0 ? SystemColors.HighlightText : ForeColor;
+            if (!de.Appearance.ForeColor.IsEmpty) color = de.Appearance.ForeColor;
+            TextRenderer.DrawText(e.Graphics, Convert.ToString(Items[e.Index]), de.Appearance.Font ?? Font, e.Bounds, color, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
         }
     }
 
@@ -163,9 +224,26 @@ namespace DevExpress.XtraEditors
 
     public delegate void ListBoxDrawItemEventHandler(object sender, ListBoxDrawItemEventArgs e);
 
+    /// <summary>An item of a combo's list about to be drawn: draw it and set Handled, or set Appearance colours.</summary>
     public class ListBoxDrawItemEventArgs : EventArgs
     {
-        internal ListBoxDrawItemEventArgs() { }
+        internal ListBoxDrawItemEventArgs(Graphics graphics, Rectangle bounds, object item, int index, DrawItemState state)
+        {
+            Graphics = graphics;
+            Bounds = bounds;
+            Item = item;
+            Index = index;
+            State = state;
+            Appearance = new AppearanceObject();
+        }
+
+        public Graphics Graphics { get; private set; }
+        public Rectangle Bounds { get; private set; }
+        public object Item { get; private set; }
+        public int Index { get; private set; }
+        public DrawItemState State { get; private set; }
+        public AppearanceObject Appearance { get; private set; }
+        public bool Handled { get; set; }
     }
 }
 
@@ -210,9 +288,12 @@ namespace DevExpress.XtraEditors.Controls
 
     public delegate void ClosedEventHandler(object sender, ClosedEventArgs e);
 
+    public enum PopupCloseMode { Normal = 0, Cancel = 1 }
+
     public class ClosedEventArgs : EventArgs
     {
-        internal ClosedEventArgs() { }
+        internal ClosedEventArgs(PopupCloseMode closeMode) { CloseMode = closeMode; }
+        public PopupCloseMode CloseMode { get; private set; }
     }
 
     public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
@@ -220,21 +301,50 @@ namespace DevExpress.XtraEditors.Controls
     /// <summary>Setting Cancel keeps the old value.</summary>
     public class ChangingEventArgs : CancelEventArgs
     {
-        internal ChangingEventArgs() { }
+        internal ChangingEventArgs(object oldValue, object newValue)
+        {
+            OldValue = oldValue;
+            NewValue = newValue;
+        }
+
+        public object OldValue { get; private set; }
+        public object NewValue { get; set; }
     }
 
     public delegate void ConvertEditValueEventHandler(object sender, ConvertEditValueEventArgs e);
 
+    /// <summary>Set DisplayText and Handled to show Value as other text.</summary>
     public class ConvertEditValueEventArgs : EventArgs
     {
-        internal ConvertEditValueEventArgs() { }
+        internal ConvertEditValueEventArgs(object value)
+        {
+            Value = value;
+            DisplayText = Convert.ToString(value);
+        }
+
+        public object Value { get; set; }
+        public string DisplayText { get; set; }
+        public bool Handled { get; set; }
     }
 
     public delegate void InvalidValueExceptionEventHandler(object sender, InvalidValueExceptionEventArgs e);
 
+    /// <summary>What happens to a refused value: DisplayError shows ErrorText in a message box.</summary>
+    public enum ExceptionMode { DisplayError = 0, NoAction = 1, Ignore = 2 }
+
     public class InvalidValueExceptionEventArgs : EventArgs
     {
-        internal InvalidValueExceptionEventArgs() { }
+        public InvalidValueExceptionEventArgs(string errorText, object value)
+        {
+            ErrorText = errorText;
+            Value = value;
+            ExceptionMode = ExceptionMode.DisplayError;
+        }
+
+        public string ErrorText { get; set; }
+        public string WindowCaption { get; set; }
+        public object Value { get; private set; }
+        public ExceptionMode ExceptionMode { get; set; }
     }
 }
 
@@ -387,6 +497,20 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaiseEditValueChanging(object sender, ChangingEventArgs e)
         {
             if (EditValueChanging != null) EditValueChanging(sender, e);
+        }
+
+        internal bool HasDrawItem { get { return DrawItem != null; } }
+
+        internal void RaiseDrawItem(object sender, ListBoxDrawItemEventArgs e)
+        {
+            if (DrawItem != null) DrawItem(sender, e);
+        }
+
+        /// <summary>True when a handler set the display text.</summary>
+        internal bool RaiseCustomDisplayText(object sender, ConvertEditValueEventArgs e)
+        {
+            if (CustomDisplayText != null) CustomDisplayText(sender, e);
+            return e.Handled;
         }
     }
 

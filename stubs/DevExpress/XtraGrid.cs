@@ -19,6 +19,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.BandedGrid;
 
 #pragma warning disable 0067 // events the code subscribes to but that nothing here raises yet
 
@@ -47,14 +48,16 @@ namespace DevExpress.XtraGrid
             grid.Dock = DockStyle.Fill;
             grid.AllowUserToAddRows = false;
             grid.AllowUserToDeleteRows = false;
+            grid.ColumnHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.True;
+            grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             Controls.Add(grid);
             grid.Click += delegate { OnClick(EventArgs.Empty); };
             grid.CurrentCellChanged += Grid_CurrentCellChanged;
             grid.CellValueChanged += Grid_CellValueChanged;
-            grid.CurrentCellDirtyStateChanged += delegate { if (grid.IsCurrentCellDirty && View != null) View.RaiseCellValueChanging(); };
+            grid.CurrentCellDirtyStateChanged += delegate { if (grid.IsCurrentCellDirty && View != null) View.RaiseCellValueChanging(grid.CurrentCellAddress.Y, CurrentColumn, grid.CurrentCell.EditedFormattedValue); };
             grid.RowValidated += Grid_RowValidated;
             grid.DataError += Grid_DataError;
-            grid.CellPainting += delegate(object s, DataGridViewCellPaintingEventArgs e) { if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && View != null) View.RaiseCustomDrawCell(); };
+            grid.CellFormatting += Grid_CellFormatting;
             grid.CellBeginEdit += Grid_CellBeginEdit;
             grid.Scroll += delegate { PlaceEditor(); };
             grid.ColumnWidthChanged += delegate { PlaceEditor(); };
@@ -144,7 +147,11 @@ namespace DevExpress.XtraGrid
             dc.Name = c.Name;
             dc.DataPropertyName = c.FieldName;
             dc.HeaderText = string.IsNullOrEmpty(c.Caption) ? c.FieldName : c.Caption;
-            dc.ReadOnly = !c.OptionsColumn.AllowEdit || (c.ColumnEdit != null && c.ColumnEdit.ReadOnly);
+            // a banded column shows its band's caption above its own
+            BandedGridColumn banded = c as BandedGridColumn;
+            if (banded != null && banded.OwnerBand != null && !string.IsNullOrEmpty(banded.OwnerBand.Caption))
+                dc.HeaderText = banded.OwnerBand.Caption + Environment.NewLine + dc.HeaderText;
+            dc.ReadOnly = !c.OptionsColumn.AllowEdit;
             if (!string.IsNullOrEmpty(c.DisplayFormat.FormatString)) dc.DefaultCellStyle.Format = c.DisplayFormat.FormatString;
             if (!c.AppearanceCell.ForeColor.IsEmpty) dc.DefaultCellStyle.ForeColor = c.AppearanceCell.ForeColor;
             if (!view.OptionsCustomization.AllowSort) dc.SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -167,35 +174,90 @@ namespace DevExpress.XtraGrid
         {
             int row = grid.CurrentCellAddress.Y;
             if (row == focusedRow) return;
+            int previous = focusedRow;
             focusedRow = row;
-            if (View != null) View.RaiseFocusedRowChanged();
+            if (View != null) View.RaiseFocusedRowChanged(previous, row);
         }
 
         private void Grid_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex < 0) return;
+            if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
             rowChanged = true;
-            if (View != null) View.RaiseCellValueChanged();
+            if (View != null) View.RaiseCellValueChanged(e.RowIndex, grid.Columns[e.ColumnIndex].Tag as GridColumn, grid[e.ColumnIndex, e.RowIndex].Value);
         }
 
         private void Grid_RowValidated(object sender, DataGridViewCellEventArgs e)
         {
             if (!rowChanged) return;
             rowChanged = false;
-            if (View != null) View.RaiseRowUpdated();
+            if (View != null) View.RaiseRowUpdated(e.RowIndex);
         }
 
         private void Grid_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
             e.ThrowException = false;
             if ((e.Context & (DataGridViewDataErrorContexts.Commit | DataGridViewDataErrorContexts.Parsing)) != 0)
-                ShowInvalidValue(e.Exception);
+                ShowInvalidValue(e.Exception.Message, null);
         }
 
-        /// <summary>A value the user typed could not be stored: the view's handler or a message says so.</summary>
-        private void ShowInvalidValue(Exception ex)
+        /// <summary>
+        /// A value was refused (it could not be stored, or the editor's Validating cancelled):
+        /// the view's InvalidValueException handler decides whether a message shows.
+        /// </summary>
+        private void ShowInvalidValue(string errorText, object value)
         {
-            if (View == null || !View.RaiseInvalidValueException()) MessageBox.Show(this, ex.Message, FindForm() != null ? FindForm().Text : "");
+            InvalidValueExceptionEventArgs e = new InvalidValueExceptionEventArgs(errorText, value);
+            if (View != null) View.RaiseInvalidValueException(e);
+            if (e.ExceptionMode == ExceptionMode.DisplayError)
+                MessageBox.Show(this, e.ErrorText, e.WindowCaption ?? (FindForm() != null ? FindForm().Text : ""), MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        /// <summary>The column of the current cell, or null.</summary>
+        internal GridColumn CurrentColumn
+        {
+            get
+            {
+                if (grid.CurrentCell == null) return null;
+                return grid.Columns[grid.CurrentCell.ColumnIndex].Tag as GridColumn;
+            }
+        }
+
+        internal void FocusColumn(GridColumn column)
+        {
+            int row = grid.CurrentCellAddress.Y;
+            if (row < 0) return;
+            foreach (DataGridViewColumn c in grid.Columns)
+                if (c.Tag == column && c.Visible)
+                {
+                    grid.CurrentCell = grid[c.Index, row];
+                    return;
+                }
+        }
+
+        /// <summary>Custom draw and display text: the view and the column's combo item may change a cell's text and colours.</summary>
+        private void Grid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || View == null) return;
+            GridColumn c = grid.Columns[e.ColumnIndex].Tag as GridColumn;
+            if (c == null) return;
+            object value = grid[e.ColumnIndex, e.RowIndex].Value;
+            string text = null;
+            RepositoryItemComboBox combo = c.ColumnEdit as RepositoryItemComboBox;
+            if (combo != null)
+            {
+                ConvertEditValueEventArgs ce = new ConvertEditValueEventArgs(value);
+                if (combo.RaiseCustomDisplayText(this, ce)) text = Convert.ToString(ce.DisplayText);
+            }
+            RowCellCustomDrawEventArgs de = new RowCellCustomDrawEventArgs(e.RowIndex, c, value, text ?? Convert.ToString(e.Value));
+            View.RaiseCustomDrawCell(de);
+            if (!de.Appearance.ForeColor.IsEmpty) e.CellStyle.ForeColor = de.Appearance.ForeColor;
+            if (!de.Appearance.BackColor.IsEmpty) e.CellStyle.BackColor = de.Appearance.BackColor;
+            if (de.Appearance.Font != null) e.CellStyle.Font = de.Appearance.Font;
+            if (text != null || de.DisplayText != Convert.ToString(e.Value))
+            {
+                e.Value = de.DisplayText;
+                e.FormattingApplied = true;
+            }
         }
 
         private void Grid_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
@@ -206,50 +268,54 @@ namespace DevExpress.XtraGrid
             ShowEditor(e.ColumnIndex, e.RowIndex, c.ColumnEdit);
         }
 
+        /// <summary>The in-place editor (a TextEdit or ComboBoxEdit), or null.</summary>
+        internal Control ActiveEditor { get { return editor; } }
+
+        /// <summary>Opens the editor of the current cell, as a click on it does.</summary>
+        internal void ShowEditor()
+        {
+            if (grid.CurrentCell == null) return;
+            GridColumn c = CurrentColumn;
+            if (c == null || c.ColumnEdit == null || grid.Columns[grid.CurrentCell.ColumnIndex].ReadOnly) return;
+            ShowEditor(grid.CurrentCell.ColumnIndex, grid.CurrentCell.RowIndex, c.ColumnEdit);
+        }
+
         private void ShowEditor(int column, int row, RepositoryItem item)
         {
             CloseEditor(editor);
+            // A read-only item opens no editor: the cell cannot be changed.
+            if (item.ReadOnly) return;
             editColumn = column;
             editRow = row;
-            editText = Convert.ToString(grid[column, row].FormattedValue);
+            editText = Convert.ToString(grid[column, row].Value);
             discard = false;
             RepositoryItemComboBox comboItem = item as RepositoryItemComboBox;
-            int version = 0;
             if (comboItem != null)
             {
                 ComboBoxEdit combo = new ComboBoxEdit();
                 combo.eventSource = comboItem;
                 combo.DropDownStyle = comboItem.DropDownStyle;
-                CopyItems(comboItem, combo);
-                version = comboItem.Items.version;
+                if (comboItem.HasDrawItem) combo.DrawMode = DrawMode.OwnerDrawFixed;
+                combo.ValueChanged += delegate { if (View != null && combo == editor) View.RaiseCellValueChanging(editRow, grid.Columns[editColumn].Tag as GridColumn, combo.SelectedItem); };
                 editor = combo;
             }
             else
             {
                 TextEdit text = new TextEdit();
                 text.eventSource = item;
-                text.ReadOnly = item.ReadOnly;
+                text.TextChanged += delegate { if (View != null && text == editor) View.RaiseCellValueChanging(editRow, grid.Columns[editColumn].Tag as GridColumn, text.Text); };
                 editor = text;
             }
             editor.Font = grid[column, row].InheritedStyle.Font;
-            editor.Text = editText;
+            if (comboItem == null) ((TextEdit)editor).SetText(editText);
             editor.KeyDown += Editor_KeyDown;
             editor.Validating += Editor_Validating;
             grid.Controls.Add(editor);
             PlaceEditor();
             editor.Focus();
-            // The Enter handlers may have refilled the column's items for this row.
-            if (comboItem != null && comboItem.Items.version != version)
-            {
-                CopyItems(comboItem, (ComboBoxEdit)editor);
-                editor.Text = editText;
-            }
-        }
-
-        private static void CopyItems(RepositoryItemComboBox from, ComboBoxEdit to)
-        {
-            to.Properties.Items.Clear();
-            foreach (object o in from.Items.list) to.Properties.Items.Add(o);
+            // The Enter handlers may fill the column's items for this row, so the list is
+            // taken after the editor has the focus.
+            if (comboItem != null) ((ComboBoxEdit)editor).Fill(comboItem, editText);
         }
 
         private void PlaceEditor()
@@ -271,6 +337,17 @@ namespace DevExpress.XtraGrid
         {
             Control ed = (Control)sender;
             if (ed != editor) return;
+            if (discard)
+            {
+                e.Cancel = false;
+            }
+            else if (e.Cancel)
+            {
+                // the editor's Validating refused the value: it keeps the focus
+                TextEdit text = ed as TextEdit;
+                ShowInvalidValue(text != null && !string.IsNullOrEmpty(text.ErrorText) ? text.ErrorText : "Invalid Value", ed.Text);
+                return;
+            }
             if (!StoreEditorValue())
             {
                 e.Cancel = true;
@@ -278,6 +355,27 @@ namespace DevExpress.XtraGrid
             }
             if (IsHandleCreated) BeginInvoke(new MethodInvoker(delegate { CloseEditor(ed); }));
             else CloseEditor(ed);
+        }
+
+        /// <summary>Validates the editor's value and stores it in the cell; false when it was refused.</summary>
+        internal bool PostEditor()
+        {
+            if (editor == null) return true;
+            CancelEventArgs e = new CancelEventArgs();
+            Control ed = editor;
+            if (ed is TextEdit) ((TextEdit)ed).RunValidating(e);
+            else ((ComboBoxEdit)ed).RunValidating(e);
+            return !e.Cancel;
+        }
+
+        /// <summary>Stores the editor's value and closes it; false (editor kept) when the value was refused.</summary>
+        internal bool CloseEditor()
+        {
+            if (editor == null) return true;
+            Control ed = editor;
+            if (!PostEditor()) return false;
+            CloseEditor(ed);
+            return true;
         }
 
         private bool StoreEditorValue()
@@ -288,17 +386,24 @@ namespace DevExpress.XtraGrid
             if (combo != null && combo.SelectedItem != null) text = Convert.ToString(combo.SelectedItem);
             else if (combo != null && combo.DropDownStyle == ComboBoxStyle.DropDownList) return true; // nothing chosen
             if (text == editText) return true;
-            DataGridViewCell cell = grid[editColumn, editRow];
-            try
+            GridColumn column = grid.Columns[editColumn].Tag as GridColumn;
+            DataRow row = View.GetDataRow(editRow);
+            object value = text;
+            if (row != null)
             {
-                cell.Value = cell.ParseFormattedValue(text, cell.InheritedStyle, null, null);
-            }
-            catch (Exception ex)
-            {
-                ShowInvalidValue(ex);
-                return false;
+                Type type = row.Table.Columns[column.FieldName].DataType;
+                try
+                {
+                    value = text == "" && type != typeof(string) ? (object)DBNull.Value : Convert.ChangeType(text, type, System.Globalization.CultureInfo.CurrentCulture);
+                }
+                catch (Exception ex)
+                {
+                    ShowInvalidValue(ex.Message, text);
+                    return false;
+                }
             }
             editText = text;
+            SetCellValue(editRow, column, value);
             return true;
         }
 
@@ -310,6 +415,27 @@ namespace DevExpress.XtraGrid
             ed.KeyDown -= Editor_KeyDown;
             grid.Controls.Remove(ed);
             ed.Dispose();
+        }
+
+        /// <summary>Stores a value in a cell's data row as an edit does, raising CellValueChanged.</summary>
+        internal void SetCellValue(int row, GridColumn column, object value)
+        {
+            DataRow dataRow = View.GetDataRow(row);
+            if (dataRow == null) return;
+            dataRow[column.FieldName] = value ?? DBNull.Value;
+            rowChanged = true;
+            View.RaiseCellValueChanged(RowHandleOf(dataRow), column, value);
+        }
+
+        /// <summary>The grid row showing a data row (rows move when the sort column changes), or -1.</summary>
+        internal int RowHandleOf(DataRow dataRow)
+        {
+            for (int i = 0; i < grid.Rows.Count; i++)
+            {
+                DataRowView view = grid.Rows[i].DataBoundItem as DataRowView;
+                if (view != null && view.Row == dataRow) return i;
+            }
+            return -1;
         }
     }
 
@@ -442,30 +568,68 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
 
+    /// <summary>A cell about to be drawn: set Appearance colours or DisplayText to change it.</summary>
     public class RowCellCustomDrawEventArgs : EventArgs
     {
-        internal RowCellCustomDrawEventArgs() { }
+        internal RowCellCustomDrawEventArgs(int rowHandle, GridColumn column, object cellValue, string displayText)
+        {
+            RowHandle = rowHandle;
+            Column = column;
+            CellValue = cellValue;
+            DisplayText = displayText;
+            Appearance = new AppearanceObject();
+        }
+
+        public int RowHandle { get; private set; }
+        public GridColumn Column { get; private set; }
+        public object CellValue { get; private set; }
+        public string DisplayText { get; set; }
+        public AppearanceObject Appearance { get; private set; }
+        public bool Handled { get; set; }
     }
 
     public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
 
     public class FocusedRowChangedEventArgs : EventArgs
     {
-        internal FocusedRowChangedEventArgs() { }
+        internal FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle)
+        {
+            PrevFocusedRowHandle = prevFocusedRowHandle;
+            FocusedRowHandle = focusedRowHandle;
+        }
+
+        public int PrevFocusedRowHandle { get; private set; }
+        public int FocusedRowHandle { get; private set; }
     }
 
     public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
 
     public class CellValueChangedEventArgs : EventArgs
     {
-        internal CellValueChangedEventArgs() { }
+        internal CellValueChangedEventArgs(int rowHandle, GridColumn column, object value)
+        {
+            RowHandle = rowHandle;
+            Column = column;
+            Value = value;
+        }
+
+        public int RowHandle { get; private set; }
+        public GridColumn Column { get; private set; }
+        public object Value { get; private set; }
     }
 
     public delegate void RowObjectEventHandler(object sender, RowObjectEventArgs e);
 
     public class RowObjectEventArgs : EventArgs
     {
-        internal RowObjectEventArgs() { }
+        internal RowObjectEventArgs(int rowHandle, object row)
+        {
+            RowHandle = rowHandle;
+            Row = row;
+        }
+
+        public int RowHandle { get; private set; }
+        public object Row { get; private set; }
     }
 }
 
@@ -498,11 +662,83 @@ namespace DevExpress.XtraGrid.Views.Grid
             set { if (GridControl != null) GridControl.FocusRow(value); }
         }
 
+        /// <summary>The column of the focused cell; setting it moves the focus within the row.</summary>
+        public GridColumn FocusedColumn
+        {
+            get { return GridControl == null ? null : GridControl.CurrentColumn; }
+            set { if (GridControl != null) GridControl.FocusColumn(value); }
+        }
+
+        /// <summary>The number of rows shown.</summary>
+        public int RowCount
+        {
+            get { return GridControl == null ? 0 : GridControl.Grid.Rows.Count; }
+        }
+
         /// <summary>The data object (a DataRowView for a DataTable) shown in a row, or null.</summary>
         public object GetRow(int rowHandle)
         {
             if (GridControl == null || rowHandle < 0 || rowHandle >= GridControl.Grid.Rows.Count) return null;
             return GridControl.Grid.Rows[rowHandle].DataBoundItem;
+        }
+
+        /// <summary>The DataRow shown in a row, or null.</summary>
+        public DataRow GetDataRow(int rowHandle)
+        {
+            DataRowView view = GetRow(rowHandle) as DataRowView;
+            return view == null ? null : view.Row;
+        }
+
+        public DataRow GetFocusedDataRow()
+        {
+            return GetDataRow(FocusedRowHandle);
+        }
+
+        public object GetRowCellValue(int rowHandle, GridColumn column)
+        {
+            DataRow row = GetDataRow(rowHandle);
+            return row == null ? null : row[column.FieldName];
+        }
+
+        /// <summary>Sets a cell's value as an edit does: CellValueChanged is raised.</summary>
+        public void SetRowCellValue(int rowHandle, GridColumn column, object value)
+        {
+            if (GridControl != null && GetDataRow(rowHandle) != null) GridControl.SetCellValue(rowHandle, column, value);
+        }
+
+        public void SetFocusedRowCellValue(GridColumn column, object value)
+        {
+            SetRowCellValue(FocusedRowHandle, column, value);
+        }
+
+        /// <summary>The in-place editor of the focused cell (a TextEdit or ComboBoxEdit), or null.</summary>
+        public Control ActiveEditor
+        {
+            get { return GridControl == null ? null : GridControl.ActiveEditor; }
+        }
+
+        /// <summary>Opens the focused cell's editor.</summary>
+        public void ShowEditor()
+        {
+            if (GridControl != null) GridControl.ShowEditor();
+        }
+
+        /// <summary>Validates and stores the open editor's value; false when it was refused.</summary>
+        public bool PostEditor()
+        {
+            return GridControl == null || GridControl.PostEditor();
+        }
+
+        /// <summary>Stores the open editor's value and closes it.</summary>
+        public void CloseEditor()
+        {
+            if (GridControl != null) GridControl.CloseEditor();
+        }
+
+        /// <summary>Shows the data again (after rows were changed in code).</summary>
+        public void RefreshData()
+        {
+            if (GridControl != null) GridControl.Grid.Invalidate();
         }
 
         public event RowCellCustomDrawEventHandler CustomDrawCell;
@@ -512,18 +748,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event RowObjectEventHandler RowUpdated;
         public event InvalidValueExceptionEventHandler InvalidValueException;
 
-        internal void RaiseCustomDrawCell() { if (CustomDrawCell != null) CustomDrawCell(this, new RowCellCustomDrawEventArgs()); }
-        internal void RaiseFocusedRowChanged() { if (FocusedRowChanged != null) FocusedRowChanged(this, new FocusedRowChangedEventArgs()); }
-        internal void RaiseCellValueChanged() { if (CellValueChanged != null) CellValueChanged(this, new CellValueChangedEventArgs()); }
-        internal void RaiseCellValueChanging() { if (CellValueChanging != null) CellValueChanging(this, new CellValueChangedEventArgs()); }
-        internal void RaiseRowUpdated() { if (RowUpdated != null) RowUpdated(this, new RowObjectEventArgs()); }
-
-        internal bool RaiseInvalidValueException()
-        {
-            if (InvalidValueException == null) return false;
-            InvalidValueException(this, new InvalidValueExceptionEventArgs());
-            return true;
-        }
+        internal void RaiseCustomDrawCell(RowCellCustomDrawEventArgs e) { if (CustomDrawCell != null) CustomDrawCell(this, e); }
+        internal void RaiseFocusedRowChanged(int previous, int row) { if (FocusedRowChanged != null) FocusedRowChanged(this, new FocusedRowChangedEventArgs(previous, row)); }
+        internal void RaiseCellValueChanged(int row, GridColumn column, object value) { if (CellValueChanged != null) CellValueChanged(this, new CellValueChangedEventArgs(row, column, value)); }
+        internal void RaiseCellValueChanging(int row, GridColumn column, object value) { if (CellValueChanging != null) CellValueChanging(this, new CellValueChangedEventArgs(row, column, value)); }
+        internal void RaiseRowUpdated(int row) { if (RowUpdated != null) RowUpdated(this, new RowObjectEventArgs(row, GetRow(row))); }
+        internal void RaiseInvalidValueException(InvalidValueExceptionEventArgs e) { if (InvalidValueException != null) InvalidValueException(this, e); }
 
         /// <summary>The columns the grid shows, in order.</summary>
         internal virtual List<GridColumn> ShownColumns()
@@ -597,6 +827,8 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
 
     public class BandedGridColumn : GridColumn
     {
+        /// <summary>The band that shows the column.</summary>
+        public GridBand OwnerBand { get; internal set; }
     }
 
     public class GridBand
@@ -613,7 +845,11 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
 
         internal void Collect(List<GridColumn> shown)
         {
-            foreach (BandedGridColumn c in Columns.list) if (c.Visible) shown.Add(c);
+            foreach (BandedGridColumn c in Columns.list)
+            {
+                c.OwnerBand = this;
+                if (c.Visible) shown.Add(c);
+            }
             foreach (GridBand child in Children.list) child.Collect(shown);
         }
     }
