@@ -508,6 +508,12 @@ namespace DevExpress.XtraGrid.Columns
 
         internal GridColumnCollection(GridView view) { this.view = view; }
 
+        /// <summary>The column bound to a field, or null.</summary>
+        public GridColumn this[string fieldName]
+        {
+            get { return list.FirstOrDefault(c => c.FieldName == fieldName); }
+        }
+
         public void AddRange(GridColumn[] columns)
         {
             foreach (GridColumn column in columns) column.view = view;
