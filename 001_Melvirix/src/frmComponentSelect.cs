@@ -331,6 +331,7 @@ namespace Melvirix
             for (int i = members.Count - 1; i >= qty - 1 && i >= 0; i--)
             {
                 members[i].Delete();
+                members.RemoveAt(i);
             }
             long order = members.Count > 0 ? (long)members[members.Count - 1]["Order"] : (long)baseRow["Order"];
             for (int i = members.Count; i < qty - 1; i++)

@@ -44,6 +44,11 @@ namespace Melvirix.Tests
 			return project;
 		}
 
+		private static DataSet schedule(frmComponentSelect form)
+		{
+			return (DataSet)((GridControl)form.Controls["gcComponentSelect"]).DataSource;
+		}
+
 		private static GridView view(frmComponentSelect form)
 		{
 			return (GridView)((GridControl)form.Controls["gcComponentSelect"]).MainView;
@@ -80,7 +85,7 @@ namespace Melvirix.Tests
 		private static List<DataRow> inUse(frmComponentSelect form)
 		{
 			List<DataRow> rows = new List<DataRow>();
-			foreach (DataRow row in form.dataSet1.Tables["Palette"].Select("InUse = true", "Order"))
+			foreach (DataRow row in schedule(form).Tables["Palette"].Select("InUse = true", "Order"))
 				rows.Add(row);
 			return rows;
 		}
@@ -99,7 +104,7 @@ namespace Melvirix.Tests
 			unit(form, 4, "Reception", "2.0", "1.5", wall, "FDK22KXE6F", 2);
 
 			// the summary totals the units' actual capacities per outdoor unit
-			DataRow[] summary = form.dataSet1.Tables["Summary"].Select("", "OU");
+			DataRow[] summary = schedule(form).Tables["Summary"].Select("", "OU");
 			Assert.Equal(2, summary.Length);
 			Assert.Equal(3 * 5.6f, (float)summary[0]["TCCooling"], 2);
 			Assert.Equal(56 * 3, (int)summary[0]["IUCap"]);
