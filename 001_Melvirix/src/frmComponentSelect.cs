@@ -494,11 +494,11 @@ namespace Melvirix
                     summary.Rows.Add(summaryRow);
                 }
                 if (getText(row, "correctedTC") != "")
-                    summaryRow["TCCooling"] = (float)summaryRow["TCCooling"] + Convert.ToSingle(getText(row, "correctedTC"));
+                    summaryRow["TCCooling"] = (float)Math.Round((float)summaryRow["TCCooling"] + Convert.ToSingle(getText(row, "correctedTC")), 2);
                 if (getText(row, "correctedSHC") != "")
-                    summaryRow["SHCCooling"] = (float)summaryRow["SHCCooling"] + Convert.ToSingle(getText(row, "correctedSHC"));
+                    summaryRow["SHCCooling"] = (float)Math.Round((float)summaryRow["SHCCooling"] + Convert.ToSingle(getText(row, "correctedSHC")), 2);
                 if (getText(row, "correctedHeating") != "")
-                    summaryRow["TCHeating"] = (float)summaryRow["TCHeating"] + Convert.ToSingle(getText(row, "correctedHeating"));
+                    summaryRow["TCHeating"] = (float)Math.Round((float)summaryRow["TCHeating"] + Convert.ToSingle(getText(row, "correctedHeating")), 2);
                 summaryRow["IUCap"] = (int)summaryRow["IUCap"] + getInt(row, "Capacity");
             }
         }
@@ -1097,6 +1097,11 @@ namespace Melvirix
                     if (row["Qty"] == DBNull.Value || (int)row["Qty"] < 1)
                         row["Qty"] = 1;
                     setQuantity(row, (int)row["Qty"]);
+                }
+                else if ((e.Column == colCoolingTC || e.Column == colCoolingSHC || e.Column == colHeatingTC) && getText(row, e.Column.FieldName) != "")
+                {
+                    // shown as the region shows capacities
+                    row[e.Column.FieldName] = project.projectRegion.formatCapacity(getCapacity(row, e.Column.FieldName), false);
                 }
                 else if (e.Column == colSL && isInUse(row) && isIUAddressUsed(getInt(row, "SLAdd"), getInt(row, "IUAdd"), row))
                 {

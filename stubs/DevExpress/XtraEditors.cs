@@ -58,6 +58,13 @@ namespace DevExpress.XtraEditors
             OnValidating(e);
         }
 
+        /// <summary>In a grid, Return and Escape end the edit instead of moving the grid's focus.</summary>
+        protected override bool IsInputKey(Keys keyData)
+        {
+            if (eventSource != properties && (keyData == Keys.Return || keyData == Keys.Escape)) return true;
+            return base.IsInputKey(keyData);
+        }
+
         protected override void OnTextChanged(EventArgs e)
         {
             base.OnTextChanged(e);
@@ -121,6 +128,12 @@ namespace DevExpress.XtraEditors
         internal void RunValidating(CancelEventArgs e)
         {
             OnValidating(e);
+        }
+
+        protected override bool IsInputKey(Keys keyData)
+        {
+            if (eventSource != properties && (keyData == Keys.Return || keyData == Keys.Escape)) return true;
+            return base.IsInputKey(keyData);
         }
 
         protected override void OnEnter(EventArgs e)

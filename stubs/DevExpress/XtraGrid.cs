@@ -49,7 +49,6 @@ namespace DevExpress.XtraGrid
             grid.AllowUserToAddRows = false;
             grid.AllowUserToDeleteRows = false;
             grid.ColumnHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.True;
-            grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             Controls.Add(grid);
             grid.Click += delegate { OnClick(EventArgs.Empty); };
             grid.CurrentCellChanged += Grid_CurrentCellChanged;
@@ -59,6 +58,12 @@ namespace DevExpress.XtraGrid
             grid.DataError += Grid_DataError;
             grid.CellFormatting += Grid_CellFormatting;
             grid.CellBeginEdit += Grid_CellBeginEdit;
+            // a click on a cell opens its editor, as in DevExpress grids
+            grid.CellClick += delegate(object s, DataGridViewCellEventArgs e)
+            {
+                // opened after the click, so that the grid does not take the focus back
+                if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && editor == null) BeginInvoke(new MethodInvoker(delegate { if (editor == null) grid.BeginEdit(false); }));
+            };
             grid.Scroll += delegate { PlaceEditor(); };
             grid.ColumnWidthChanged += delegate { PlaceEditor(); };
         }
@@ -127,6 +132,13 @@ namespace DevExpress.XtraGrid
             if (view != null)
             {
                 foreach (GridColumn c in view.ShownColumns()) grid.Columns.Add(MakeColumn(c, props, view));
+                // headers with a band caption take two lines
+                foreach (DataGridViewColumn dc in grid.Columns)
+                    if (dc.HeaderText.Contains(Environment.NewLine))
+                    {
+                        grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+                        grid.ColumnHeadersHeight = 2 * (grid.ColumnHeadersDefaultCellStyle.Font ?? grid.Font).Height + 10;
+                    }
                 List<string> sort = new List<string>();
                 foreach (GridColumnSortInfo s in view.SortInfo.list)
                     if (s.column.FieldName != null && props.Find(s.column.FieldName, true) != null)
@@ -325,11 +337,18 @@ namespace DevExpress.XtraGrid
 
         private void Editor_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Escape) discard = true;
-            if (e.KeyCode == Keys.Escape || e.KeyCode == Keys.Return)
+            if (e.KeyCode == Keys.Escape)
+            {
+                // the edit is dropped
+                e.Handled = true;
+                discard = true;
+                CloseEditor(editor);
+                grid.Focus();
+            }
+            else if (e.KeyCode == Keys.Return)
             {
                 e.Handled = true;
-                grid.Focus(); // validates and stores the value, see Editor_Validating
+                if (CloseEditor()) grid.Focus();
             }
         }
 
