@@ -130,6 +130,54 @@ namespace Melvirix.Tests
 		}
 
 		[Fact]
+		public void reopenedForAProjectTheScheduleChangesThePaletteAndThePlacedUnit()
+		{
+			TProject project = newProject();
+			TSystem system = (TSystem)project.systems[0];
+			TOutdoor outdoor = new TOutdoor();
+			outdoor.id = 1;
+			outdoor.parent = -1;
+			system.pipingComponents.Add(outdoor);
+			DataTable palette = system.palette.Tables["Palette"];
+			palette.Rows.Add(null, "Office", "5.6", "4.5", "", "FDT", "High", "FDT56KXE6F", 1, 0, 0, 1, 1, 1, 1000L, true, true);
+			palette.Rows.Add(null, "Store", "", "", "", "FDK", "High", "FDK22KXE6F", 1, 0, 0, 2, 1, 2, 2000L, true, false);
+			TIndoor placed = new TIndoor();
+			placed.id = 2;
+			placed.parent = 1;
+			placed.model = "FDT56KXE6F";
+			placed.paletteID = (int)palette.Rows[0]["ID"];
+			system.pipingComponents.Add(placed);
+
+			// the list is filled as the Project menu's Indoor Unit Qty + Model fills it
+			frmMain main = new frmMain();
+			// only the project of the project window is read here
+			frmProject projectForm = (frmProject)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(frmProject));
+			projectForm.project = project;
+			typeof(frmMain).GetField("activeProject", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, projectForm);
+			frmComponentSelect form = new frmComponentSelect(project.projectSpace.peltetixData);
+			form.newProject = false;
+			form.project = project;
+			main.buildIDUList(form);
+			form.Show();
+			Application.DoEvents();
+			Assert.True(enter(form, 0, "ModelName", "FDT71KXE6F"));
+			Assert.True(enter(form, 0, "RoomName", "Board room"));
+			Assert.Equal("7.1", inUse(form)[0]["correctedTC"]);
+			((Button)form.Controls["btnOk"]).PerformClick();
+
+			Assert.Single(project.systems);
+			Assert.Equal(2, palette.Rows.Count);
+			Assert.Equal("FDT71KXE6F", palette.Rows[0]["ModelName"]);
+			Assert.Equal("Board room", palette.Rows[0]["RoomName"]);
+			Assert.Equal("5.6", palette.Rows[0]["TCCooling"]);
+			Assert.Equal("FDT71KXE6F", placed.model);
+			Assert.Equal("Board room", placed.roomName);
+			Assert.Equal(71f, placed.capacity);
+			form.Dispose();
+			main.Dispose();
+		}
+
+		[Fact]
 		public void theQuantityAddsAndRemovesTheGroupsMemberRows()
 		{
 			TProject project = newProject();
