@@ -1331,6 +1331,9 @@ namespace Melvirix
         private void edTC_Validating(object sender, CancelEventArgs e)
         {
             DevExpress.XtraEditors.TextEdit editor = (DevExpress.XtraEditors.TextEdit)sender;
+            // a value left as it was passes
+            if (editor.Text == oldValue)
+                return;
             DataRow row = gvComponentSelect.GetFocusedDataRow();
             float total;
             if (!checkCapacity(editor, e, out total) || row == null || editor.Text == "")
@@ -1342,6 +1345,10 @@ namespace Melvirix
             }
         }
 
+        /// <summary>
+        /// False, with the reason on the editor, when the text is neither empty nor a number
+        /// not below 0.
+        /// </summary>
         private bool checkCapacity(DevExpress.XtraEditors.TextEdit editor, CancelEventArgs e, out float value)
         {
             value = 0;
@@ -1370,6 +1377,9 @@ namespace Melvirix
         private void edSHC_Validating(object sender, CancelEventArgs e)
         {
             DevExpress.XtraEditors.TextEdit editor = (DevExpress.XtraEditors.TextEdit)sender;
+            // a value left as it was passes
+            if (editor.Text == oldValue)
+                return;
             DataRow row = gvComponentSelect.GetFocusedDataRow();
             float sensible;
             if (!checkCapacity(editor, e, out sensible) || row == null || editor.Text == "")
@@ -1388,8 +1398,10 @@ namespace Melvirix
 
         private void edTCHeating_Validating(object sender, CancelEventArgs e)
         {
+            DevExpress.XtraEditors.TextEdit editor = (DevExpress.XtraEditors.TextEdit)sender;
             float heating;
-            checkCapacity((DevExpress.XtraEditors.TextEdit)sender, e, out heating);
+            if (editor.Text != oldValue)
+                checkCapacity(editor, e, out heating);
         }
 
         private void edSLAddress_Enter(object sender, EventArgs e)
@@ -1398,7 +1410,8 @@ namespace Melvirix
         }
 
         /// <summary>
-        /// An address is a whole number in its range.
+        /// False, with the reason on the editor, when the text is not a whole number in the
+        /// address range 0 to max.
         /// </summary>
         private bool checkAddress(DevExpress.XtraEditors.TextEdit editor, CancelEventArgs e, int max, out int address)
         {
@@ -1413,8 +1426,10 @@ namespace Melvirix
 
         private void edSLAddress_Validating(object sender, CancelEventArgs e)
         {
+            DevExpress.XtraEditors.TextEdit editor = (DevExpress.XtraEditors.TextEdit)sender;
             int address;
-            checkAddress((DevExpress.XtraEditors.TextEdit)sender, e, maxSLAddress, out address);
+            if (editor.Text != oldValue)
+                checkAddress(editor, e, maxSLAddress, out address);
         }
 
         private void edOUAddress_Enter(object sender, EventArgs e)
@@ -1424,8 +1439,10 @@ namespace Melvirix
 
         private void edOUAddress_Validating(object sender, CancelEventArgs e)
         {
+            DevExpress.XtraEditors.TextEdit editor = (DevExpress.XtraEditors.TextEdit)sender;
             int address;
-            checkAddress((DevExpress.XtraEditors.TextEdit)sender, e, maxOUAddress(), out address);
+            if (editor.Text != oldValue)
+                checkAddress(editor, e, maxOUAddress(), out address);
         }
 
         /// <summary>
@@ -1436,6 +1453,9 @@ namespace Melvirix
             DevExpress.XtraEditors.TextEdit editor = (DevExpress.XtraEditors.TextEdit)sender;
             DataRow row = gvComponentSelect.GetFocusedDataRow();
             int address;
+            // the unit's own address, left as it was, passes (this editor has no Enter)
+            if (row != null && editor.Text == getText(row, "IUAdd"))
+                return;
             if (!checkAddress(editor, e, maxIUAddress(), out address) || row == null)
                 return;
             if (isIUAddressUsed(getInt(row, "SLAdd"), address, row))
