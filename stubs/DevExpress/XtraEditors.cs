@@ -216,13 +216,14 @@ namespace DevExpress.XtraEditors
     {
     }
 
-    /// <summary>A label whose Appearance sets its colours and font.</summary>
+    /// <summary>A label whose Appearance sets its colours and font; it sizes itself to its text.</summary>
     public class LabelControl : Label
     {
         private readonly AppearanceObject appearance = new AppearanceObject();
 
         public LabelControl()
         {
+            AutoSize = true;
             appearance.Changed += delegate { appearance.ApplyTo(this); };
         }
 
