@@ -59,10 +59,15 @@ namespace DevExpress.XtraGrid
             grid.CellFormatting += Grid_CellFormatting;
             grid.CellBeginEdit += Grid_CellBeginEdit;
             // a click on a cell opens its editor, as in DevExpress grids
-            grid.CellClick += delegate(object s, DataGridViewCellEventArgs e)
+            // a right click focuses the cell, so that a context menu acts on it
+            grid.CellMouseDown += delegate(object s, DataGridViewCellMouseEventArgs e)
+            {
+                if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0 && editor == null) grid.CurrentCell = grid[e.ColumnIndex, e.RowIndex];
+            };
+            grid.CellMouseClick += delegate(object s, DataGridViewCellMouseEventArgs e)
             {
                 // opened after the click, so that the grid does not take the focus back
-                if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && editor == null) BeginInvoke(new MethodInvoker(delegate { if (editor == null) grid.BeginEdit(false); }));
+                if (e.Button == MouseButtons.Left && e.RowIndex >= 0 && e.ColumnIndex >= 0 && editor == null) BeginInvoke(new MethodInvoker(delegate { if (editor == null) grid.BeginEdit(false); }));
             };
             grid.Scroll += delegate { PlaceEditor(); };
             grid.ColumnWidthChanged += delegate { PlaceEditor(); };
