@@ -373,9 +373,10 @@ namespace Melvirix
         /// Recalculates the corrected duties of row against its group's base row.
         /// A member row takes its unit (type, fan speed, model, quantity), room and outdoor
         /// unit from the base row; the base row holds the group's required capacities. The
-        /// corrected capacities are those of the row's model at its fan speed, for the
-        /// project's SuperLink version; a SAF-DX unit's follow its airflow when the diagram
-        /// holds it with one.
+        /// corrected capacities are those its system worked out for the placed unit; for a unit
+        /// not placed (or now of another model or fan speed) those of the model at its fan
+        /// speed, for the project's SuperLink version; a SAF-DX unit's follow its airflow when
+        /// the diagram holds it with one.
         /// </summary>
         public void refreshDuties(DataRow row, DataRow baseRow)
         {
@@ -425,6 +426,16 @@ namespace Melvirix
                 }
             }
 
+            // a placed unit of the same model and fan speed has its system's corrected
+            // capacities (design conditions, piping, connected units)
+            TIndoor indoor = getPlacedIndoor(row);
+            if (indoor != null && indoor.model == model && indoor.fanspeed == fanSpeed && indoor.correctedCooling > 0)
+            {
+                cooling = indoor.correctedCooling;
+                sensible = indoor.correctedSensible;
+                heating = indoor.correctedHeating;
+            }
+
             row["correctedTC"] = project.projectRegion.formatCapacity(cooling, false);
             row["correctedSHC"] = project.projectRegion.formatCapacity(sensible, false);
             row["correctedHeating"] = project.projectRegion.formatCapacity(heating, false);
@@ -432,21 +443,30 @@ namespace Melvirix
         }
 
         /// <summary>
+        /// The placed indoor unit of a row (its system's diagram holds it), or null.
+        /// </summary>
+        private TIndoor getPlacedIndoor(DataRow row)
+        {
+            if (row["SystemPaletteID"] == DBNull.Value || row["oldSLAdd"] == DBNull.Value || row["oldOUAdd"] == DBNull.Value)
+                return null;
+            TSystem system = findSystem((int)row["oldSLAdd"], (int)row["oldOUAdd"]);
+            if (system == null)
+                return null;
+            foreach (object component in system.pipingComponents)
+            {
+                if (component is TIndoor && ((TIndoor)component).paletteID == (int)row["SystemPaletteID"])
+                    return (TIndoor)component;
+            }
+            return null;
+        }
+
+        /// <summary>
         /// The airflow of the placed indoor unit of a row (0 when the row is not in a diagram).
         /// </summary>
         private int getSAFDXAirflow(DataRow row)
         {
-            if (row["SystemPaletteID"] == DBNull.Value || row["oldSLAdd"] == DBNull.Value || row["oldOUAdd"] == DBNull.Value)
-                return 0;
-            TSystem system = findSystem((int)row["oldSLAdd"], (int)row["oldOUAdd"]);
-            if (system == null)
-                return 0;
-            foreach (object component in system.pipingComponents)
-            {
-                if (component is TIndoor && ((TIndoor)component).paletteID == (int)row["SystemPaletteID"])
-                    return ((TIndoor)component).SAF_DX_Airflow;
-            }
-            return 0;
+            TIndoor indoor = getPlacedIndoor(row);
+            return indoor == null ? 0 : indoor.SAF_DX_Airflow;
         }
 
         /// <summary>

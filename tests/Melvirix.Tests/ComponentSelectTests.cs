@@ -38,7 +38,9 @@ namespace Melvirix.Tests
 
 		private static TProject newProject()
 		{
+			// as the main window's New Project makes it
 			TProject project = new TProjectSpace().NewProject();
+			project.NewSystem();
 			project.superLinkVersion = 2;
 			project.ProjectMode = (int)eProjectMode.Hz50;
 			return project;
@@ -146,6 +148,10 @@ namespace Melvirix.Tests
 			placed.parent = 1;
 			placed.model = "FDT56KXE6F";
 			placed.paletteID = (int)palette.Rows[0]["ID"];
+			// as its system corrected it for the design conditions and piping
+			placed.correctedCooling = 5.2f;
+			placed.correctedSensible = 4.1f;
+			placed.correctedHeating = 6f;
 			system.pipingComponents.Add(placed);
 
 			// the list is filled as the Project menu's Indoor Unit Qty + Model fills it
@@ -160,6 +166,7 @@ namespace Melvirix.Tests
 			main.buildIDUList(form);
 			form.Show();
 			Application.DoEvents();
+			Assert.Equal("5.2", inUse(form)[0]["correctedTC"]);
 			Assert.True(enter(form, 0, "ModelName", "FDT71KXE6F"));
 			Assert.True(enter(form, 0, "RoomName", "Board room"));
 			Assert.Equal("7.1", inUse(form)[0]["correctedTC"]);
