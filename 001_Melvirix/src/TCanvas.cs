@@ -1909,7 +1909,7 @@ namespace Melvirix
                 }
                 if ((preferredSuction.HasValue && preferredSuction.Value < neededSuction) || (preferredLiquid.HasValue && preferredLiquid.Value < neededLiquid))
                 {
-                    canProceed = p.projectSpace.translator.translateDialog(1301, 97, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, houseHP) == DialogResult.Yes;
+                    canProceed = p.projectSpace.translator.translateDialog(1310, 97, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, houseHP) == DialogResult.Yes;
                     return;
                 }
             }
