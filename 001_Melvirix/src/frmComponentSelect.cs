@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace Melvirix
@@ -942,14 +943,43 @@ namespace Melvirix
             gvComponentSelect.FocusedRowHandle = 0;
         }
 
+        /// <summary>
+        /// Prints the schedule in a preview of its own.
+        /// </summary>
         private void button1_Click_1(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            gvComponentSelect.PostEditor();
+            link1.ShowPreviewDialog();
         }
 
+        /// <summary>
+        /// The schedule as the grid shows it: a heading of the column captions, then a line for
+        /// each row in use.
+        /// </summary>
         private void link1_CreateDetailArea(object sender, DevExpress.XtraPrinting.CreateAreaEventArgs e)
         {
-            throw new NotImplementedException();
+            DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn[] columns = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn[] { colUnitNo, colRoomName, colCoolingTC, colCoolingSHC, colHeatingTC, colModelType, colModelName, colQty, colSL, colOUAddress, colIUAddress };
+            float[] x = new float[] { 0, 30, 150, 210, 270, 330, 480, 600, 630, 660, 690 };
+            float ypos = 0;
+            e.Graph.Font = TImages.printBold;
+            for (int i = 0; i < columns.Length; i++)
+            {
+                e.Graph.DrawString(columns[i].Caption, Color.Black, new RectangleF(x[i], ypos, (i + 1 < x.Length ? x[i + 1] : x[i] + 40) - x[i], 14), DevExpress.XtraPrinting.BorderSide.None);
+            }
+            ypos += 20;
+            e.Graph.Font = TImages.printReg;
+            foreach (DataRow row in dataSet1.Tables["Palette"].Rows)
+            {
+                if (row.RowState == DataRowState.Deleted || row["InUse"] == DBNull.Value || !(bool)row["InUse"])
+                {
+                    continue;
+                }
+                for (int i = 0; i < columns.Length; i++)
+                {
+                    e.Graph.DrawString(row[columns[i].FieldName].ToString(), Color.Black, new RectangleF(x[i], ypos, (i + 1 < x.Length ? x[i + 1] : x[i] + 40) - x[i], 14), DevExpress.XtraPrinting.BorderSide.None);
+                }
+                ypos += 14;
+            }
         }
 
         private void gcComponentSelect_Click(object sender, EventArgs e)

@@ -259,6 +259,7 @@ namespace Melvirix {
 							// afterwards, then rebuilt.
 							activeSystem = activeProject.activeSystem;
 							activeProject.initalizeProject(activeProject.project);
+							enumSystems(activeProject.project);
 							foreach (TCanvas cSystem in activeProject.scSystem.Panel2.Controls)
 								cSystem.reBuild(false, -1);
 							activeProject.activeSystem = activeSystem;
