@@ -1512,7 +1512,7 @@ namespace Melvirix
         /// bars show which one is active, the system information follows and the palette shows
         /// this system's units.
         /// </summary>
-        private void activateWindow()
+        public void activateWindow()
         {
             _parentForm.activeSystem = this;
             this.BringToFront();

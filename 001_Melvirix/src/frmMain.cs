@@ -912,11 +912,11 @@ namespace Melvirix
 			}
 			newSystem = activeProject.project.NewSystem();
 			enumSystems(activeProject.project);
-			foreach (TCanvas canvas in activeProject.scSystem.Panel2.Controls)
+			for (int i = 0; i < systemItems.Count; i++)
 			{
-				if (canvas.system == newSystem)
+				if (((TCanvas)((BarItem)systemItems[i]).Tag).system == newSystem)
 				{
-					canvas.Focus();
+					((TCanvas)((BarItem)systemItems[i]).Tag).activateWindow();
 				}
 			}
 		}
@@ -987,7 +987,6 @@ namespace Melvirix
 			projectForm.Text = project.projectName + " (" + extractFileName(fileName) + ")" + (project.superLinkVersion == 1 ? "  SuperLink I" : project.superLinkVersion == 2 ? "  SuperLink II" : "");
 			projectForm.initComponentSelection();
 			projectForm.updateStatus();
-			showPalette((TCanvas)((BarItem)systemItems[0]).Tag, false);
 		}
 
 		/// <summary>
@@ -1027,6 +1026,9 @@ namespace Melvirix
 			{
 				return;
 			}
+			// a diagram made here becomes the active system as it loads; the one that was active
+			// (or else the first) is made active again afterwards
+			TCanvas active = projectForm.activeSystem;
 			ArrayList sortItems = new ArrayList();
 			for (int i = 0; i < project.systems.Count; i++)
 			{
@@ -1083,11 +1085,16 @@ namespace Melvirix
 			BarItem[] items = (BarItem[])systemItems.ToArray(typeof(BarItem));
 			barManager1.Items.AddRange(items);
 			mnuSystems.AddItems(items);
+			if (active == null)
+			{
+				active = (TCanvas)((BarItem)systemItems[0]).Tag;
+			}
+			active.activateWindow();
 		}
 
 		private void mnuSystem_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			((TCanvas)e.Item.Tag).Focus();
+			((TCanvas)e.Item.Tag).activateWindow();
 		}
 
 		/// <summary>

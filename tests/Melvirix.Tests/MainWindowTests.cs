@@ -206,5 +206,32 @@ namespace Melvirix.Tests
 				Assert.NotEqual(corrected, ((TIndoor)main.ActiveProject.ActiveSystem.system.pipingComponents[1]).correctedCooling);
 			});
 		}
+
+		private static void press(Form form, string button)
+		{
+			((Button)form.Controls.Find(button, true)[0]).PerformClick();
+		}
+
+		[Fact]
+		public void theNewProjectWizardEndsInAProjectWindowUnlessCancelled()
+		{
+			run(delegate(frmMain main)
+			{
+				answer<frmNewProject>(delegate(frmNewProject form) { form.Controls.Find("tbProjectName", true)[0].Text = "Office"; press(form, "btnOk"); });
+				answer<frmSelectSuperlink>(delegate(frmSelectSuperlink form) { form.btnOk.PerformClick(); });
+				answer<frmDesignCondition>(delegate(frmDesignCondition form) { form.btnCancel.PerformClick(); });
+				click(main, "New Project");
+				Assert.Null(main.ActiveProject);
+
+				answer<frmNewProject>(delegate(frmNewProject form) { form.Controls.Find("tbProjectName", true)[0].Text = "Office"; press(form, "btnOk"); });
+				answer<frmSelectSuperlink>(delegate(frmSelectSuperlink form) { form.btnOk.PerformClick(); });
+				answer<frmDesignCondition>(delegate(frmDesignCondition form) { form.btnOk.PerformClick(); });
+				answer<frmComponentSelect>(delegate(frmComponentSelect form) { form.btnSkip.PerformClick(); });
+				click(main, "New Project");
+				Assert.Equal("Office", main.ActiveProject.project.projectName);
+				Assert.Equal(1, main.ActiveProject.scSystem.Panel2.Controls.Count);
+				Assert.StartsWith("Melvirix - 50 Hz", main.Text);
+			});
+		}
 	}
 }
