@@ -1025,6 +1025,7 @@ namespace Melvirix
 			this.btnPDF.Tag = "alwaysEnabled";
 			this.btnPDF.UseVisualStyleBackColor = true;
 			this.btnPDF.Text = "Technical Data";
+			this.btnPDF.Click += new System.EventHandler(this.btnPDF_Click);
 			// 
 			// simpleButton1
 			// 

@@ -1518,6 +1518,20 @@ namespace Melvirix
 
 		// Writes the dialog back to the unit and to its palette row. The requirements of a grouped
 		// unit were written by frmGroupDuties.
+		/// <summary>
+		/// The technical datasheets of the chosen model, as the optional parts' menus show theirs.
+		/// </summary>
+		private void btnPDF_Click(object sender, System.EventArgs e)
+		{
+			using (frmPrintPreview printPreview = new frmPrintPreview())
+			{
+				printPreview._project = _project;
+				printPreview.printTechPDFButton = true;
+				printPreview.technicalModels.Add(cboModelName.Text);
+				printPreview.ShowDialog();
+			}
+		}
+
 		private void btnOk_Click(object sender, System.EventArgs e)
 		{
 			bool grouped = paletteQty() > 1;

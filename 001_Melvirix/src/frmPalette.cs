@@ -97,6 +97,15 @@ namespace Melvirix
             InitializeComponent();
         }
 
+        /// <summary>
+        /// The palette is shown without taking the keyboard from the diagram, so that Shift still
+        /// reaches the main window.
+        /// </summary>
+        protected override bool ShowWithoutActivation
+        {
+            get { return true; }
+        }
+
         private void frmPalette_Load(object sender, System.EventArgs e)
         {
             buildPalleteItem();                                                 //build unit in Palette
