@@ -213,5 +213,45 @@ namespace Melvirix.Tests
 			Assert.NotEqual(DataRowState.Deleted, palette.Rows[0].RowState);
 			main.Close();
 		}
+
+		[Fact]
+		public void aDoubleClickedRemoteControllerKeepsTheChosenMasterAndSlaveThroughSaveAndOpen()
+		{
+			frmMain main = new frmMain();
+			TCanvas canvas = openCanvas(main);
+			TRemoteController controller = new TRemoteController { id = 4, parent = 2, masterIndoor = 2, model = "RC-E5", wired = true };
+			canvas.system.controllers.Add(controller);
+			canvas.reBuild(false, -1);
+			string shown = null;
+			Timer timer = new Timer();
+			timer.Interval = 50;
+			timer.Tick += delegate
+			{
+				foreach (Form form in Application.OpenForms)
+				{
+					frmRemoteController dialog = form as frmRemoteController;
+					if (dialog != null && dialog.Visible)
+					{
+						timer.Stop();
+						shown = dialog.comboRemoteType.Text;
+						dialog.comboRemoteType.SelectedIndex = dialog.comboRemoteType.Properties.Items.IndexOf("Wired RC-EX1");
+						dialog.chkSlave.Checked = true;
+						dialog.comboSlaveRemoteType.SelectedIndex = dialog.comboSlaveRemoteType.Properties.Items.IndexOf("Wired RC-E5");
+						((Button)dialog.Controls.Find("btnOk", true)[0]).PerformClick();
+						return;
+					}
+				}
+			};
+			timer.Start();
+			canvas.TDrawingComponent_DoubleClick(component(canvas, 4), EventArgs.Empty);
+			Assert.Equal("Wired RC-E5", shown);
+			string file = System.IO.Path.GetTempFileName();
+			main.projectSpace.SaveProject(file, canvas.project);
+			TRemoteController saved = (TRemoteController)((TSystem)main.projectSpace.OpenProject(file).systems[0]).controllers[0];
+			Assert.Equal("RC-EX1", saved.model);
+			Assert.True(saved.wired && saved.hasSlave && saved.slave_wired);
+			Assert.Equal("RC-E5", saved.slaveModel);
+			main.Close();
+		}
 	}
 }

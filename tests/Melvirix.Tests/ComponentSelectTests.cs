@@ -246,5 +246,22 @@ namespace Melvirix.Tests
 			Assert.Equal("1.9", rows[4]["correctedTC"]);
 			form.Dispose();
 		}
+
+		[Fact]
+		public void theSchedulePrintsALineForEachUnitInUse()
+		{
+			TProject project = newProject();
+			frmComponentSelect form = open(project);
+			unit(form, 0, "Meeting", "3.5", "3.0", project.projectSpace.translator.getString(901), "FDK36KXE6F", 1);
+			DevExpress.XtraPrinting.Link link = (DevExpress.XtraPrinting.Link)typeof(frmComponentSelect).GetField("link1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+			link.CreateDocument();
+			List<string> texts = new List<string>();
+			foreach (DevExpress.XtraPrinting.Brick brick in link.PrintingSystem.GetPageBricks(0))
+				if (brick is DevExpress.XtraPrinting.TextBrick)
+					texts.Add(((DevExpress.XtraPrinting.TextBrick)brick).Text);
+			Assert.Contains("Meeting", texts);
+			Assert.Contains("FDK36KXE6F", texts);
+			form.Dispose();
+		}
 	}
 }
