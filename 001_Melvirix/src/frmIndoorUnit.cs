@@ -786,42 +786,7 @@ namespace Melvirix
                 {
                 }
 
-                // then check HRV and do supply air calcs to find out supply air temp!
-                double sensCap = 0;
-                try
-                {
-                    if (cboHRV.SelectedItem != null)
-                    {
-                        HRVContainer selectedHRVContainer = (HRVContainer)cboHRV.SelectedItem;
-                        if (!selectedHRVContainer.IsNewButton)
-                        {
-                            if (selectedHRVContainer.HRV_Object != null)
-                            {
-
-                                // The efficiencies are stored as percentages and divided by 100 to
-                                // give fractions; for example, 70 becomes 0.70.
-                                double supplyAirDB = SAFDXCalcs.SupplyAirDB(cSystem.designConditions.cooling.outdoorDryBulb, cSystem.designConditions.cooling.indoorDryBulb,
-                                    Convert.ToDouble(selectedHRVContainer.HRV_Object.TempExchangeEfficiency / 100));
-                                double? supplyAirWB = SAFDXCalcs.SupplyAirWB(cSystem.designConditions.cooling.outdoorDryBulb, cSystem.designConditions.cooling.outdoorWetBulb,
-                                    cSystem.designConditions.cooling.indoorDryBulb, cSystem.designConditions.cooling.indoorWetBulb,
-                                    supplyAirDB, Convert.ToDouble(selectedHRVContainer.HRV_Object.EnthalpyEfficiency / 100));
-
-                                // The sensible figure is computed only when an actual HRV, not
-                                // "<NEW>", is selected and the wet bulb can be found. Otherwise
-                                // sensCap stays 0 and only total cooling is shown.
-                                if (supplyAirWB != null)
-                                {
-                                    sensCap = _project.projectSpace.peltetixData.getSAFDXSensible(
-                                        Convert.ToSingle(coolingCap), Convert.ToInt32(tbAirflow.Text), cboModelName.Text,
-                                        cSystem.designConditions.cooling, supplyAirDB, supplyAirWB.Value);
-                                }
-                            }                            
-                        }
-                    }                    
-                }
-                catch
-                {
-                }
+                double sensCap = getSAFDXSensible(coolingCap);
 
                 if (sensCap > 0)
                 {
@@ -1152,6 +1117,50 @@ namespace Melvirix
 			}
 		}
 
+        /// <summary>
+        /// The SAF-DX unit's sensible cooling with the supply air of the chosen HRV; 0 without one.
+        /// </summary>
+        private double getSAFDXSensible(double coolingCap)
+        {
+            // then check HRV and do supply air calcs to find out supply air temp!
+            double sensCap = 0;
+            try
+            {
+                if (cboHRV.SelectedItem != null)
+                {
+                    HRVContainer selectedHRVContainer = (HRVContainer)cboHRV.SelectedItem;
+                    if (!selectedHRVContainer.IsNewButton)
+                    {
+                        if (selectedHRVContainer.HRV_Object != null)
+                        {
+
+                            // The efficiencies are stored as percentages and divided by 100 to
+                            // give fractions; for example, 70 becomes 0.70.
+                            double supplyAirDB = SAFDXCalcs.SupplyAirDB(cSystem.designConditions.cooling.outdoorDryBulb, cSystem.designConditions.cooling.indoorDryBulb,
+                                Convert.ToDouble(selectedHRVContainer.HRV_Object.TempExchangeEfficiency / 100));
+                            double? supplyAirWB = SAFDXCalcs.SupplyAirWB(cSystem.designConditions.cooling.outdoorDryBulb, cSystem.designConditions.cooling.outdoorWetBulb,
+                                cSystem.designConditions.cooling.indoorDryBulb, cSystem.designConditions.cooling.indoorWetBulb,
+                                supplyAirDB, Convert.ToDouble(selectedHRVContainer.HRV_Object.EnthalpyEfficiency / 100));
+
+                            // The sensible figure is computed only when an actual HRV, not
+                            // "<NEW>", is selected and the wet bulb can be found. Otherwise
+                            // sensCap stays 0 and only total cooling is shown.
+                            if (supplyAirWB != null)
+                            {
+                                sensCap = _project.projectSpace.peltetixData.getSAFDXSensible(
+                                    Convert.ToSingle(coolingCap), Convert.ToInt32(tbAirflow.Text), cboModelName.Text,
+                                    cSystem.designConditions.cooling, supplyAirDB, supplyAirWB.Value);
+                            }
+                        }                            
+                    }
+                }                    
+            }
+            catch
+            {
+            }
+            return sensCap;
+        }
+
 		// Shows the nominal capacities of the chosen model, fan speed, airflow and HRV, as the
 		// Load does, and checks the required capacities against them.
 		private void updateNominalCapacities()
@@ -1167,26 +1176,11 @@ namespace Melvirix
 				{
 					coolingCap = _project.projectSpace.peltetixData.GetSAFDXCooling(cboModelName.Text, Convert.ToInt32(tbAirflow.Text));
 					heatingCap = _project.projectSpace.peltetixData.GetSAFDXHeating(cboModelName.Text, Convert.ToInt32(tbAirflow.Text));
-
-					HRVContainer selectedHRVContainer = (HRVContainer)cboHRV.SelectedItem;
-					if (selectedHRVContainer != null && !selectedHRVContainer.IsNewButton && selectedHRVContainer.HRV_Object != null)
-					{
-						double supplyAirDB = SAFDXCalcs.SupplyAirDB(cSystem.designConditions.cooling.outdoorDryBulb, cSystem.designConditions.cooling.indoorDryBulb,
-							Convert.ToDouble(selectedHRVContainer.HRV_Object.TempExchangeEfficiency / 100));
-						double? supplyAirWB = SAFDXCalcs.SupplyAirWB(cSystem.designConditions.cooling.outdoorDryBulb, cSystem.designConditions.cooling.outdoorWetBulb,
-							cSystem.designConditions.cooling.indoorDryBulb, cSystem.designConditions.cooling.indoorWetBulb,
-							supplyAirDB, Convert.ToDouble(selectedHRVContainer.HRV_Object.EnthalpyEfficiency / 100));
-						if (supplyAirWB != null)
-						{
-							sensCap = _project.projectSpace.peltetixData.getSAFDXSensible(
-								Convert.ToSingle(coolingCap), Convert.ToInt32(tbAirflow.Text), cboModelName.Text,
-								cSystem.designConditions.cooling, supplyAirDB, supplyAirWB.Value);
-						}
-					}
 				}
 				catch
 				{
 				}
+				sensCap = getSAFDXSensible(coolingCap);
 
 				if (sensCap > 0)
 					lbNomCooling.Text = _project.projectRegion.formatCapacity(Convert.ToSingle(coolingCap), true) + " / " + _project.projectRegion.formatCapacity(Convert.ToSingle(sensCap), true);
