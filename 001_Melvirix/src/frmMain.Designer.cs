@@ -24,6 +24,7 @@ namespace Melvirix
 			this.mnuProject = new DevExpress.XtraBars.BarSubItem();
 			this.mnuWindow = new DevExpress.XtraBars.BarSubItem();
 			this.mnuSystems = new DevExpress.XtraBars.BarSubItem();
+			this.mnuSystemBar = new DevExpress.XtraBars.BarButtonItem();
 			this.mnuHelp = new DevExpress.XtraBars.BarSubItem();
 			this.barButtonItem3 = new DevExpress.XtraBars.BarButtonItem();
 			this.mnuOpen = new DevExpress.XtraBars.BarButtonItem();
@@ -93,6 +94,7 @@ namespace Melvirix
 			this.mnuProject,
 			this.mnuWindow,
 			this.mnuSystems,
+			this.mnuSystemBar,
 			this.mnuHelp,
 			this.barButtonItem3,
 			this.mnuOpen,
@@ -203,6 +205,11 @@ namespace Melvirix
 			// 
 			this.mnuSystems.Name = "mnuSystems";
 			// 
+			// mnuSystemBar
+			// 
+			this.mnuSystemBar.Name = "mnuSystemBar";
+			this.mnuSystemBar.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.mnuSystemBar_Click);
+			// 
 			// mnuWindow
 			// 
 			this.mnuWindow.Name = "mnuWindow";
@@ -211,7 +218,8 @@ namespace Melvirix
 			this.barButtonItem22,
 			this.barButtonItem23,
 			this.barButtonItem25,
-			this.barButtonItem24});
+			this.barButtonItem24,
+			this.mnuSystemBar});
 			// 
 			// mnuHelp
 			// 
@@ -521,6 +529,7 @@ namespace Melvirix
 		private DevExpress.XtraBars.BarSubItem mnuProject;
 		private DevExpress.XtraBars.BarSubItem mnuWindow;
 		private DevExpress.XtraBars.BarSubItem mnuSystems;
+		private DevExpress.XtraBars.BarButtonItem mnuSystemBar;
 		private DevExpress.XtraBars.BarSubItem mnuHelp;
 		private DevExpress.XtraBars.BarButtonItem barButtonItem3;
 		private DevExpress.XtraBars.BarButtonItem mnuOpen;

@@ -869,6 +869,7 @@ namespace Melvirix
 			barButtonItem13.Caption = btnRedo.Caption = projectSpace.translator.getString(963);
 			barButtonItem4.Caption = btnNewSystem.Caption = projectSpace.translator.getString(964);
 			mnuSystems.Caption = projectSpace.translator.getString(986);
+			mnuSystemBar.Caption = projectSpace.translator.getString(987);
 			barButtonItem7.Caption = projectSpace.translator.getString(965);
 			barButtonItem6.Caption = projectSpace.translator.getString(966);
 			barButtonItem8.Caption = projectSpace.translator.getString(967);

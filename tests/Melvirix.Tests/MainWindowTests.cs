@@ -233,5 +233,28 @@ namespace Melvirix.Tests
 				Assert.StartsWith("Melvirix - 50 Hz", main.Text);
 			});
 		}
+
+		[Fact]
+		public void projectPropertiesTheSystemBarAndShiftWorkOnTheOpenProject()
+		{
+			string file = saveProject();
+			run(delegate(frmMain main)
+			{
+				click(main, "1 " + file);
+				answer<frmNewProject>(delegate(frmNewProject form) { form.Controls.Find("tbProjectName", true)[0].Text = "Tower"; press(form, "btnOk"); });
+				click(main, "Project Properties");
+				Assert.Equal("Tower", main.ActiveProject.project.projectName);
+				Assert.StartsWith("Tower (", main.ActiveProject.Text);
+				bool collapsed = main.ActiveProject.scSystemInfo.Panel1Collapsed;
+				click(main, "System Bar");
+				Assert.NotEqual(collapsed, main.ActiveProject.scSystemInfo.Panel1Collapsed);
+				MethodInfo keyDown = typeof(frmMain).GetMethod("frmMain_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
+				MethodInfo keyUp = typeof(frmMain).GetMethod("frmMain_KeyUp", BindingFlags.Instance | BindingFlags.NonPublic);
+				keyDown.Invoke(main, new object[] { main, new KeyEventArgs(Keys.ShiftKey | Keys.Shift) });
+				Assert.True(main.ActiveProject.ActiveSystem.selectMulti);
+				keyUp.Invoke(main, new object[] { main, new KeyEventArgs(Keys.ShiftKey) });
+				Assert.False(main.ActiveProject.ActiveSystem.selectMulti);
+			});
+		}
 	}
 }
