@@ -73,6 +73,7 @@ namespace Melvirix
 			this.dataColumn1 = new System.Data.DataColumn();
 			this.dataColumn2 = new System.Data.DataColumn();
 			this.imageList1 = new System.Windows.Forms.ImageList(this.components);
+			this.repositoryItemImageComboBox1 = new DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox();
 			this.highHeadWarningControl1 = new Melvirix.Controls.HighHeadWarningControl();
 			this.pipingLimitationControl1 = new Melvirix.Controls.PipingLimitationControl();
 			((System.ComponentModel.ISupportInitialize)(this.dataSet1)).BeginInit();
@@ -443,20 +444,28 @@ namespace Melvirix
 			this.colImageIndex,
 			this.colDescription});
 			this.gridView1.GridControl = this.gridControl1;
+			this.gridView1.OptionsBehavior.Editable = false;
 			this.gridView1.Name = "gridView1";
 			// 
 			// colImageIndex
 			// 
+			this.colImageIndex.ColumnEdit = this.repositoryItemImageComboBox1;
 			this.colImageIndex.FieldName = "ImageIndex";
 			this.colImageIndex.Name = "colImageIndex";
-			this.colImageIndex.Visible = false;
+			this.colImageIndex.Visible = true;
+			this.colImageIndex.VisibleIndex = 0;
+			this.colImageIndex.Width = 24;
+			// 
+			// repositoryItemImageComboBox1
+			// 
+			this.repositoryItemImageComboBox1.SmallImages = this.imageList1;
 			// 
 			// colDescription
 			// 
 			this.colDescription.FieldName = "Description";
 			this.colDescription.Name = "colDescription";
 			this.colDescription.Visible = true;
-			this.colDescription.VisibleIndex = 0;
+			this.colDescription.VisibleIndex = 1;
 			// 
 			// dataSet1
 			// 
@@ -578,6 +587,7 @@ namespace Melvirix
 		private System.Data.DataColumn dataColumn1;
 		private System.Data.DataColumn dataColumn2;
 		private System.Windows.Forms.ImageList imageList1;
+		private DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox repositoryItemImageComboBox1;
 		private Melvirix.Controls.HighHeadWarningControl highHeadWarningControl1;
 		private Melvirix.Controls.PipingLimitationControl pipingLimitationControl1;
 	}

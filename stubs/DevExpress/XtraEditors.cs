@@ -543,6 +543,12 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
+    /// <summary>A column editor that shows each value as the image of that index in SmallImages.</summary>
+    public class RepositoryItemImageComboBox : RepositoryItem
+    {
+        public ImageList SmallImages { get; set; }
+    }
+
     /// <summary>The editors a grid control holds for its columns.</summary>
     public class RepositoryItemCollection
     {

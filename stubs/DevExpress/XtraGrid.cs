@@ -171,6 +171,7 @@ namespace DevExpress.XtraGrid
             PropertyDescriptor p = c.FieldName == null ? null : props.Find(c.FieldName, true);
             DataGridViewColumn dc;
             if (p != null && p.PropertyType == typeof(bool) && c.ColumnEdit == null) dc = new DataGridViewCheckBoxColumn();
+            else if (c.ColumnEdit is RepositoryItemImageComboBox) dc = new DataGridViewImageColumn { ValuesAreIcons = false, DefaultCellStyle = { NullValue = null } };
             else dc = new DataGridViewTextBoxColumn();
             dc.Name = c.Name;
             dc.DataPropertyName = c.FieldName;
@@ -180,6 +181,11 @@ namespace DevExpress.XtraGrid
             if (banded != null && banded.OwnerBand != null && !string.IsNullOrEmpty(banded.OwnerBand.Caption))
                 dc.HeaderText = banded.OwnerBand.Caption + Environment.NewLine + dc.HeaderText;
             dc.ReadOnly = !c.OptionsColumn.AllowEdit;
+            if (c.Width > 0)
+            {
+                dc.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+                dc.Width = c.Width;
+            }
             if (!string.IsNullOrEmpty(c.DisplayFormat.FormatString)) dc.DefaultCellStyle.Format = c.DisplayFormat.FormatString;
             if (!c.AppearanceCell.ForeColor.IsEmpty) dc.DefaultCellStyle.ForeColor = c.AppearanceCell.ForeColor;
             if (!view.OptionsCustomization.AllowSort) dc.SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -269,6 +275,14 @@ namespace DevExpress.XtraGrid
             GridColumn c = grid.Columns[e.ColumnIndex].Tag as GridColumn;
             if (c == null) return;
             object value = grid[e.ColumnIndex, e.RowIndex].Value;
+            RepositoryItemImageComboBox images = c.ColumnEdit as RepositoryItemImageComboBox;
+            if (images != null)
+            {
+                int index = value is int ? (int)value : -1;
+                e.Value = images.SmallImages != null && index >= 0 && index < images.SmallImages.Images.Count ? images.SmallImages.Images[index] : null;
+                e.FormattingApplied = true;
+                return;
+            }
             string text = null;
             RepositoryItemComboBox combo = c.ColumnEdit as RepositoryItemComboBox;
             if (combo != null)
@@ -505,6 +519,9 @@ namespace DevExpress.XtraGrid.Columns
 
         internal GridView view;
         private string caption;
+
+        /// <summary>A fixed width in pixels; 0 leaves it to the view.</summary>
+        public int Width { get; set; }
 
         public string Name { get; set; }
         public string FieldName { get; set; }
