@@ -380,10 +380,10 @@ namespace Melvirix.Tests
 			try
 			{
 				PrintingSystem ps = show(preview);
-				// the piping page, then the spec sheet of each of the three models (FDT56KXZE1's
-				// shared with FDT28KXZE1), each at the top of a page of its own; the dimension
-				// sheets are not ticked
-				Assert.Equal(4, ps.PageCount);
+				// the piping page, then the spec sheet of each of the three units' models
+				// (FDT56KXZE1's shared with FDT28KXZE1) and of the remote controller, each at the
+				// top of a page of its own; the dimension sheets are not ticked
+				Assert.Equal(5, ps.PageCount);
 				ImageBrick sheet = null;
 				foreach (Brick brick in ps.GetPageBricks(1))
 					if (brick is ImageBrick && ((ImageBrick)brick).Image.Width == 210)
