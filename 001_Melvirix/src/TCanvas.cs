@@ -1377,18 +1377,8 @@ namespace Melvirix
                 if (dwComponent.ParentObject is TIndoor)
                 {
                     TIndoor iu = (TIndoor)dwComponent.ParentObject;
-                    dwComponent.warningCapacity = iu.correctedCooling < iu.requiredTotalCapacity
-                        || iu.correctedSensible < iu.requiredSensibleCapacity
-                        || iu.correctedHeating < iu.requiredHeatingCapacity;
-                    dwComponent.warningAddress = false;
-                    for (int j = 0; j < _system.pipingComponents.Count; j++)
-                    {
-                        TIndoor other = _system.pipingComponents[j] as TIndoor;
-                        if (other != null && other.id != iu.id && other.address == iu.address)
-                        {
-                            dwComponent.warningAddress = true;
-                        }
-                    }
+                    dwComponent.warningCapacity = _system.isIndoorShortOfCapacity(iu);
+                    dwComponent.warningAddress = _system.isIndoorAddressDuplicate(iu);
                     float length = 0;
                     TPipingObject tmp = iu;
                     while (tmp != null)

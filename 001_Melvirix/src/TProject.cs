@@ -121,6 +121,30 @@ namespace Melvirix
 		}
 
 		/// <summary>
+		/// The systems sorted by SuperLink, then outdoor address, as the print orders them.
+		/// </summary>
+		public ArrayList getSystemsBySuperlink()
+		{
+			ArrayList sortItems = new ArrayList();
+			for (int i = 0; i < systems.Count; i++)
+			{
+				TSystem system = (TSystem)systems[i];
+				TSortItem item = new TSortItem();
+				item.id = i;
+				item.value = system.superlink;
+				item.value2 = system.ouAddress;
+				sortItems.Add(item);
+			}
+			TSorter.sort2(sortItems);
+			ArrayList sorted = new ArrayList();
+			for (int i = 0; i < sortItems.Count; i++)
+			{
+				sorted.Add(systems[((TSortItem)sortItems[i]).id]);
+			}
+			return sorted;
+		}
+
+		/// <summary>
 		/// The catalogue's facts about an outdoor model; a combination also lists its modules.
 		/// </summary>
 		public Melvirix.Classes.OutdoorUnitInfo GetOutdoorUnitInfo(string model)

@@ -281,6 +281,32 @@ namespace Melvirix
 		}
 
 		/// <summary>
+		/// Whether the unit's corrected cooling, sensible or heating is below what it requires.
+		/// </summary>
+		public bool isIndoorShortOfCapacity(TIndoor indoor)
+		{
+			return indoor.correctedCooling < indoor.requiredTotalCapacity
+				|| indoor.correctedSensible < indoor.requiredSensibleCapacity
+				|| indoor.correctedHeating < indoor.requiredHeatingCapacity;
+		}
+
+		/// <summary>
+		/// Whether another indoor unit of the system has the unit's address.
+		/// </summary>
+		public bool isIndoorAddressDuplicate(TIndoor indoor)
+		{
+			for (int i = 0; i < pipingComponents.Count; i++)
+			{
+				TIndoor other = pipingComponents[i] as TIndoor;
+				if (other != null && other.id != indoor.id && other.address == indoor.address)
+				{
+					return true;
+				}
+			}
+			return false;
+		}
+
+		/// <summary>
 		/// Whether the indoor units left on the system (their total size code and count) still
 		/// meet the outdoor unit's minimum connection: a share of its size code and a number of
 		/// units, both higher when size-15 units are on a non-KXZ system. A system with no

@@ -1030,32 +1030,14 @@ namespace Melvirix
 			// a diagram made here becomes the active system as it loads; the one that was active
 			// (or else the first) is made active again afterwards
 			TCanvas active = projectForm.activeSystem;
-			ArrayList sortItems = new ArrayList();
-			for (int i = 0; i < project.systems.Count; i++)
-			{
-				TSystem system = (TSystem)project.systems[i];
-				TSortItem item = new TSortItem();
-				item.id = system.id;
-				item.value = system.superlink;
-				item.value2 = system.ouAddress;
-				sortItems.Add(item);
-			}
-			TSorter.sort2(sortItems);
+			ArrayList sortedSystems = project.getSystemsBySuperlink();
 			for (int i = 0; i < systemItems.Count; i++)
 			{
 				barManager1.Items.Remove((BarItem)systemItems[i]);
 			}
 			systemItems.Clear();
-			for (int i = 0; i < sortItems.Count; i++)
+			foreach (TSystem system in sortedSystems)
 			{
-				TSystem system = null;
-				for (int j = 0; j < project.systems.Count; j++)
-				{
-					if (((TSystem)project.systems[j]).id == ((TSortItem)sortItems[i]).id)
-					{
-						system = (TSystem)project.systems[j];
-					}
-				}
 				TCanvas systemCanvas = null;
 				foreach (TCanvas canvas in projectForm.scSystem.Panel2.Controls)
 				{
@@ -1122,18 +1104,13 @@ namespace Melvirix
 				{
 					continue;
 				}
-				if (indoor.correctedCooling < indoor.requiredTotalCapacity || indoor.correctedSensible < indoor.requiredSensibleCapacity || indoor.correctedHeating < indoor.requiredHeatingCapacity)
+				if (system.isIndoorShortOfCapacity(indoor))
 				{
 					errors.Add(new TError(ErrorType.CAPACITY, indoor));
 				}
-				for (int j = 0; j < system.pipingComponents.Count; j++)
+				if (system.isIndoorAddressDuplicate(indoor))
 				{
-					TIndoor other = system.pipingComponents[j] as TIndoor;
-					if (other != null && other.id != indoor.id && other.address == indoor.address)
-					{
-						errors.Add(new TError(ErrorType.ADDRESS_DUPLICATE, indoor));
-						break;
-					}
+					errors.Add(new TError(ErrorType.ADDRESS_DUPLICATE, indoor));
 				}
 			}
 			if (system.isHighheadCondition)

@@ -30,40 +30,19 @@ namespace Melvirix
 		public void initDiagram()
 		{
 			panel1.Controls.Clear();
-			ArrayList sortItems = new ArrayList();
-			for (int i = 0; i < CurrentProject.systems.Count; i++)
-			{
-				TSystem system = (TSystem)CurrentProject.systems[i];
-				TSortItem item = new TSortItem();
-				item.id = system.id;
-				item.value = system.superlink;
-				item.value2 = system.ouAddress;
-				sortItems.Add(item);
-			}
-			TSorter.sort2(sortItems);
-
 			ArrayList superlinks = new ArrayList();
 			ucSuperLink superlink = null;
-			for (int j = 0; j < sortItems.Count; j++)
+			foreach (TSystem system in CurrentProject.getSystemsBySuperlink())
 			{
-				TSortItem sortItem = (TSortItem)sortItems[j];
-				for (int k = 0; k < CurrentProject.systems.Count; k++)
+				if (superlink == null || superlink.superlinkAddress != system.superlink)
 				{
-					TSystem system = (TSystem)CurrentProject.systems[k];
-					if (system.id == sortItem.id)
-					{
-						if (superlink == null || superlink.superlinkAddress != system.superlink)
-						{
-							superlink = new ucSuperLink();
-							superlink.superlinkAddress = system.superlink;
-							superlinks.Add(superlink);
-						}
-						ucSystemInfo systemInfo = new ucSystemInfo();
-						systemInfo.system = system;
-						superlink.systems.Add(systemInfo);
-						break;
-					}
+					superlink = new ucSuperLink();
+					superlink.superlinkAddress = system.superlink;
+					superlinks.Add(superlink);
 				}
+				ucSystemInfo systemInfo = new ucSystemInfo();
+				systemInfo.system = system;
+				superlink.systems.Add(systemInfo);
 			}
 
 			int top = 10;
