@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
@@ -219,11 +218,16 @@ namespace Melvirix.Tests
 
 				File.Delete(fileName);
 				ps.ExportToPdf(fileName);
-				Process pdfinfo = Process.Start(new ProcessStartInfo("pdfinfo", fileName) { UseShellExecute = false, RedirectStandardOutput = true });
-				string info = pdfinfo.StandardOutput.ReadToEnd();
-				pdfinfo.WaitForExit();
-				Assert.Matches(@"Pages:\s+2\n", info);
-				Assert.Contains("(A4)", info);
+				using (PdfSharp.Pdf.PdfDocument pdf = PdfSharp.Pdf.IO.PdfReader.Open(fileName, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import))
+				{
+					Assert.Equal(2, pdf.PageCount);
+					foreach (PdfSharp.Pdf.PdfPage page in pdf.Pages)
+					{
+						// A4: 595 x 842 points
+						Assert.Equal(595, Math.Round(page.Width.Point));
+						Assert.Equal(842, Math.Round(page.Height.Point));
+					}
+				}
 			}
 			finally
 			{
