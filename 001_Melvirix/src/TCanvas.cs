@@ -2038,10 +2038,9 @@ namespace Melvirix
 
         /// <summary>
         /// Places the palette item's unit on the diagram at pipingObject, the free end it was
-        /// dropped on: a TIndoor made from the item (with the catalogue capacities of its model and
-        /// fan speed) takes the free end's id, parent, order, pipe length and bends. On a diagram
-        /// with no pipework yet (pipingObject null) the unit becomes the first component after the
-        /// outdoor unit. Anything else places nothing. The unit's
+        /// dropped on: a TIndoor made from the item takes the free end's id, parent, order, pipe
+        /// length and bends. On a diagram with no pipework yet (pipingObject null) the unit becomes
+        /// the first component after the outdoor unit. Anything else places nothing. The unit's
         /// palette row is marked InDiagram and its item hidden. When the drop was made on the
         /// diagram (fromDiagram), a snapshot is taken and the diagram rebuilt here; the palette's
         /// own call rebuilds the palette after it.
@@ -2053,11 +2052,6 @@ namespace Melvirix
                 return;
             }
             TIndoor indoorUnit = (TIndoor)paletteItem.itemPipingObject.Clone();
-            // on the diagram the unit works at the catalogue's capacities for its fan speed
-            TPELTETIXData peltetixData = _project.projectSpace.peltetixData;
-            indoorUnit.coolingCapability = peltetixData.getIndoorTC(indoorUnit.model, indoorUnit.fanspeed);
-            indoorUnit.sensibleCapability = peltetixData.getIndoorSHCJapan(indoorUnit.model, indoorUnit.fanspeed, _project.superLinkVersion, peltetixData.isIndoorUnitOA(indoorUnit.model));
-            indoorUnit.heatingCapability = peltetixData.getIndoorHeating(indoorUnit.model, indoorUnit.fanspeed);
             if (pipingObject == null)
             {
                 if (getFirstComponent() != null)

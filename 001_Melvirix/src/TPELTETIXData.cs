@@ -359,6 +359,30 @@ namespace Melvirix
 		{
 			return Convert.ToSingle(getDouble(findFanSpeedRow(model, fanSpeed), "Heating"));
 		}
+
+		/// <summary>
+		/// The catalogue capacities (kW) of an indoor model at a fan speed; a SAF-DX unit cools and
+		/// heats at its airflow (m3/h), or at its nominal airflow when that is 0.
+		/// </summary>
+		public void getIndoorCapacities(string model, FanSpeed fanSpeed, int airflow, int superLinkVersion, out float cooling, out float sensible, out float heating)
+		{
+			cooling = getIndoorTC(model, fanSpeed);
+			sensible = getIndoorSHCJapan(model, fanSpeed, superLinkVersion, isIndoorUnitOA(model));
+			heating = getIndoorHeating(model, fanSpeed);
+			if (isIndoorUnitDX(model))
+			{
+				if (airflow > 0)
+				{
+					cooling = Convert.ToSingle(GetSAFDXCooling(model, airflow));
+					heating = Convert.ToSingle(GetSAFDXHeating(model, airflow));
+				}
+				else
+				{
+					cooling = Convert.ToSingle(GetSAFDXCooling_NOMINAL(model));
+					heating = Convert.ToSingle(GetSAFDXHeating_NOMINAL(model));
+				}
+			}
+		}
 		#endregion
 
 		#region SAF-DX

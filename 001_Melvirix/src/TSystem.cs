@@ -657,8 +657,9 @@ namespace Melvirix
 		/// Brings everything the system works out from its tree and the catalogue up to date,
 		/// for the diagram, the cautions and the report: the pipe sizes, the outdoor
 		/// combination's modules, branch kit and pipe sizes, the high-head condition, the
-		/// indoor heights, the refrigerant alarm, each indoor unit's corrected capacities and
-		/// whether they meet the required ones. Called when the project is (re)initialised or
+		/// indoor heights, the refrigerant alarm, each indoor unit's catalogue capacities (of its
+		/// current model and fan speed), its corrected capacities and whether they meet the
+		/// required ones. Called when the project is (re)initialised or
 		/// a diagram is rebuilt, and after the design conditions or correction options change.
 		/// </summary>
 		public void recalcCorrectedCapacities()
@@ -701,6 +702,12 @@ namespace Melvirix
 				if (pipingComponents[i] is TIndoor)
 				{
 					TIndoor indoor = (TIndoor)pipingComponents[i];
+					// the unit works at the catalogue capacities of its model and fan speed
+					float cooling, sensible, heating;
+					peltetixData.getIndoorCapacities(indoor.model, indoor.fanspeed, indoor.SAF_DX_Airflow, project.superLinkVersion, out cooling, out sensible, out heating);
+					indoor.coolingCapability = cooling;
+					indoor.sensibleCapability = sensible;
+					indoor.heatingCapability = heating;
 					indoor.correctedCooling = indoor.coolingCapability * coolingFactor;
 					indoor.correctedSensible = Math.Min(indoor.sensibleCapability * coolingFactor, indoor.correctedCooling);
 					indoor.correctedHeating = indoor.heatingCapability * heatingFactor;

@@ -408,24 +408,8 @@ namespace Melvirix
             }
 
             FanSpeed fanSpeed = getFanSpeed(getText(row, "FanSpeed"));
-            float cooling = peltetixData.getIndoorTC(model, fanSpeed);
-            float sensible = peltetixData.getIndoorSHCJapan(model, fanSpeed, project.superLinkVersion, peltetixData.isIndoorUnitOA(model));
-            float heating = peltetixData.getIndoorHeating(model, fanSpeed);
-
-            if (peltetixData.isIndoorUnitDX(model))
-            {
-                int airflow = getSAFDXAirflow(row);
-                if (airflow > 0)
-                {
-                    cooling = Convert.ToSingle(peltetixData.GetSAFDXCooling(model, airflow));
-                    heating = Convert.ToSingle(peltetixData.GetSAFDXHeating(model, airflow));
-                }
-                else
-                {
-                    cooling = Convert.ToSingle(peltetixData.GetSAFDXCooling_NOMINAL(model));
-                    heating = Convert.ToSingle(peltetixData.GetSAFDXHeating_NOMINAL(model));
-                }
-            }
+            float cooling, sensible, heating;
+            peltetixData.getIndoorCapacities(model, fanSpeed, getSAFDXAirflow(row), project.superLinkVersion, out cooling, out sensible, out heating);
 
             // a placed unit of the same model and fan speed has its system's corrected
             // capacities (design conditions, piping, connected units)
@@ -685,9 +669,9 @@ namespace Melvirix
                 DataRow baseRow = getBaseRow(row);
                 int qty = baseRow["Qty"] == DBNull.Value ? 1 : Math.Max(1, (int)baseRow["Qty"]);
                 paletteRow["RoomName"] = getText(row, "RoomName");
-                paletteRow["TCCooling"] = saveCapacityText(row, "TCCooling");
-                paletteRow["SHCCooling"] = saveCapacityText(row, "SHCCooling");
-                paletteRow["TCHeating"] = saveCapacityText(row, "TCHeating");
+                paletteRow["TCCooling"] = saveCapacityText(baseRow, "TCCooling");
+                paletteRow["SHCCooling"] = saveCapacityText(baseRow, "SHCCooling");
+                paletteRow["TCHeating"] = saveCapacityText(baseRow, "TCHeating");
                 if (isIndoorRow(row))
                 {
                     string type = peltetixData.getIndoorTypeFromTypeName(getText(row, "Type"), translator);

@@ -185,6 +185,31 @@ namespace Melvirix.Tests
 		}
 
 		[Fact]
+		public void eachUnitOfAGroupIsPlacedFromThePaletteWithItsShareOfTheGroupsCapacities()
+		{
+			frmMain main = new frmMain();
+			TCanvas canvas = DiagramEditTests.openCanvas(main, "FDC224KXE6", new TPipingObject[] { DiagramEditTests.part<TBranch>(1, -1, 1, 10), DiagramEditTests.part<TFreeEnd>(2, 1, 1, 5), DiagramEditTests.part<TFreeEnd>(3, 1, 2, 5) });
+			frmComponentSelect form = open(canvas.project);
+			unit(form, 0, "Meeting", "7.1", "5.0", canvas.project.projectSpace.translator.getString(900), "FDT56KXE6F", 1);
+			Assert.True(enter(form, 0, "Qty", "2"));
+			((Button)form.Controls["btnOk"]).PerformClick();
+			form.Dispose();
+
+			frmPalette palette = canvas._paletteForm;
+			palette.buildPalleteItem();
+			foreach (Control ctl in palette.panel1.Controls)
+			{
+				TPaletteItem item = ctl as TPaletteItem;
+				if (item != null && (long)item.itemDataRow["Order"] == 1001)
+					canvas.ComponentFieldToDiagram(item, DiagramEditTests.find(canvas.system, 3), true);
+			}
+			TIndoor second = (TIndoor)DiagramEditTests.find(canvas.system, 3);
+			Assert.Equal(3.55f, second.requiredTotalCapacity, 4);
+			Assert.Equal(2.5f, second.requiredSensibleCapacity, 4);
+			main.Close();
+		}
+
+		[Fact]
 		public void theQuantityAddsAndRemovesTheGroupsMemberRows()
 		{
 			TProject project = newProject();

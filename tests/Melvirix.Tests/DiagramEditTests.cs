@@ -323,5 +323,24 @@ namespace Melvirix.Tests
 			Assert.Equal(600 - 96, editor.Left);
 			main.Close();
 		}
+
+		[Fact]
+		public void aUnitWhoseModelChangesInItsDialogWorksAtTheNewModelsCapacities()
+		{
+			frmMain main = new frmMain();
+			TCanvas canvas = openCanvas(main, "FDC224KXE6", new TPipingObject[] { part<TBranch>(1, -1, 1, 10), unit(2, 1, 1, 12.5f, 1, "FDT28KXE6F") },
+				new object[] { 10, 1, "FDT28KXE6F", true });
+			TIndoor indoor = (TIndoor)find(canvas.system, 2);
+			float factor = indoor.correctedCooling / indoor.coolingCapability;
+			drive(delegate { canvas.TDrawingComponent_DoubleClick(component(canvas, 2), EventArgs.Empty); }, delegate (Form f)
+			{
+				ComboBox models = (ComboBox)f.Controls.Find("cboModelName", true)[0];
+				models.SelectedIndex = models.Items.IndexOf("FDT56KXE6F");
+				control<Button>(f, "btnOk").PerformClick();
+			});
+			Assert.Equal("FDT56KXE6F", indoor.model);
+			Assert.Equal(main.projectSpace.peltetixData.getIndoorTC("FDT56KXE6F", FanSpeed.fsHigh) * factor, indoor.correctedCooling, 4);
+			main.Close();
+		}
 	}
 }
