@@ -937,18 +937,21 @@ namespace Melvirix
         }
 
         /// <summary>
-        /// The schedule as the grid shows it: a heading of the column captions, then a line for
-        /// each row in use.
+        /// The schedule as the grid shows it: a heading of the column captions under the Cooling
+        /// and Heating bands, then a line for each row in use, across the page's printable width.
         /// </summary>
         private void link1_CreateDetailArea(object sender, DevExpress.XtraPrinting.CreateAreaEventArgs e)
         {
             DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn[] columns = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn[] { colUnitNo, colRoomName, colCoolingTC, colCoolingSHC, colHeatingTC, colModelType, colModelName, colQty, colSL, colOUAddress, colIUAddress };
-            float[] x = new float[] { 0, 30, 150, 210, 270, 330, 480, 600, 630, 660, 690 };
+            float[] x = new float[] { 0, 25, 125, 170, 228, 273, 408, 493, 518, 540, 565 };
             float ypos = 0;
             e.Graph.Font = TImages.printBold;
+            e.Graph.DrawString(gridBand5.Caption, Color.Black, new RectangleF(x[2], ypos, x[4] - x[2], 14), DevExpress.XtraPrinting.BorderSide.None);
+            e.Graph.DrawString(gridBand6.Caption, Color.Black, new RectangleF(x[4], ypos, x[5] - x[4], 14), DevExpress.XtraPrinting.BorderSide.None);
+            ypos += 14;
             for (int i = 0; i < columns.Length; i++)
             {
-                e.Graph.DrawString(columns[i].Caption, Color.Black, new RectangleF(x[i], ypos, (i + 1 < x.Length ? x[i + 1] : x[i] + 40) - x[i], 14), DevExpress.XtraPrinting.BorderSide.None);
+                e.Graph.DrawString(columns[i].Caption, Color.Black, new RectangleF(x[i], ypos, (i + 1 < x.Length ? x[i + 1] : x[i] + 25) - x[i], 14), DevExpress.XtraPrinting.BorderSide.None);
             }
             ypos += 20;
             e.Graph.Font = TImages.printReg;
@@ -960,7 +963,7 @@ namespace Melvirix
                 }
                 for (int i = 0; i < columns.Length; i++)
                 {
-                    e.Graph.DrawString(row[columns[i].FieldName].ToString(), Color.Black, new RectangleF(x[i], ypos, (i + 1 < x.Length ? x[i + 1] : x[i] + 40) - x[i], 14), DevExpress.XtraPrinting.BorderSide.None);
+                    e.Graph.DrawString(row[columns[i].FieldName].ToString(), Color.Black, new RectangleF(x[i], ypos, (i + 1 < x.Length ? x[i + 1] : x[i] + 25) - x[i], 14), DevExpress.XtraPrinting.BorderSide.None);
                 }
                 ypos += 14;
             }

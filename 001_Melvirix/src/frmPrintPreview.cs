@@ -596,7 +596,7 @@ namespace Melvirix
 
         /// <summary>
         /// The summary box under the page header: the outdoor unit and its addresses, the number
-        /// of indoor units and their total cooling and heating.
+        /// of indoor units and their total corrected cooling and heating, as the diagram shows them.
         /// </summary>
         private void printSystemSummary(CreateAreaEventArgs e, TPrintPiping printArray, float y, float x)
         {
@@ -609,8 +609,8 @@ namespace Melvirix
                 if (system.pipingComponents[i] is TIndoor)
                 {
                     count++;
-                    cooling += ((TIndoor)system.pipingComponents[i]).cooling;
-                    heating += ((TIndoor)system.pipingComponents[i]).heating;
+                    cooling += ((TIndoor)system.pipingComponents[i]).correctedCooling;
+                    heating += ((TIndoor)system.pipingComponents[i]).correctedHeating;
                 }
             }
 
@@ -1052,8 +1052,8 @@ namespace Melvirix
 
         /// <summary>
         /// The indoor units of the printed systems, ordered by SuperLink, outdoor address and unit
-        /// number, under the captions of the list's columns: SL, OU, the unit, its cooling (total
-        /// and sensible), its heating and its capacity.
+        /// number, under the captions of the list's columns: SL, OU, the unit, its corrected cooling
+        /// (total and sensible), its corrected heating and its capacity code.
         /// </summary>
         private void printIndoorList(CreateAreaEventArgs e)
         {
@@ -1109,10 +1109,11 @@ namespace Melvirix
                 printText(x[1], ypos, system.ouAddress.ToString("00"), e, Color.Black);
                 printText(x[2], ypos, indoor.unitNo.ToString() + ".", e, Color.Black);
                 printTextClip(x[3], ypos, indoor.model, e, Color.Black, x[4] - x[3] - 5);
-                printText(x[4], ypos, region.formatCapacity(indoor.cooling, true), e, Color.Black);
-                printText(x[5], ypos, region.formatCapacity(indoor.sensible, true), e, Color.Black);
-                printText(x[6], ypos, region.formatCapacity(indoor.heating, true), e, Color.Black);
-                printText(x[7], ypos, region.formatCapacity(indoor.capacity, true), e, Color.Black);
+                printText(x[4], ypos, region.formatCapacity(indoor.correctedCooling, true), e, Color.Black);
+                printText(x[5], ypos, region.formatCapacity(indoor.correctedSensible, true), e, Color.Black);
+                printText(x[6], ypos, region.formatCapacity(indoor.correctedHeating, true), e, Color.Black);
+                // the capacity code, a size code, as the schedule shows it
+                printText(x[7], ypos, indoor.capacity.ToString(), e, Color.Black);
                 ypos += itemH;
             }
             sortList.Clear();

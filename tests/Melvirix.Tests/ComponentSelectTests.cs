@@ -281,9 +281,16 @@ namespace Melvirix.Tests
 			DevExpress.XtraPrinting.Link link = (DevExpress.XtraPrinting.Link)typeof(frmComponentSelect).GetField("link1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
 			link.CreateDocument();
 			List<string> texts = new List<string>();
+			float printableWidth = link.PrintingSystem.PageSize.Width - (link.Margins.Left + link.Margins.Right) * 0.96f;
 			foreach (DevExpress.XtraPrinting.Brick brick in link.PrintingSystem.GetPageBricks(0))
 				if (brick is DevExpress.XtraPrinting.TextBrick)
+				{
 					texts.Add(((DevExpress.XtraPrinting.TextBrick)brick).Text);
+					Assert.True(((DevExpress.XtraPrinting.TextBrick)brick).Rect.Right <= printableWidth);
+				}
+			// the two Total columns under their bands
+			Assert.Contains("Cooling", texts);
+			Assert.Contains("Heating", texts);
 			Assert.Contains("Meeting", texts);
 			Assert.Contains("FDK36KXE6F", texts);
 			form.Dispose();

@@ -20,16 +20,13 @@ namespace Melvirix.Tests
 		/// </summary>
 		private static TSystem twoUnitSystem()
 		{
-			TProject project = new TProject();
-			project.projectSpace = new TProjectSpace();
+			TProject project = new TProjectSpace().NewProject();
 			project.projectName = "Tower";
 			project.projectNumber = "P-7";
-			TSystem system = new TSystem();
-			system.project = project;
+			TSystem system = project.NewSystem();
 			system.systemName = "Level 1";
 			system.ouModel = "FDC224KXE6";
 			system.ouAddress = 1;
-			project.systems.Add(system);
 			system.pipingComponents.Add(new TBranch { id = 1, parent = -1, order = 1, pipeLength = 10 });
 			system.pipingComponents.Add(new TIndoor { id = 2, parent = 1, order = 1, unitNo = 1, address = 1, model = "FDT56KXZE1", controllerid = 4, pipeLength = 5 });
 			system.pipingComponents.Add(new TIndoor { id = 3, parent = 1, order = 2, unitNo = 2, address = 2, model = "FDK22KXE6F", controllerid = 4, pipeLength = 7 });
@@ -104,12 +101,17 @@ namespace Melvirix.Tests
 		public void thePipingDiagramDrawsTheOutdoorUnitTheBranchAndTheIndoorUnitsOnTheGrid()
 		{
 			TSystem system = twoUnitSystem();
+			system.recalcCorrectedCapacities();
 			frmPrintPreview preview = previewOf(system);
 			preview.pipingDiagram = true;
 			try
 			{
 				PrintingSystem ps = show(preview);
 				Assert.Equal(1, ps.PageCount);
+				// the summary totals the units' corrected capacities, as the diagram shows them
+				float cooling = ((TIndoor)system.pipingComponents[1]).correctedCooling + ((TIndoor)system.pipingComponents[2]).correctedCooling;
+				Assert.True(cooling > 0);
+				Assert.NotNull(findText(ps, 0, "Total Cooling : " + system.project.projectRegion.formatCapacity(cooling, true)));
 				// the grid is 4 cells wide (largest X of 2 cells, plus 2) across the 736.32 page
 				float cell = 736.32f / 4;
 				TextBrick project = findText(ps, 0, "Project Name : Tower");
@@ -291,7 +293,9 @@ namespace Melvirix.Tests
 			system.superlink = 1;
 			((TIndoor)system.pipingComponents[1]).unitNo = 2;
 			((TIndoor)system.pipingComponents[2]).unitNo = 1;
-			((TIndoor)system.pipingComponents[2]).cooling = 2.2f;
+			TIndoor unit1 = (TIndoor)system.pipingComponents[2];
+			unit1.capacity = 22;
+			system.recalcCorrectedCapacities();
 			frmPrintPreview preview = previewOf(system);
 			preview.indoorList = true;
 			try
@@ -301,7 +305,10 @@ namespace Melvirix.Tests
 				TextBrick first = findText(ps, 0, "FDK22KXE6F");
 				TextBrick second = findText(ps, 0, "FDT56KXZE1");
 				Assert.True(first.Rect.Y < second.Rect.Y);
-				Assert.Equal(first.Rect.Y, findText(ps, 0, "2.2 kW").Rect.Y);
+				// its corrected capacities, and its capacity code as a plain number
+				Assert.True(unit1.correctedSensible > 0);
+				Assert.Equal(first.Rect.Y, findText(ps, 0, system.project.projectRegion.formatCapacity(unit1.correctedSensible, true)).Rect.Y);
+				Assert.Equal(first.Rect.Y, findText(ps, 0, "22").Rect.Y);
 				Assert.Equal(first.Rect.Y, findText(ps, 0, "1.").Rect.Y);
 			}
 			finally
