@@ -499,7 +499,9 @@ namespace Melvirix
 			// 
 			// highHeadWarningControl1
 			// 
+			this.highHeadWarningControl1.Dock = System.Windows.Forms.DockStyle.Top;
 			this.highHeadWarningControl1.Name = "highHeadWarningControl1";
+			this.highHeadWarningControl1.Size = new System.Drawing.Size(1016, 40);
 			this.highHeadWarningControl1.Visible = false;
 			// 
 			// pipingLimitationControl1

@@ -985,7 +985,6 @@ namespace Melvirix
 			projectForm.Show();
 			activeProject = projectForm;
 			enumSystems(project);
-			projectForm.Text = project.projectName + " (" + extractFileName(fileName) + ")" + (project.superLinkVersion == 1 ? "  SuperLink I" : project.superLinkVersion == 2 ? "  SuperLink II" : "");
 			projectForm.initComponentSelection();
 			projectForm.updateStatus();
 		}

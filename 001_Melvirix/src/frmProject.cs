@@ -29,14 +29,16 @@ namespace Melvirix
 		}
 
 		/// <summary>
-		/// Takes the project into the window: its name in the caption, each system's sizes, checks
+		/// Takes the project into the window: its caption, each system's sizes, checks
 		/// and corrected capacities worked out again, and every canvas of the window on it. The
 		/// caller rebuilds the canvases afterwards.
 		/// </summary>
 		public void initalizeProject(TProject project)
 		{
 			this.project = project;
-			this.Text = project.projectName;
+			// as the main window makes it: the name, the file once saved and the SuperLink version
+			string fileName = project.projectFilename == null || project.projectFilename == "" ? "" : " (" + ((frmMain)MdiParent).extractFileName(project.projectFilename) + ")";
+			this.Text = project.projectName + fileName + (project.superLinkVersion == 1 ? "  SuperLink I" : project.superLinkVersion == 2 ? "  SuperLink II" : "");
 			for (int i = 0; i < project.systems.Count; i++)
 			{
 				((TSystem)project.systems[i]).recalcCorrectedCapacities();

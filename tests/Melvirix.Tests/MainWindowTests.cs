@@ -191,6 +191,8 @@ namespace Melvirix.Tests
 			run(delegate(frmMain main)
 			{
 				click(main, "1 " + file);
+				string caption = main.ActiveProject.Text;
+				Assert.StartsWith("Office (", caption);
 				TIndoor iu = (TIndoor)main.ActiveProject.ActiveSystem.system.pipingComponents[1];
 				float corrected = iu.correctedCooling;
 				bool lengthCaution = false;
@@ -204,6 +206,30 @@ namespace Melvirix.Tests
 				});
 				click(main, "Design Conditions");
 				Assert.NotEqual(corrected, ((TIndoor)main.ActiveProject.ActiveSystem.system.pipingComponents[1]).correctedCooling);
+				Assert.Equal(caption, main.ActiveProject.Text);
+			});
+		}
+
+		[Fact]
+		public void theHighHeadPanelCoversNeitherTheMenusNorTheToolbarNorTheCautions()
+		{
+			string file = saveProject();
+			run(delegate(frmMain main)
+			{
+				click(main, "1 " + file);
+				TIndoor iu = (TIndoor)main.ActiveProject.ActiveSystem.system.pipingComponents[1];
+				iu.height = 55;
+				iu.aboveOutdoor = false;
+				main.ActiveProject.ActiveSystem.reBuild(false, -1);
+				Application.DoEvents();
+				Control panel = (Control)typeof(frmMain).GetField("highHeadWarningControl1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
+				Assert.True(panel.Visible);
+				Assert.True(panel.Height > 0);
+				foreach (Control control in main.Controls)
+				{
+					if (control is ToolStrip || control is DevExpress.XtraGrid.GridControl)
+						Assert.False(panel.Bounds.IntersectsWith(control.Bounds), control.Name);
+				}
 			});
 		}
 
