@@ -362,7 +362,8 @@ namespace Melvirix
 
 		/// <summary>
 		/// The catalogue capacities (kW) of an indoor model at a fan speed; a SAF-DX unit cools and
-		/// heats at its airflow (m3/h), or at its nominal airflow when that is 0.
+		/// heats at its airflow (m3/h), as the indoor unit dialog's Nominal line does: at its
+		/// nominal airflow when that is 0 or outside the model's range.
 		/// </summary>
 		public void getIndoorCapacities(string model, FanSpeed fanSpeed, int airflow, int superLinkVersion, out float cooling, out float sensible, out float heating)
 		{
@@ -371,15 +372,18 @@ namespace Melvirix
 			heating = getIndoorHeating(model, fanSpeed);
 			if (isIndoorUnitDX(model))
 			{
+				cooling = Convert.ToSingle(GetSAFDXCooling_NOMINAL(model));
+				heating = Convert.ToSingle(GetSAFDXHeating_NOMINAL(model));
 				if (airflow > 0)
 				{
-					cooling = Convert.ToSingle(GetSAFDXCooling(model, airflow));
-					heating = Convert.ToSingle(GetSAFDXHeating(model, airflow));
-				}
-				else
-				{
-					cooling = Convert.ToSingle(GetSAFDXCooling_NOMINAL(model));
-					heating = Convert.ToSingle(GetSAFDXHeating_NOMINAL(model));
+					try
+					{
+						cooling = Convert.ToSingle(GetSAFDXCooling(model, airflow));
+						heating = Convert.ToSingle(GetSAFDXHeating(model, airflow));
+					}
+					catch (SAFDXInterpolation.InterpolationAirflowOutOfRangeException)
+					{
+					}
 				}
 			}
 		}

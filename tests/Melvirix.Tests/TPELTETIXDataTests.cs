@@ -93,5 +93,17 @@ namespace Melvirix.Tests
 			Assert.Throws<SAFDXInterpolation.InterpolationAirflowOutOfRangeException>(() => data.GetSAFDXCooling("SAF-DX500E6", 601));
 			Assert.Throws<SAFDXInterpolation.InterpolationAirflowOutOfRangeException>(() => data.GetSAFDXHeating("SAF-DX250E6", 0));
 		}
+
+		[Fact]
+		public void aSAFDXUnitWorksAtItsAirflowOrAtTheNominalOneOutsideItsRange()
+		{
+			float cooling, sensible, heating;
+			data.getIndoorCapacities("SAF-DX500E6", FanSpeed.fsHigh, 425, 2, out cooling, out sensible, out heating);
+			Assert.Equal(5.0f, cooling, 4);
+			Assert.Equal(5.65f, heating, 4);
+			data.getIndoorCapacities("SAF-DX500E6", FanSpeed.fsHigh, 601, 2, out cooling, out sensible, out heating);
+			Assert.Equal(5.6f, cooling, 4);
+			Assert.Equal(6.3f, heating, 4);
+		}
 	}
 }
