@@ -339,28 +339,21 @@ namespace Melvirix
         }
 
         /// <summary>
-        /// Returns false only after the limit message has been shown. Text that does not parse, or
-        /// a length past no end point, passes the check.
+        /// Returns false only after the limit message has been shown. The system's own pipe
+        /// lengths are measured against the limit of its current outdoor model; a system with no
+        /// indoor unit after a first branch passes the check.
         /// </summary>
         private bool checkSingleMaxLengthIsLessThanMaxLengthAfterFirstBranch()
         {
-            Single val;
-            if (Single.TryParse(tbEditDiagram.Text, out val))
+            Single maxFirstBranchToIDULength = _system.project.projectSpace.peltetixData.getOutdoorMaxFirstBranchToIDU(_system.ouModel, _system.project.superLinkVersion);
+            bool end = false;
+            Single mainBranchLength = _system.getFurthestLengthAfterFirstBranch(-1, 0, false, ref end);
+            // The limit applies only when the ref flag reports that the furthest length
+            // reached an end.
+            if (end && mainBranchLength > maxFirstBranchToIDULength)
             {
-                // TryParse has already succeeded on this text, so the conversion below does not
-                // throw. saveLength turns the typed display length into save units before it is
-                // compared with the outdoor limit.
-                Single newPipeLengthSaveFormat = _system.project.projectRegion.saveLength(System.Convert.ToSingle(tbEditDiagram.Text));
-                Single maxFirstBranchToIDULength = _system.project.projectSpace.peltetixData.getOutdoorMaxFirstBranchToIDU(_system.ouModel, _system.project.superLinkVersion);
-                bool end = false;
-                Single mainBranchLength = _system.getFurthestLengthAfterFirstBranch(diagramEditObject.id, newPipeLengthSaveFormat, true, ref end);
-                // The limit applies only when the ref flag reports that the furthest length
-                // reached an end.
-                if (end && mainBranchLength > maxFirstBranchToIDULength)
-                {
-                    _project.projectSpace.translator.translateDialog(112, 97, MessageBoxButtons.OK, MessageBoxIcon.Hand, _system.project.projectRegion.formatPipeLength(maxFirstBranchToIDULength, true));
-                    return false;
-                }
+                _project.projectSpace.translator.translateDialog(112, 97, MessageBoxButtons.OK, MessageBoxIcon.Hand, _system.project.projectRegion.formatPipeLength(maxFirstBranchToIDULength, true));
+                return false;
             }
             return true;
         }
@@ -380,11 +373,12 @@ namespace Melvirix
                 bool savedSystemIsThreePipeState = _system.threePipe;
 
                 DialogResult result = frm.ShowDialog();
-                // The outdoor dialog's result is accepted only if the first-branch length rule
-                // still holds for the text in tbEditDiagram and diagramEditObject. Both branches
-                // rebuild the diagram.
-                if (result == DialogResult.OK && checkSingleMaxLengthIsLessThanMaxLengthAfterFirstBranch())
+                // The outdoor dialog has already applied its changes on OK, so a first-branch
+                // length past the new model's limit is shown as a warning and the changes are
+                // followed through. Both branches rebuild the diagram.
+                if (result == DialogResult.OK)
                 {
+                    checkSingleMaxLengthIsLessThanMaxLengthAfterFirstBranch();
                     // Automatic piping is switched off once the outdoor changes are accepted.
                     _system.autoPiping = false;
                     reBuild(false, -1);

@@ -10,6 +10,7 @@ namespace Melvirix
 		public int Y;
 		public int pageIndex = -1;
 		public int linex;
+		public int liney;
 		public bool inDirection;
 		public bool drawline;
 		public string SectionName;

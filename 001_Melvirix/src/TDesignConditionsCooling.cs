@@ -438,11 +438,10 @@ namespace Melvirix
                 }
                 else if (indoorWB > 24 && indoorWB < 26)
                 {
-                    // In the 20 to 32 segment both sides use the same line, so the result there
-                    // does not depend on the wet bulb between 24 and 26.
+                    // Each segment blends the 24 curve with the 26 curve of the same outdoor range.
                     if (outdoorDryBulb < 10) retVal = (26f - indoorWB) / 2f * (-0.00083f * outdoorDryBulb + 1.32f) + (indoorWB - 24f) / 2f * (-0.00099f * outdoorDryBulb + 1.37f);
                     else if (outdoorDryBulb < 20) retVal = (26f - indoorWB) / 2f * (-0.00283f * outdoorDryBulb + 1.34f) + (indoorWB - 24f) / 2f * (-0.00338f * outdoorDryBulb + 1.3939f);
-                    else if (outdoorDryBulb < 32) retVal = (26f - indoorWB) / 2f * (-0.009125f * outdoorDryBulb + 1.4659f) + (indoorWB - 24f) / 2f * (-0.009125f * outdoorDryBulb + 1.4659f);
+                    else if (outdoorDryBulb < 32) retVal = (26f - indoorWB) / 2f * (-0.009125f * outdoorDryBulb + 1.4659f) + (indoorWB - 24f) / 2f * (-0.0095f * outdoorDryBulb + 1.5163f);
                     else if (outdoorDryBulb < 35) retVal = (26f - indoorWB) / 2f * (-0.0122f * outdoorDryBulb + 1.5643f) + (indoorWB - 24f) / 2f * (-0.0122f * outdoorDryBulb + 1.6027f);
                     else if (outdoorDryBulb < 39) retVal = (26f - indoorWB) / 2f * (-0.02205f * outdoorDryBulb + 1.90905f) + (indoorWB - 24f) / 2f * (-0.0254875f * outdoorDryBulb + 2.0677626f);
                     else retVal = (26f - indoorWB) / 2f * (-0.0246f * outdoorDryBulb + 2.0085f) + (indoorWB - 24f) / 2f * (-0.0254875f * outdoorDryBulb + 2.0677626f);
@@ -709,7 +708,7 @@ namespace Melvirix
                 {
                     if (outdoorDryBulb < 10) retVal = (26f - indoorWB) / 2f * (-0.00083f * outdoorDryBulb + 1.32f) + (indoorWB - 24f) / 2f * (-0.00099f * outdoorDryBulb + 1.37f);
                     else if (outdoorDryBulb < 20) retVal = (26f - indoorWB) / 2f * (-0.00283f * outdoorDryBulb + 1.34f) + (indoorWB - 24f) / 2f * (-0.00338f * outdoorDryBulb + 1.3939f);
-                    else if (outdoorDryBulb < 32) retVal = (26f - indoorWB) / 2f * (-0.009125f * outdoorDryBulb + 1.4659f) + (indoorWB - 24f) / 2f * (-0.009125f * outdoorDryBulb + 1.4659f);
+                    else if (outdoorDryBulb < 32) retVal = (26f - indoorWB) / 2f * (-0.009125f * outdoorDryBulb + 1.4659f) + (indoorWB - 24f) / 2f * (-0.0095f * outdoorDryBulb + 1.5163f);
                     else if (outdoorDryBulb < 35) retVal = (26f - indoorWB) / 2f * (-0.0122f * outdoorDryBulb + 1.5643f) + (indoorWB - 24f) / 2f * (-0.0122f * outdoorDryBulb + 1.6027f);
                     else if (outdoorDryBulb < 39) retVal = (26f - indoorWB) / 2f * (-0.02205f * outdoorDryBulb + 1.90905f) + (indoorWB - 24f) / 2f * (-0.0254875f * outdoorDryBulb + 2.0677626f);
                     else if (outdoorDryBulb <= 43) retVal = (26f - indoorWB) / 2f * (-0.0246f * outdoorDryBulb + 2.0085f) + (indoorWB - 24f) / 2f * (-0.0254875f * outdoorDryBulb + 2.0677626f);
@@ -939,7 +938,7 @@ namespace Melvirix
                 {
                     if (outdoorDryBulb < 10) retVal = (26f - indoorWB) / 2f * (-0.00083f * outdoorDryBulb + 1.32f) + (indoorWB - 24f) / 2f * (-0.00099f * outdoorDryBulb + 1.37f);
                     else if (outdoorDryBulb < 20) retVal = (26f - indoorWB) / 2f * (-0.00283f * outdoorDryBulb + 1.34f) + (indoorWB - 24f) / 2f * (-0.00338f * outdoorDryBulb + 1.3939f);
-                    else if (outdoorDryBulb < 32) retVal = (26f - indoorWB) / 2f * (-0.009125f * outdoorDryBulb + 1.4659f) + (indoorWB - 24f) / 2f * (-0.009125f * outdoorDryBulb + 1.4659f);
+                    else if (outdoorDryBulb < 32) retVal = (26f - indoorWB) / 2f * (-0.009125f * outdoorDryBulb + 1.4659f) + (indoorWB - 24f) / 2f * (-0.0095f * outdoorDryBulb + 1.5163f);
                     else if (outdoorDryBulb < 35) retVal = (26f - indoorWB) / 2f * (-0.0122f * outdoorDryBulb + 1.5643f) + (indoorWB - 24f) / 2f * (-0.0122f * outdoorDryBulb + 1.6027f);
                     else if (outdoorDryBulb < 39) retVal = (26f - indoorWB) / 2f * (-0.02205f * outdoorDryBulb + 1.90905f) + (indoorWB - 24f) / 2f * (-0.0254875f * outdoorDryBulb + 2.0677626f);
                     else if (outdoorDryBulb <= 43) retVal = (26f - indoorWB) / 2f * (-0.0246f * outdoorDryBulb + 2.0085f) + (indoorWB - 24f) / 2f * (-0.0254875f * outdoorDryBulb + 2.0677626f);

@@ -261,11 +261,8 @@ namespace Melvirix
 							FC = (float)(((19-IWB)*(-0.0138*OUT + 1.4595)) + ((IWB-18) * (-0.015*OUT + 1.565))); 
 						if(capacity == 735)
 							FC = (float)(((19-IWB)*(-0.0138*OUT + 1.4595)) + ((IWB-18) * (-0.01233*OUT + 1.460675))); 
-						// For size 800 the upper term is a constant. It is the same value that the
-						// 19 line assigns directly for this size in the 39–43 band, so the blend
-						// lands on it at IWB = 19.
 						if(capacity == 800)
-							FC = (float)(((19-IWB)*(-0.0138*OUT + 1.4595)) + ((IWB-18) * 1.583255)); 
+							FC = (float)(((19-IWB)*(-0.0138*OUT + 1.4595)) + ((IWB-18) * (-0.015875*OUT + 1.59913))); 
 						if(capacity == 850)
 							FC = (float)(((19-IWB)*(-0.0138*OUT + 1.4595)) + ((IWB-18) * (-0.01613*OUT + 1.6088))); 
 						if(capacity == 900)
@@ -390,10 +387,8 @@ namespace Melvirix
 						if(capacity == 735)
 							FC = (float)(-0.01233*OUT + 1.460675);
 
-						// This size has no outdoor dependence in this band; FC is the same for
-						// every OUT from 39 to 43.
 						if(capacity == 800)
-							FC = 1.583255f;
+							FC = (float)(-0.015875*OUT + 1.59913);
 
 						if(capacity == 850)
 							FC = (float)(-0.01613*OUT + 1.6088);
@@ -559,10 +554,8 @@ namespace Melvirix
 						if(capacity == 735)
 							FC = (float)(((20-IWB)*(-0.01233*OUT + 1.460675)) + ((IWB-19) * (-0.01108*OUT + 1.42558)));
 
-						// The lower term is the constant that the 19 line uses for size 800 in
-						// this band.
 						if(capacity == 800)
-							FC = (float)(((20-IWB)*1.583255) + ((IWB-19) * (-0.01413*OUT + 1.54454)));
+							FC = (float)(((20-IWB)*(-0.015875*OUT + 1.59913)) + ((IWB-19) * (-0.01413*OUT + 1.54454)));
 
 						if(capacity == 850)
 							FC = (float)(((20-IWB)*(-0.01613*OUT + 1.6088)) + ((IWB-19) * (-0.01611*OUT + 1.62156)));
@@ -612,13 +605,13 @@ namespace Melvirix
 							FC = (float)(((20-IWB)*(-0.0168*OUT + 1.63933)) + ((IWB-19) * (-0.0158*OUT + 1.60983)));
 
 						if(capacity == 900)
-							FC = (float)(((20-IWB)*(-0.0168*OUT + 1.63933)) + ((IWB-19) * (-0.0158*OUT + 1.60983))); 
+							FC = (float)(((20-IWB)*(-0.0159*OUT + 1.60293)) + ((IWB-19) * (-0.0158*OUT + 1.60983))); 
 
 						if(capacity == 950)
-							FC = (float)(((20-IWB)*(-0.0168*OUT + 1.63933)) + ((IWB-19) * (-0.0158*OUT + 1.60983)));
+							FC = (float)(((20-IWB)*(-0.015*OUT + 1.565)) + ((IWB-19) * (-0.0158*OUT + 1.60983)));
 
 						if(capacity == 1000)
-							FC = (float)(((20-IWB)*(-0.0168*OUT + 1.63933)) + ((IWB-19) * (-0.0158*OUT + 1.60983)));
+							FC = (float)(((20-IWB)*(-0.0148*OUT + 1.56133)) + ((IWB-19) * (-0.0158*OUT + 1.60983)));
 					}		
 
 					else if(OUT >= 47 && OUT <= 52)
@@ -1234,9 +1227,8 @@ namespace Melvirix
 						if(capacity == 670)
 							FC = (float)(((22-IWB) * (-0.0167*OUT + 1.65467)) + ((IWB-21) * (-0.0175*OUT + 1.6995)));
 
-						// For size 735 the upper term is a constant and does not vary with OUT.
 						if(capacity == 735)
-							FC = (float)(((22-IWB) * (-0.0125*OUT + 1.49464)) + ((IWB-21) * 1.52618));
+							FC = (float)(((22-IWB) * (-0.0125*OUT + 1.49464)) + ((IWB-21) * (-0.0133*OUT + 1.53948)));
 
 						if(capacity == 800)
 							FC = (float)(((22-IWB) * (-0.0153*OUT + 1.60762)) + ((IWB-21) * (-0.0161*OUT + 1.65246)));
@@ -1798,7 +1790,7 @@ namespace Melvirix
 						FC = (float)(((26-IWB)/2 * (-0.00283*OUT + 1.34)) + ((IWB-24)/2 * (-0.00338*OUT + 1.3939)));
 
 					else if (OUT >= 22 && OUT <= 32)
-						FC = (float)(((26-IWB)/2 * (-0.009125*OUT + 1.4659)) + ((IWB-24)/2 * (-0.009125*OUT + 1.4659)));
+						FC = (float)(((26-IWB)/2 * (-0.009125*OUT + 1.4659)) + ((IWB-24)/2 * (-0.0095*OUT + 1.5163)));
 
 					else if (OUT >= 34 && OUT <= 35)
 						FC = (float)(((26-IWB)/2 * (-0.0122*OUT + 1.5643)) + ((IWB-24)/2 * (-0.0122*OUT + 1.6027)));
@@ -1876,14 +1868,11 @@ namespace Melvirix
 						if(capacity == 670)
 							FC = (float)(((26-IWB)/2 * (-0.0198*OUT + 1.82413)) + ((IWB-24)/2 * (-0.0207*OUT + 1.8813)));
 
-						// For sizes 735 and 800 both terms of this band are constants, so FC here
-						// depends only on the wet-bulb. At IWB = 25 and size 735, FC = 0.5 ×
-						// 1.64851 + 0.5 × 1.70478 = 1.676645.
 						if(capacity == 735)
-							FC = (float)(((26-IWB)/2 * 1.64851) + ((IWB-24)/2 * 1.70478));
+							FC = (float)(((26-IWB)/2 * (-0.0156*OUT + 1.66411)) + ((IWB-24)/2 * (-0.0165*OUT + 1.72128)));
 
 						if(capacity == 800)
-							FC = (float)(((26-IWB)/2 * 1.69416) + ((IWB-24)/2 * 1.81496));
+							FC = (float)(((26-IWB)/2 * (-0.017*OUT + 1.71116)) + ((IWB-24)/2 * (-0.0193*OUT + 1.83426)));
 
 						if(capacity == 850)
 							FC = (float)(((26-IWB)/2 * (-0.0198*OUT + 1.82413)) + ((IWB-24)/2 * (-0.0207*OUT + 1.8813)));
@@ -2034,13 +2023,11 @@ namespace Melvirix
 						if(capacity == 670)
 							FC = (float)(-0.0207*OUT + 1.8813);
 
-						// These two sizes have fixed factors in this band, and they match the
-						// constant upper terms of the 24–26 blend.
 						if(capacity == 735)
-							FC = 1.70478f;
+							FC = (float)(-0.0165*OUT + 1.72128);
 
 						if(capacity == 800)
-							FC = 1.81496f;
+							FC = (float)(-0.0193*OUT + 1.83426);
 
 						if(capacity == 850)
 							FC = (float)(-0.0207*OUT + 1.8813);

@@ -87,15 +87,22 @@ namespace Melvirix
         }
 
         /// <summary>
-        /// Empty boxes count as 0. Any other text goes through Convert.ToSingle, which throws if it
-        /// is not a number in the current culture. A numIDU of 0 makes each share Infinity, or NaN
-        /// when the entry is 0.
+        /// Empty boxes count as 0. Text that is not a number in the current culture is refused
+        /// with a message and the dialog stays open. A numIDU of 0 makes each share Infinity, or
+        /// NaN when the entry is 0.
         /// </summary>
         private void btnOk_Click(object sender, EventArgs e)
         {
             float reqTotal = 0;
             float reqSen = 0;
             float reqColling = 0;
+            float entered;
+
+            if ((tbTotalCooling.Text != "" && !float.TryParse(tbTotalCooling.Text, out entered)) || (tbSensCooling.Text != "" && !float.TryParse(tbSensCooling.Text, out entered)) || (tbTotalHeating.Text != "" && !float.TryParse(tbTotalHeating.Text, out entered)))
+            {
+                system.project.projectSpace.translator.translateDialog(153, 155, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
 
             if (tbTotalCooling.Text != "")
             {

@@ -108,9 +108,9 @@ namespace Melvirix {
 								dsRow["FanSpeed"] = "";
 							else
 							{
-								// Fan speed is kept only for indoor rows. Other row types show
-								// blank.
-								if (((int)reader["RowType"]) == (int)TComponentType.indoor)
+								// Fan speed is kept only for indoor rows, a row without a type
+								// being one. Other row types show blank.
+								if (reader["RowType"] == DBNull.Value || ((int)reader["RowType"]) == (int)TComponentType.indoor)
 									dsRow["FanSpeed"] = ((string)reader["FanSpeed"]);
 								else
 									dsRow["FanSpeed"] = "";
@@ -164,7 +164,7 @@ namespace Melvirix {
 
 							// Qty is written only for indoor rows. Other rows keep the column
 							// default.
-							if (((int)reader["RowType"])==(int)TComponentType.indoor)
+							if (((int)dsRow["RowType"])==(int)TComponentType.indoor)
 							{
 								if (reader["Qty"] == DBNull.Value)
 									dsRow["Qty"] = 0;

@@ -703,7 +703,9 @@ namespace Melvirix
                 }
             }
 
-			if (isCityMultiKXZ)
+			// A KXZ unit without outdoor unit info printed the project models above, so their
+			// sound sheets follow below as for any other unit.
+			if (isCityMultiKXZ && oui != null)
 			{
 				string[] components = oui.GetCombinationUnitsDistinct();
 				// With no combination units, the sound sheet of the selected outdoor unit itself

@@ -190,7 +190,7 @@ namespace Melvirix
 					if (connector.drawline==true)
 					{
                         float lineEndX = Convert.ToSingle(connector.linex) / Convert.ToSingle(150) * targetDrawingPixelsWidth;
-                        float lineEndY = Convert.ToSingle(connector.linex) / Convert.ToSingle(75) * targetDrawingPixelsHeight;
+                        float lineEndY = Convert.ToSingle(connector.liney) / Convert.ToSingle(75) * targetDrawingPixelsHeight;
                         e.Graph.DrawLine(new PointF(connectorX, connectorY), new PointF(lineEndX, lineEndY),
 							Color.Black,0.5f);
 					}
@@ -1227,7 +1227,7 @@ namespace Melvirix
 					if (connector.drawline==true)
 					{
                         float lineEndX = Convert.ToSingle(connector.linex) / Convert.ToSingle(150) * targetDrawingPixelsWidth;
-                        float lineEndY = Convert.ToSingle(connector.linex) / Convert.ToSingle(75) * targetDrawingPixelsHeight;
+                        float lineEndY = Convert.ToSingle(connector.liney) / Convert.ToSingle(75) * targetDrawingPixelsHeight;
 						e.Graph.DrawLine(new PointF(connectorX + adjust.X1,connectorY + adjust.Y1),new PointF(lineEndX + adjust.X2, lineEndY + adjust.Y2),
 							Color.Black,0.5f);
 					}

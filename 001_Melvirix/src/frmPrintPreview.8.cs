@@ -15,8 +15,7 @@ namespace Melvirix
         {
             /// <summary>
             /// Maps each preview string id to text from the project translator. Ids without a case
-            /// here fall to the default and get an empty string, so a newly used caption stays
-            /// blank until a case is added.
+            /// here get the base localizer's text.
             /// </summary>
             public override string GetLocalizedString(PreviewStringId id)
             {
@@ -115,10 +114,8 @@ namespace Melvirix
                         return "[" + _projectSpace.translator.getString(328) + "]";
                     case PreviewStringId.CheckBoxFilter_CancelButton_Content:
                         return "[" + _projectSpace.translator.getString(329) + "]";
-                    // Every other id returns the empty string, and the base localizer is never
-                    // consulted.
                     default:
-                        return "";
+                        return base.GetLocalizedString(id);
                 }
             }
         }

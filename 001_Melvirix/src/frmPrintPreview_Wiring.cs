@@ -178,9 +178,11 @@ namespace Melvirix
 											// After a break, the new page starts at 0.75 unit
 											// down. centralOnNewLine makes the next unit draw the
 											// incoming connectors that pair with the outgoing
-											// ones.
+											// ones, and firstOnNewPage keeps it from also snaking
+											// lines over from the old page's last unit.
 											middleY = unit * 0.75f;
 											centralOnNewLine = true;
+											firstOnNewPage = true;
 										}
 										else
 										{
@@ -318,6 +320,7 @@ namespace Melvirix
 														this.pageBreak(e);
 														middleY = unit * 0.75f;
 														centralOnNewLine = true;
+														firstOnNewPage = true;
 													}
 													else
 													{
@@ -487,6 +490,7 @@ namespace Melvirix
 									this.pageBreak(e);
 									middleY = unit * 0.75f;
 									centralOnNewLine = true;
+									firstOnNewPage = true;
 								}
 								else
 								{
@@ -612,6 +616,7 @@ namespace Melvirix
 						this.pageBreak(e);
 						middleY = unit * 0.75f;
 						centralOnNewLine = true;
+						firstOnNewPage = true;
 					}
 					else
 					{

@@ -67,40 +67,51 @@ namespace Melvirix
 
             ArrayList alstMessages = new ArrayList();
 
-            // Throws if the file does not exist. Each line is handled on its own, not parsed as
-            // XML.
-            string[] peltetix_xml = System.IO.File.ReadAllLines(@"c:\peltetix.xml");
-
-            for (int i = peltetix_xml.GetLowerBound(0); i <= peltetix_xml.GetUpperBound(0); i++) 
+            // A missing file, or a tag value that is empty or not a number, is reported and
+            // nothing is run. Each line is handled on its own, not parsed as XML.
+            try
             {
-                string strTmp = peltetix_xml[i];
+                string[] peltetix_xml = System.IO.File.ReadAllLines(@"c:\peltetix.xml");
 
-                // Each tag must have its value on the same line. Matching ignores case, and the
-                // first matching branch wins.
-                if (strTmp.ToLower().Contains("<updaters>"))
+                for (int i = peltetix_xml.GetLowerBound(0); i <= peltetix_xml.GetUpperBound(0); i++) 
                 {
-                    // An empty or non-numeric value makes Convert.ToInt32 throw FormatException.
-                    int updatersExits = Convert.ToInt32(extractXMLValue(strTmp));
+                    string strTmp = peltetix_xml[i];
+
+                    // Each tag must have its value on the same line. Matching ignores case, and the
+                    // first matching branch wins.
+                    if (strTmp.ToLower().Contains("<updaters>"))
+                    {
+                        // An empty or non-numeric value makes Convert.ToInt32 throw FormatException.
+                        int updatersExits = Convert.ToInt32(extractXMLValue(strTmp));
+                    }
+                    else if (strTmp.ToLower().Contains("<item>"))
+                    {
+                        alstMessages.Add(extractXMLValue(strTmp));
+                    }
+                    else if (strTmp.ToLower().Contains("<current_major_version>"))
+                    {
+                        int peltetix_major_version = Convert.ToInt32(extractXMLValue(strTmp));
+                    }
+                    else if (strTmp.ToLower().Contains("<current_sub_version>"))
+                    {
+                        int peltetix_minor_version = Convert.ToInt32(extractXMLValue(strTmp));
+                    }
+                    else if (strTmp.ToLower().Contains("<current_revision>"))
+                    {
+                        int peltetix_build_version = Convert.ToInt32(extractXMLValue(strTmp));
+                    }
                 }
-                else if (strTmp.ToLower().Contains("<item>"))
-                {
-                    alstMessages.Add(extractXMLValue(strTmp));
-                }
-                else if (strTmp.ToLower().Contains("<current_major_version>"))
-                {
-                    int peltetix_major_version = Convert.ToInt32(extractXMLValue(strTmp));
-                }
-                else if (strTmp.ToLower().Contains("<current_sub_version>"))
-                {
-                    int peltetix_minor_version = Convert.ToInt32(extractXMLValue(strTmp));
-                }
-                else if (strTmp.ToLower().Contains("<current_revision>"))
-                {
-                    int peltetix_build_version = Convert.ToInt32(extractXMLValue(strTmp));
-                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error");
+                return;
             }
 
 
+            // The button stays off until both runs are done, so a click while they run cannot
+            // start more.
+            button1.Enabled = false;
             InstallerExecuteThread jmteee = new InstallerExecuteThread("C:\\Program Files\\Jasc Software Inc\\Paint Shop Pro 8\\Paint Shop Pro.exe");
             ThreadStart ts = new ThreadStart(jmteee.runThread);
             Thread t = new Thread(ts); t.Start();
@@ -133,6 +144,7 @@ namespace Melvirix
             }
 
             MessageBox.Show("Done 2");
+            button1.Enabled = true;
         }
 
         /// <summary>

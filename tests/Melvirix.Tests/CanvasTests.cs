@@ -144,6 +144,17 @@ namespace Melvirix.Tests
 		}
 
 		[Fact]
+		public void aMultiPipeControlKeepsItsDropAtOneThirdInsideItsOutline()
+		{
+			using (Melvirix.Classes.TPipingComponent pipe = new Melvirix.Classes.TPipingComponent(null))
+			{
+				pipe.PipeType = 1;
+				pipe.init();
+				Assert.True(pipe.Region.IsVisible(pipe.Width / 3, pipe.Height / 2));
+			}
+		}
+
+		[Fact]
 		public void aClickOnALengthOpensTheEditorWhichStoresAValidLengthAndRefusesTheOthers()
 		{
 			frmMain main = new frmMain();

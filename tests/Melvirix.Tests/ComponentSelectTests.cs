@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
@@ -142,7 +143,8 @@ namespace Melvirix.Tests
 			system.pipingComponents.Add(outdoor);
 			DataTable palette = system.palette.Tables["Palette"];
 			palette.Rows.Add(null, "Office", "5.6", "4.5", "", "FDT", "High", "FDT56KXE6F", 1, 0, 0, 1, 1, 1, 1000L, true, true);
-			palette.Rows.Add(null, "Store", "", "", "", "FDK", "High", "FDK22KXE6F", 1, 0, 0, 2, 1, 2, 2000L, true, false);
+			// a row without a RowType is read as an indoor row
+			palette.Rows.Add(null, "Store", "", "", "", "FDK", "High", "FDK22KXE6F", 1, 0, 0, 2, DBNull.Value, 2, 2000L, true, false);
 			TIndoor placed = new TIndoor();
 			placed.id = 2;
 			placed.parent = 1;

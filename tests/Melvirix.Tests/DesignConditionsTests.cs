@@ -1,3 +1,4 @@
+using System;
 using Melvirix;
 using Melvirix.Classes;
 using Xunit;
@@ -25,6 +26,8 @@ namespace Melvirix.Tests
 		[InlineData(19f, 50f, 10, "KXZP", 2, false, 0.574f)]
 		// R410A
 		[InlineData(20f, 44f, 10, "KXZ", 2, false, 0.8883f)]
+		// R410A between WB 24 and 26: 0.5 * (WB 24 at 30) + 0.5 * (WB 26 at 30)
+		[InlineData(25f, 30f, 10, "KXZ", 2, false, 1.21173f)]
 		// HP >= 8 on SuperLink I
 		[InlineData(24f, 30f, 10, "", 1, false, 1.2478f)]
 		// small units, cubic curves
@@ -55,6 +58,27 @@ namespace Melvirix.Tests
 		{
 			float expected = 0.5f * (-0.0113f * 40f + 1.4217f) + 0.5f * (-0.0126f * 40f + 1.4851f);
 			Assert.Equal(expected, TDesignConditions_KXZB.Cooling.GetCorrectionFactor(40f, 19.5f, 500f), 4);
+		}
+
+		[Theory]
+		// WB 19, size 800, 39 to 43
+		[InlineData(19f, 40f, 800f)]
+		// WB 22, size 735, 44 to 46
+		[InlineData(22f, 45f, 735f)]
+		// WB 24 and 26, sizes 735 and 800, 44 to 46
+		[InlineData(24f, 45f, 735f)]
+		[InlineData(26f, 45f, 800f)]
+		// WB 26, 22 to 32
+		[InlineData(26f, 30f, 224f)]
+		// WB 19, size 1000, 44 to 46
+		[InlineData(19f, 45f, 1000f)]
+		public void KxzbFactorsMeetEachWetBulbLineAndFallAsTheOutdoorWarms(float wb, float odb, float size)
+		{
+			float onLine = TDesignConditions_KXZB.Cooling.GetCorrectionFactor(odb, wb, size);
+			Assert.InRange(Math.Abs(TDesignConditions_KXZB.Cooling.GetCorrectionFactor(odb, wb - 0.001f, size) - onLine), 0f, 0.005f);
+			if (wb < 26)
+				Assert.InRange(Math.Abs(TDesignConditions_KXZB.Cooling.GetCorrectionFactor(odb, wb + 0.001f, size) - onLine), 0f, 0.005f);
+			Assert.True(TDesignConditions_KXZB.Cooling.GetCorrectionFactor(odb + 1, wb, size) < onLine);
 		}
 
 		[Fact]

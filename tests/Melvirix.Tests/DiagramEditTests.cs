@@ -280,8 +280,12 @@ namespace Melvirix.Tests
 			frmMain main = new frmMain();
 			TCanvas canvas = twoUnits(main);
 			TSystem system = canvas.system;
-			drive(delegate { typeof(TCanvas).GetMethod("TCanvas_MouseDoubleClick", inside).Invoke(canvas, new object[] { canvas, new MouseEventArgs(MouseButtons.Left, 2, 80, 80, 0) }); },
-				delegate (Form f) { control<NumericUpDown>(f, "nudOUAddress").Value = 5; control<Button>(f, "btnOk").PerformClick(); });
+			// a length refused earlier is left in the hidden editor; it has no say in the outdoor unit
+			((TextBox)typeof(TCanvas).GetField("tbEditDiagram", inside).GetValue(canvas)).Text = "95";
+			typeof(TCanvas).GetField("diagramEditObject", inside).SetValue(canvas, find(system, 3));
+			ArrayList captions = drive(delegate { typeof(TCanvas).GetMethod("TCanvas_MouseDoubleClick", inside).Invoke(canvas, new object[] { canvas, new MouseEventArgs(MouseButtons.Left, 2, 80, 80, 0) }); },
+				delegate (Form f) { control<NumericUpDown>(f, "nudOUAddress").Value = 5; control<Button>(f, "btnOk").PerformClick(); }, null);
+			Assert.Equal(1, captions.Count);
 			Assert.Equal(5, system.ouAddress);
 			Assert.False(system.autoPiping);
 			ArrayList systemItems = (ArrayList)typeof(frmMain).GetField("systemItems", inside).GetValue(main);

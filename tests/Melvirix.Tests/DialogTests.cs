@@ -51,6 +51,18 @@ namespace Melvirix.Tests
 		}
 
 		[Fact]
+		public void anUpdateWithoutItsVersionFileIsReportedAndRunsNothing()
+		{
+			using (frmUpdate form = new frmUpdate())
+			{
+				form.Show();
+				Button button = find<Button>(form, "button1");
+				Assert.Equal("Error", click(button));
+				Assert.True(button.Enabled);
+			}
+		}
+
+		[Fact]
 		public void wetBulbAndAbsoluteHumidityFollowThePsychrometricChart()
 		{
 			double absH;

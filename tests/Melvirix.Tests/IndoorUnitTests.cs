@@ -219,7 +219,7 @@ namespace Melvirix.Tests
 				Application.DoEvents();
 				find<TextBox>(frm, "tbTotalCooling").Text = "ten";
 				Assert.Equal("", find<Label>(frm, "lbReqCooling").Text);
-				Assert.Throws<FormatException>(() => find<Button>(frm, "btnOk").PerformClick());
+				Assert.Equal("Invalid Value", closeMessageBox(delegate { find<Button>(frm, "btnOk").PerformClick(); }));
 				Assert.Equal(3f, head.requiredTotalCapacity);
 				Assert.NotEqual(DialogResult.OK, frm.DialogResult);
 			}

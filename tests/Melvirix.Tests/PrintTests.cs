@@ -373,6 +373,8 @@ namespace Melvirix.Tests
 				Assert.Equal(first.Rect.X, continued.Rect.X, 1);
 				Assert.Equal(0.75f * unit + unit / 3 * 1.6f / 2.4f, continued.Rect.Y, 1);
 				Assert.Contains(linesOf(ps, 1), l => l.StartPoint.X == 0 && l.EndPoint.X == 6 && l.Color == Color.Black);
+				// and no control line is snaked over from the last unit of the page before
+				Assert.DoesNotContain(linesOf(ps, 1), l => l.StartPoint.X == 0.1f * unit && l.Color == Color.Red);
 				Assert.Contains(linesOf(ps, 0), l => l.EndPoint.X == 10.4f * unit + 6 && l.Color == Color.Red);
 			}
 			finally

@@ -185,7 +185,8 @@ namespace Melvirix.Classes
 
 			// Type 1 is clipped to a stepped outline so clicks and paint fall only on the pipe. At
 			// 106x73 the corners are
-			// (0,0),(53,0),(53,23),(106,23),(106,73),(45,73),(45,10),(0,10).
+			// (0,0),(53,0),(53,23),(106,23),(106,73),(35,73),(35,10),(0,10), so the drop drawn at
+			// one third of the width stays inside.
 			if (_pipeType == 1)
 			{
 				GraphicsPath gp;
@@ -200,8 +201,8 @@ namespace Melvirix.Classes
 							 new System.Drawing.Point(this.Width/2,this.Height-50),
 							 new System.Drawing.Point(this.Width, this.Height-50),
 							 new System.Drawing.Point(this.Width,this.Height),
-							 new System.Drawing.Point(45,this.Height),
-							 new System.Drawing.Point(45,10),
+							 new System.Drawing.Point(this.Width/3,this.Height),
+							 new System.Drawing.Point(this.Width/3,10),
 							 new System.Drawing.Point(0,10)};
 					gp.AddPolygon(pipe);
 					gp.CloseAllFigures();
