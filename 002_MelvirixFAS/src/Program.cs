@@ -148,7 +148,10 @@ namespace Melvirix.FAS
     internal static class Util
     {
         [DllImport("kernel32.dll", CharSet = CharSet.Auto)]
-        static extern uint FormatMessage(uint dwFlags, IntPtr lpSource, uint dwMessageId, uint dwLanguageId, ref String lpBuffer, int nSize, IntPtr[] Arguments);
+        static extern uint FormatMessage(uint dwFlags, IntPtr lpSource, uint dwMessageId, uint dwLanguageId, ref IntPtr lpBuffer, int nSize, IntPtr[] Arguments);
+
+        [DllImport("kernel32.dll")]
+        static extern IntPtr LocalFree(IntPtr hMem);
 
         [DllImport("kernel32.dll")]
         internal static extern uint GetLastError();
@@ -169,13 +172,17 @@ namespace Melvirix.FAS
             uint dwMessageId = errorCode;
             // Zero lets the system choose the message language.
             uint dwLanguageId = 0;
-            String lpBuffer = "";
+            // With FORMAT_MESSAGE_ALLOCATE_BUFFER the system allocates the text and hands back its
+            // address, which is read here and given back with LocalFree.
+            IntPtr lpBuffer = IntPtr.Zero;
             int nSize = 0x200; // Allocate buffer of 512 chars
             IntPtr[] arguments = null;
 
             FormatMessage(dwFlags, lpSource, dwMessageId, dwLanguageId, ref lpBuffer, nSize, arguments);
 
-            return lpBuffer.ToString();
+            String message = Marshal.PtrToStringAuto(lpBuffer) ?? "";
+            LocalFree(lpBuffer);
+            return message;
         }
     }
 }
