@@ -70,6 +70,14 @@ namespace Melvirix
             return Equals(objAsVal);
         }
 
+        /// <summary>
+        /// Follows Equals, so equal errors share a hash code.
+        /// </summary>
+        public override int GetHashCode()
+        {
+            return this.sortOrder.GetHashCode();
+        }
+
         public int SortByNameAscending(string name1, string name2)
         {
             return name1.CompareTo(name2);

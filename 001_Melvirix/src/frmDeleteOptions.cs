@@ -98,7 +98,32 @@ namespace Melvirix
                 {
                     if (unitsDownstream)
                     {
-                        frmDeleteBoth frm = new frmDeleteBoth();
+                        using (frmDeleteBoth frm = new frmDeleteBoth())
+                        {
+                            frm.projectSpace = projectSpace;
+                            if (frm.ShowDialog() == DialogResult.OK)
+                            {
+                                addToPalette = frm.addToPalette;
+                                DialogResult = DialogResult.OK;
+                                return;
+                            }
+                            else
+                            {
+                                DialogResult = DialogResult.Cancel;
+                                return;
+                            }
+                        }
+                    }
+                    DialogResult = DialogResult.OK;
+                    return;
+                }
+            }
+            else
+            {
+                if (unitsDownstream)
+                {
+                    using (frmDeleteBoth frm = new frmDeleteBoth())
+                    {
                         frm.projectSpace = projectSpace;
                         if (frm.ShowDialog() == DialogResult.OK)
                         {
@@ -111,27 +136,6 @@ namespace Melvirix
                             DialogResult = DialogResult.Cancel;
                             return;
                         }
-                    }
-                    DialogResult = DialogResult.OK;
-                    return;
-                }
-            }
-            else
-            {
-                if (unitsDownstream)
-                {
-                    frmDeleteBoth frm = new frmDeleteBoth();
-                    frm.projectSpace = projectSpace;
-                    if (frm.ShowDialog() == DialogResult.OK)
-                    {
-                        addToPalette = frm.addToPalette;
-                        DialogResult = DialogResult.OK;
-                        return;
-                    }
-                    else
-                    {
-                        DialogResult = DialogResult.Cancel;
-                        return;
                     }
                 }
                 DialogResult = DialogResult.OK;

@@ -394,6 +394,7 @@ namespace Melvirix {
 					activeProject.reBuild();
 					activeProject.updateStatus();
 				}
+				frmNewP.Dispose();
 
 				// The title is the project name, plus " (file)" once saved, plus the SuperLink
 				// version. An unsaved project "Office" on version 2 gives "Office  SuperLink II",

@@ -465,10 +465,13 @@ namespace Melvirix
                                     // getImageString concatenates as empty, so both cases request
                                     // ".bmp".
                                     newItem.compImage = TImages.getPaletteImage(ImageString + ".bmp");
+                                    // A pooled item keeps its handler, so it is taken off before it is added.
+                                    newItem.MouseDown -= new MouseEventHandler(this.item_MouseDown);
                                     newItem.MouseDown += new MouseEventHandler(this.item_MouseDown);
                                 }
                                 else
                                 {
+                                    palettePool.Add(newItem);
                                     break;
                                 }
 
@@ -610,7 +613,7 @@ namespace Melvirix
 
             try
             {
-                for (int i = 0; i <= _dsPalette.Tables["Palette"].Rows.Count; i++)      //loop for Rows count of Dataset
+                for (int i = 0; i < _dsPalette.Tables["Palette"].Rows.Count; i++)      //loop for Rows count of Dataset
                 {
                     dataRow = _dsPalette.Tables["Palette"].Rows[i];                     //getdataRow
 

@@ -203,9 +203,8 @@ namespace Melvirix
             {
                 ret = _genericTechItemPDF(e, model, fileType, ref fileCount, ref firstPage, paperWidth, paperHeight, pageAspect);
 
-                // The fallback only moves on when ret is false. Here that also happens when the
-                // sheet exists but was already printed, because the PDF path returns true only for
-                // a newly drawn page.
+                // The fallback only moves on when ret is false, that is when the sheet does not
+                // exist.
                 if (!ret)
                 {
                     string newModel = model.Replace("KXE6D", "KXE6B");
@@ -321,14 +320,15 @@ namespace Melvirix
 			}
 			if (System.IO.File.Exists(filepath))
 			{
+				// ret tells that the sheet exists, drawn now or already listed.
+				ret = true;
 				// Duplicates are keyed by file name only and kept in the form-level
 				// _documentPrintList, so a sheet appears once for the whole lifetime of that list.
 				if (!_documentPrintList.Contains(System.IO.Path.GetFileName(filepath)))
 				{
 					_documentPrintList.Add(System.IO.Path.GetFileName(filepath));
-					// ret and fileCount change only for a newly drawn sheet. A fileCount of 0 at
-					// the end is what triggers the "nothing to print" dialog.
-					ret = true;
+					// fileCount changes only for a newly drawn sheet. A fileCount of 0 at the end
+					// is what triggers the "nothing to print" dialog.
 					fileCount++;
 					if (!firstPage)
 						pageBreak(e);

@@ -65,6 +65,7 @@ namespace Melvirix
                     // The thumbnail is rendered at 200 pixels high, larger than the 80-unit
                     // target, so the scaled-down print stays sharp.
                     Image thumbP = myBitmapP.GetThumbnailImage(Convert.ToInt32(200 * ratioP), 200, callback1P, IntPtr.Zero);
+                    myBitmapP.Dispose();
 
                     // Destination rectangle
                     RectangleF destRect1P = new RectangleF(x - widthP * 1.25f, 0, widthP, 80);
@@ -262,6 +263,7 @@ namespace Melvirix
                     // The reference image only fixes the common baseline height (_tmpY) for all
                     // outdoor images. It is never drawn itself.
                     float ratio1 = Convert.ToSingle(image1.Height) / Convert.ToSingle(image1.Width);
+                    image1.Dispose();
                      
                     float _tmpY = _Y * ratio1;
 
@@ -959,7 +961,7 @@ namespace Melvirix
                             // The width is measured with one extra "X" to leave a gap between the
                             // name and the first warning icon.
                             offsetX = (Convert.ToSingle(com.X) / Convert.ToSingle(150) + 0.2f) * targetDrawingPixelsWidth +
-                                        e.Graph.MeasureString(((TRemoteController)com.ParentObject).slaveModel + "X").Width;
+                                        e.Graph.MeasureString((slaveModel != "" ? slaveModel : ((TRemoteController)com.ParentObject).slaveModel) + "X").Width;
                         }
                         if (((TRemoteController)(list[i] as TDrawingComponent2).ParentObject).slave_hotel == true)
                         {

@@ -391,6 +391,9 @@ namespace Melvirix
             // Thumbnails are taken 200 px high but drawn 50 high, keeping four times the
             // resolution. The width follows the aspect ratio, e.g. a 4:1 image gives 800x200.
             Image thumbB = img.GetThumbnailImage(Convert.ToInt32(200 * ratio), 200, tt, new System.IntPtr());
+            // The drawn thumbnail is a copy, so the pictures loaded from the file are let go.
+            img.Dispose();
+            img2.Dispose();
             e.Graph.DrawImage(thumbB, new RectangleF(0, 0, 50*ratio, 50), BorderSide.None, Color.White);
             // An empty path means there is no distributor logo. A file that cannot be loaded is
             // ignored, leaving only the company logo.
@@ -401,6 +404,8 @@ namespace Melvirix
             float height3 = 50 * ratio3;
             Bitmap img4 = new Bitmap(TImages.distributerLogo);
             Image thumbC = img4.GetThumbnailImage(Convert.ToInt32(200 * ratio3), 200, tt, new System.IntPtr());
+            img3.Dispose();
+            img4.Dispose();
             // Despite its name, height3 is the drawn width (50 * ratio3). The logo is
             // right-aligned with a 5% gap: a 400x100 logo has ratio 4 and is drawn 200x50 at page
             // width - 210.

@@ -542,6 +542,7 @@ namespace Melvirix.Classes
 				{
 					components.Dispose();
 				}
+				p.Dispose();
 			}
 			base.Dispose( disposing );
 		}
