@@ -43,11 +43,11 @@ namespace Melvirix.FAS
         public static void Main(string[] args)
         {
             //Application Startup Path
-            string adobeDir = Application.StartupPath;
+            string installDir = Application.StartupPath;
             //Create Windows Users Group File System Control
-            WellKnownSidType[] sidType = new[] { WellKnownSidType.BuiltinUsersSid };
+            WellKnownSidType[] sidTypes = new[] { WellKnownSidType.BuiltinUsersSid };
             // More well-known groups can be added to the array, and each one is tried on its own.
-            foreach (WellKnownSidType sid in sidType)
+            foreach (WellKnownSidType sid in sidTypes)
             {
                 Console.WriteLine(sid);
                 try
@@ -55,7 +55,7 @@ namespace Melvirix.FAS
                     // A null domain SID is accepted for built-in groups, since they need no domain
                     // part.
                     SecurityIdentifier securityAccount = new SecurityIdentifier(sid, null);
-                    SetAccessControl(securityAccount, adobeDir);
+                    SetAccessControl(securityAccount, installDir);
                 }
                 catch (Exception)
                 {
@@ -169,7 +169,6 @@ namespace Melvirix.FAS
 
             uint dwFlags = FORMAT_MESSAGE_ALLOCATE_BUFFER | FORMAT_MESSAGE_FROM_SYSTEM | FORMAT_MESSAGE_IGNORE_INSERTS;
             IntPtr lpSource = IntPtr.Zero;
-            uint dwMessageId = errorCode;
             // Zero lets the system choose the message language.
             uint dwLanguageId = 0;
             // With FORMAT_MESSAGE_ALLOCATE_BUFFER the system allocates the text and hands back its
@@ -178,7 +177,7 @@ namespace Melvirix.FAS
             int nSize = 0x200; // Allocate buffer of 512 chars
             IntPtr[] arguments = null;
 
-            FormatMessage(dwFlags, lpSource, dwMessageId, dwLanguageId, ref lpBuffer, nSize, arguments);
+            FormatMessage(dwFlags, lpSource, errorCode, dwLanguageId, ref lpBuffer, nSize, arguments);
 
             String message = Marshal.PtrToStringAuto(lpBuffer) ?? "";
             LocalFree(lpBuffer);
