@@ -385,7 +385,7 @@ namespace Melvirix
         /// 0x0114 is the Win32 WM_HSCROLL message. Vertical scroll messages (0x0115) are not
         /// matched and pass through.
         /// </summary>
-        private int SCROLL = 0x0114;
+        private int WM_HSCROLL = 0x0114;
         public ScrollFilter(Panel panel)
         {
             this.panel = panel;
@@ -393,7 +393,7 @@ namespace Melvirix
 
         public bool PreFilterMessage(ref Message m)
         {
-            if (m.Msg == SCROLL)
+            if (m.Msg == WM_HSCROLL)
             {
                 panel.Invalidate();
                 // Returning true removes the message from dispatch, so the scrolled control never

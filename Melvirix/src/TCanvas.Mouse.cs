@@ -365,7 +365,7 @@ namespace Melvirix
                 frm.canvas = this;
 
                 // These values are saved before the dialog so changes can be detected afterwards.
-                int savedOutdoorWattageCapacity = _system.ouAddress;
+                int savedOuAddress = _system.ouAddress;
                 int savedSuperLink = _system.superlink;
 
                 frm.system = _system;
@@ -406,7 +406,7 @@ namespace Melvirix
 
                     // Changing the address or superlink reinitialises the whole project and
                     // re-lists its systems, not just this canvas.
-                    if (savedOutdoorWattageCapacity != _system.ouAddress || savedSuperLink != _system.superlink)
+                    if (savedOuAddress != _system.ouAddress || savedSuperLink != _system.superlink)
                     {
                         _parentForm.initalizeProject(_system.project);
                         ((frmMain)_parentForm.ParentForm).enumSystems(_system.project);
@@ -447,27 +447,26 @@ namespace Melvirix
             else
             {
                 // double clicked elsewhere
-                Point h = new Point(e.X, e.Y);
                 // Lookup order is HRV hotspot first, then component, then pipe. Only the first hit
                 // is handled.
-                TCanvas.HRV_HotSpot hotSpot = this.hrvHotspotAtXY(h.X, h.Y);
+                TCanvas.HRV_HotSpot hotSpot = this.hrvHotspotAtXY(e.X, e.Y);
                 if (hotSpot != null)
                 {
                     this.HRV_Clicked(hotSpot.HRVUnit);
                 }
                 else
                 {
-                    TDrawingComponent2 component = this.componentAtXY(h.X, h.Y);
+                    TDrawingComponent2 component = this.componentAtXY(e.X, e.Y);
                     if (component != null)
                     {
                         this.TDrawingComponent_DoubleClick(component, e);
                     }
                     else
                     {
-                        TPipingComponent2 pi = this.pipeAtXY(h.X, h.Y);
-                        if (pi != null)
+                        TPipingComponent2 pipe = this.pipeAtXY(e.X, e.Y);
+                        if (pipe != null)
                         {
-                            this.TDrawingPipe_DoubleClick(pi, e);
+                            this.TDrawingPipe_DoubleClick(pipe, e);
                         }
                     }
                 }

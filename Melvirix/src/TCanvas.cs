@@ -59,7 +59,7 @@ namespace Melvirix
                                 // Only rows with RowType 1 are treated as cassettes. For these
                                 // rows, capacity, fan speed and room name are saved before the row
                                 // is deleted. Any other row type keeps order 0.
-                                if ((int)row["RowType"] == 1)
+                                if ((int)row["RowType"] == (int)TComponentType.indoor)
                                 {
                                     isCassette = true;
                                     order = (long)row["Order"];
@@ -228,7 +228,7 @@ namespace Melvirix
         {
             this.mnuInsertBranch.Text = _project.projectSpace.translator.getString(160);
             this.setIndoorUnitHeightsToolStripMenuItem.Text = _project.projectSpace.translator.getString(647);
-            this.mnuSelectDownstream.Text = _project.projectSpace.translator.getString(TCanvas.WM_NCLBUTTONDOWN);
+            this.mnuSelectDownstream.Text = _project.projectSpace.translator.getString(TranslatorKeys.SelectAllDownstream);
             // Setting indoor unit heights is enabled only when the first selected item is an
             // indoor unit.
             setIndoorUnitHeightsToolStripMenuItem.Enabled = false;
@@ -370,7 +370,7 @@ namespace Melvirix
             }
             catch (Exception exc)
             {
-                MessageBox.Show(exc.Message.ToString());
+                MessageBox.Show(exc.Message);
             }
 
         }
@@ -651,7 +651,7 @@ namespace Melvirix
                 }
                 // saveLength converts the entered value from display units into stored units
                 // before it is compared with the limits.
-                float nMainLen = _system.project.projectRegion.saveLength(Convert.ToSingle(tbEditDiagram.Text));
+                float newLength = _system.project.projectRegion.saveLength(Convert.ToSingle(tbEditDiagram.Text));
                 // Only the main pipe, whose parent is -1, has a main-pipe limit, and micro outdoor
                 // units skip it.
                 if (diagramEditObject.parent == -1)
@@ -659,7 +659,7 @@ namespace Melvirix
                     if(!_system.project.projectSpace.peltetixData.isOutdoorMicro(_system.ouModel))
                     {
                         float maxMainLen = _system.getMainPipeLengthForOU();
-                        if (nMainLen > maxMainLen)
+                        if (newLength > maxMainLen)
                         {
                             _project.projectSpace.translator.translateDialog(39, 97, System.Windows.Forms.MessageBoxButtons.OK,
                                 System.Windows.Forms.MessageBoxIcon.Error, _system.project.projectRegion.formatPipeLength(maxMainLen, true));
@@ -671,7 +671,7 @@ namespace Melvirix
                 float furthestLength = 0;
                 float maxTotalLength = _system.project.projectSpace.peltetixData.getOutdoorTotalPipeAllowance(_system.ouModel, _system.project.superLinkVersion, _system.isHighheadCondition);
                 float maxOutIn = _system.project.projectSpace.peltetixData.getOutdoorMaxOutdoorToIndoor(_system.ouModel);
-                furthestLength = _system.getFurthestLength(diagramEditObject.id, nMainLen);
+                furthestLength = _system.getFurthestLength(diagramEditObject.id, newLength);
                 if (furthestLength > maxOutIn)
                 {
                     _project.projectSpace.translator.translateDialog(111, 97, System.Windows.Forms.MessageBoxButtons.OK,
@@ -683,7 +683,7 @@ namespace Melvirix
                 {
                     float maxBranchLength = _system.project.projectSpace.peltetixData.getOutdoorMaxFirstBranchToIDU(_system.ouModel, _system.project.superLinkVersion);
                     bool hasBranchLength = false;
-                    furthestLength = _system.getFurthestLengthAfterFirstBranch(diagramEditObject.id, nMainLen, true, ref hasBranchLength);
+                    furthestLength = _system.getFurthestLengthAfterFirstBranch(diagramEditObject.id, newLength, true, ref hasBranchLength);
                     if (hasBranchLength)
                     {
                         if (furthestLength > maxBranchLength)
@@ -698,7 +698,7 @@ namespace Melvirix
                         if (_system.systemType() == "KX6" || _system.systemType() == "KXR6" || _system.project.superLinkVersion == 2)
                         {
                             bool hasMinBranchLength = false;
-                            float minFirstBranchLength = _system.getNearestLengthAfterFirstBranch(diagramEditObject.id, nMainLen, true, ref hasMinBranchLength);
+                            float minFirstBranchLength = _system.getNearestLengthAfterFirstBranch(diagramEditObject.id, newLength, true, ref hasMinBranchLength);
                             if (hasMinBranchLength)
                             {
                                 float checkBranchLength = furthestLength - minFirstBranchLength;
@@ -760,7 +760,7 @@ namespace Melvirix
 
                 // The total run is checked last, so the earlier limit messages take priority over
                 // it.
-                float totalRunLength = _system.getTotalPipeRun(nMainLen, diagramEditObject.id);
+                float totalRunLength = _system.getTotalPipeRun(newLength, diagramEditObject.id);
                 if (totalRunLength > maxTotalLength)
                 {
                     _project.projectSpace.translator.translateDialog(110, 97, System.Windows.Forms.MessageBoxButtons.OK,
@@ -848,8 +848,8 @@ namespace Melvirix
                         }
                         if (refrigerantSystemUsesKXrules)
                         {
-                            int houseHP = this._project.projectSpace.peltetixData.getOUHP(_system.ouModel); bool canProceed = true;
-                            RefreshKXCheck(this._project, _system, houseHP, ref canProceed);
+                            int outdoorHP = this._project.projectSpace.peltetixData.getOUHP(_system.ouModel); bool canProceed = true;
+                            RefreshKXCheck(this._project, _system, outdoorHP, ref canProceed);
                             if (canProceed == false)
                             {
                                 doesPassUnitControlCheck = false;
@@ -890,12 +890,6 @@ namespace Melvirix
         {
 
         }
-
-        /// <summary>
-        /// Window message sent to start dragging by the title bar. Its value also serves as the
-        /// translator id of the "Select All Downstream" menu text.
-        /// </summary>
-        public const int WM_NCLBUTTONDOWN = 0xA1;
 
         private TSystem _system;
         private TProject _project;
@@ -1877,7 +1871,7 @@ namespace Melvirix
         /// outdoor unit's own size for the main pipe, the size codes downstream otherwise), the
         /// user is asked whether to go on with the change.
         /// </summary>
-        private void RefreshKXCheck(TProject p, TSystem s, int houseHP, ref bool canProceed)
+        private void RefreshKXCheck(TProject p, TSystem s, int outdoorHP, ref bool canProceed)
         {
             TPELTETIXData peltetixData = p.projectSpace.peltetixData;
             for (int i = 0; i < s.pipingComponents.Count; i++)
@@ -1933,7 +1927,7 @@ namespace Melvirix
                 }
                 if ((preferredSuction.HasValue && preferredSuction.Value < neededSuction) || (preferredLiquid.HasValue && preferredLiquid.Value < neededLiquid))
                 {
-                    canProceed = p.projectSpace.translator.translateDialog(1310, 97, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, houseHP) == DialogResult.Yes;
+                    canProceed = p.projectSpace.translator.translateDialog(1310, 97, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, outdoorHP) == DialogResult.Yes;
                     return;
                 }
             }

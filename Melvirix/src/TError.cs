@@ -86,13 +86,13 @@ namespace Melvirix
         /// <summary>
         /// A null argument sorts before this error, as List.Sort expects.
         /// </summary>
-        public int CompareTo(TError compareSortOrder)
+        public int CompareTo(TError other)
         {
-            if (compareSortOrder == null)
+            if (other == null)
             {
                 return 1;
             }
-            return this.sortOrder.CompareTo(compareSortOrder.sortOrder);
+            return this.sortOrder.CompareTo(other.sortOrder);
         }
 
         public bool Equals(TError other)

@@ -7,5 +7,6 @@ namespace Melvirix
 	{
 		public const int NoPdfAvailable = 339;
 		public const int PopupHeaderNoPdfAvailable = 340;
+		public const int SelectAllDownstream = 161;
 	}
 }

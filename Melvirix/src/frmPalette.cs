@@ -367,7 +367,7 @@ namespace Melvirix
                                     var qty = 1;
                                     // Only RowType 1 rows set fan speed, quantity and required
                                     // capacities here. Other rows leave these unset.
-                                    if ((int)newItem.itemDataRow["RowType"] == 1)
+                                    if ((int)newItem.itemDataRow["RowType"] == (int)TComponentType.indoor)
                                     {
                                         if (newItem.itemDataRow["FanSpeed"] != System.DBNull.Value)
                                         {

@@ -457,7 +457,7 @@ namespace Melvirix.Classes
 				}
 				catch(Exception ee)
 				{
-					MessageBox.Show(ee.Message.ToString());
+					MessageBox.Show(ee.Message);
 				}
 			}
 			// Escape throws the typed text away and shows the label again.
