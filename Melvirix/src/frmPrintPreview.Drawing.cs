@@ -141,7 +141,7 @@ namespace Melvirix
                         printBarManager1.Bars[barCount].Text = _project.projectSpace.translator.getString(305);
 
                         BarButtonItem _btnSavePDF = new BarButtonItem();
-                        _btnSavePDF.ItemClick += new ItemClickEventHandler(this.barButtonItem1_ItemClick);
+                        _btnSavePDF.ItemClick += new ItemClickEventHandler(this.btnSavePDF_ItemClick);
                         _btnSavePDF.Glyph = TImages.PDF;
                         _btnSavePDF.Hint = _project.projectSpace.translator.getString(320);
 

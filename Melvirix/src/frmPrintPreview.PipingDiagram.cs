@@ -151,11 +151,11 @@ namespace Melvirix
                     // unit cell. Only the y value gets the page's top offset.
                     float connectorX = (Convert.ToSingle(connector.X) / Convert.ToSingle(150)) * targetDrawingPixelsWidth;
                     float connectorY = (Convert.ToSingle(connector.Y) / Convert.ToSingle(75)) * targetDrawingPixelsHeight + topOffset;
-					float a=(float)Math.PI/(float)180;
+					float a=(float)Math.PI/180;
                     // The mark radius is 7.2 grid units. Example: 7.2 / 150 * 133.3 is about 6.4
                     // page units.
                     float radius = (7.2f / Convert.ToSingle(150)) * targetDrawingPixelsWidth;
-					float step=(float)5;
+					float step=5;
 
                     // A connector exactly on the page edge is moved in by one radius so its circle
                     // is not cut off.
@@ -216,15 +216,15 @@ namespace Melvirix
                     }
 
                     // The layout positions depend only on cell width. Example: for a 133.3 cell,
-                    // _X = 6.7, _Y (the image width) = 46.7 and _Y2 = 13.3.
+                    // _X = 6.7, imageWidth = 46.7 and _Y2 = 13.3.
                     float _X = 0.05F * targetDrawingPixelsWidth; // X 
-                    float _Y = 0.35F * targetDrawingPixelsWidth; // Y 
+                    float imageWidth = 0.35F * targetDrawingPixelsWidth;
                     float _Y2 = 0.1F * targetDrawingPixelsWidth; // Y - offset 
 
                     System.Drawing.Image image2 = null;
                     System.Drawing.Image image3 = null;
-                    bool bLogo1 = true;
-                    bool bLogo2 = false;
+                    bool singleOutdoorUnit = true;
+                    bool hasUnitC = false;
 
                     System.Drawing.Image image;
                     // With no outdoor model entered, a default image is shown so the page still
@@ -237,14 +237,14 @@ namespace Melvirix
                     else if (printArray.system.project.projectSpace.peltetixData.isOutDoorCombination(printArray.system.ouModel) == true)
                     {
                         // A combination shows two or three unit images side by side and suppresses
-                        // the single-unit name printed at the origin. bLogo2 marks that a third
+                        // the single-unit name printed at the origin. hasUnitC marks that a third
                         // unit is present.
-                        bLogo1 = false;
+                        singleOutdoorUnit = false;
                         image = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, System.IO.Path.Combine("Images", printArray.system.project.projectSpace.peltetixData.getOutdoorAImage(printArray.system.ouModel) + ".bmp")));
                         image2 = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, System.IO.Path.Combine("Images", printArray.system.project.projectSpace.peltetixData.getOutdoorBImage(printArray.system.ouModel) + ".bmp")));
                         if (printArray.system.ouCominationModelC != "")
                         {
-                            bLogo2 = true;
+                            hasUnitC = true;
                             image3 = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, System.IO.Path.Combine("Images", printArray.system.project.projectSpace.peltetixData.getOutdoorCImage(printArray.system.ouModel) + ".bmp")));
                         }
                     }
@@ -260,20 +260,20 @@ namespace Melvirix
                     // proportions.
                     System.Drawing.Image image1 = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, System.IO.Path.Combine("Images", "514-680KXE4.bmp")));
  
-                    // The reference image only fixes the common baseline height (_tmpY) for all
+                    // The reference image only fixes the common baseline height (baselineHeight) for all
                     // outdoor images. It is never drawn itself.
                     float ratio1 = Convert.ToSingle(image1.Height) / Convert.ToSingle(image1.Width);
                     image1.Dispose();
                      
-                    float _tmpY = _Y * ratio1;
+                    float baselineHeight = imageWidth * ratio1;
 
                     float ratio = Convert.ToSingle(image.Height) / Convert.ToSingle(image.Width);
                     
-                    // Every outdoor image is drawn _Y wide and bottom-aligned to the reference
-                    // image: the top sits at _Y2 + (_tmpY - _Y * ratio). For example, with _Y =
-                    // 46.7, a reference ratio of 1.2 and an own ratio of 1.0, _tmpY is 56 and the
-                    // image starts 9.3 below _Y2, so all units share the baseline _Y2 + _tmpY.
-                    e.Graph.DrawImage(image, new RectangleF(_X + 0.05F * targetDrawingPixelsWidth + adjust.X1, _Y2 + (_tmpY - _Y * ratio) + adjust.Y1, _Y, _Y * ratio), BorderSide.None, Color.White);
+                    // Every outdoor image is drawn imageWidth wide and bottom-aligned to the reference
+                    // image: the top sits at _Y2 + (baselineHeight - imageWidth * ratio). For example, with imageWidth =
+                    // 46.7, a reference ratio of 1.2 and an own ratio of 1.0, baselineHeight is 56 and the
+                    // image starts 9.3 below _Y2, so all units share the baseline _Y2 + baselineHeight.
+                    e.Graph.DrawImage(image, new RectangleF(_X + 0.05F * targetDrawingPixelsWidth + adjust.X1, _Y2 + (baselineHeight - imageWidth * ratio) + adjust.Y1, imageWidth, imageWidth * ratio), BorderSide.None, Color.White);
 
                     if (image2 != null)
                     {
@@ -281,24 +281,24 @@ namespace Melvirix
                         // positions that follow use the ratio of the last image drawn (image3 if
                         // present, else image2), not that of image A.
                         ratio = Convert.ToSingle(image2.Height) / Convert.ToSingle(image2.Width);
-                        e.Graph.DrawImage(image2, new RectangleF(_X + 1.8F * targetDrawingPixelsWidth + adjust.X1, _Y2 + (_tmpY - _Y * ratio) + adjust.Y1, _Y, _Y * ratio), BorderSide.None, Color.White);
+                        e.Graph.DrawImage(image2, new RectangleF(_X + 1.8F * targetDrawingPixelsWidth + adjust.X1, _Y2 + (baselineHeight - imageWidth * ratio) + adjust.Y1, imageWidth, imageWidth * ratio), BorderSide.None, Color.White);
                     }
                     if (image3 != null)
                     {
                         ratio = Convert.ToSingle(image3.Height) / Convert.ToSingle(image3.Width);
-                        e.Graph.DrawImage(image3, new RectangleF(_X + 3.55F * targetDrawingPixelsWidth + adjust.X1, _Y2 + (_tmpY - _Y * ratio) + adjust.Y1, _Y, _Y * ratio), BorderSide.None, Color.White);
+                        e.Graph.DrawImage(image3, new RectangleF(_X + 3.55F * targetDrawingPixelsWidth + adjust.X1, _Y2 + (baselineHeight - imageWidth * ratio) + adjust.Y1, imageWidth, imageWidth * ratio), BorderSide.None, Color.White);
                     }
                     // The two parallel pipe runs sit 0.06 cells above and below the branch-kit
                     // line, so they read as two separate pipes.
                     float lineRatio = 0.06f;
                     // for pipework start at outdoor combination
-                    if (bLogo2 == true)
+                    if (hasUnitC == true)
                     {
                         // liquid A
-                        printLine(0, 0, _X + 0.75F * (_Y - _X), (_Y * ratio) + targetDrawingPixelsHeight * 0.6f + lineRatio * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight,
-                            2.68F * targetDrawingPixelsWidth, (_Y * ratio) + targetDrawingPixelsHeight * 0.6f + lineRatio * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight, e, 1f, Color.Black, adjust);
-                        printLine(0, 0, _X + 0.75F * (_Y - _X), (_Y * ratio) + targetDrawingPixelsHeight * 0.6f + lineRatio * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight,
-                            _X + 0.75F * (_Y - _X), _Y2 + _tmpY, e, 1, Color.Black, adjust);
+                        printLine(0, 0, _X + 0.75F * (imageWidth - _X), (imageWidth * ratio) + targetDrawingPixelsHeight * 0.6f + lineRatio * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight,
+                            2.68F * targetDrawingPixelsWidth, (imageWidth * ratio) + targetDrawingPixelsHeight * 0.6f + lineRatio * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight, e, 1f, Color.Black, adjust);
+                        printLine(0, 0, _X + 0.75F * (imageWidth - _X), (imageWidth * ratio) + targetDrawingPixelsHeight * 0.6f + lineRatio * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight,
+                            _X + 0.75F * (imageWidth - _X), _Y2 + baselineHeight, e, 1, Color.Black, adjust);
                         if (printArray.system.project.projectSpace.viewSettings.pipeSize)
                         {
                             // Two-pipe systems label suction and liquid; three-pipe systems add
@@ -318,7 +318,7 @@ namespace Melvirix
                                 strPipeSize = strSuction + ", " + strDischarge + ", " + strLiquid;
                             }
                             printText(2 * targetDrawingPixelsWidth + .02f * targetDrawingPixelsWidth,
-                                    (_Y * ratio) + targetDrawingPixelsHeight * .65f - .25f * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight, strPipeSize,
+                                    (imageWidth * ratio) + targetDrawingPixelsHeight * .65f - .25f * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight, strPipeSize,
                                     e, Color.Black, adjust);
                         }
 
@@ -326,15 +326,15 @@ namespace Melvirix
                         {
                             string strLength = printArray.system.project.projectRegion.formatPipeLength(printArray.system.Lb, true);
                             printText(2 * targetDrawingPixelsWidth + .02f * targetDrawingPixelsWidth,
-                                        (_Y * ratio) + targetDrawingPixelsHeight * .8f - .25f * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight, strLength,
+                                        (imageWidth * ratio) + targetDrawingPixelsHeight * .8f - .25f * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight, strLength,
                                         e, Color.Black, adjust);
                         }
 
                         //liquid B
-                        printLine(0, 0, 2 * targetDrawingPixelsWidth, (_Y * ratio) + targetDrawingPixelsHeight * 0.6f - lineRatio * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight,
-                            2.68F * targetDrawingPixelsWidth, (_Y * ratio) + targetDrawingPixelsHeight * 0.6f - lineRatio * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight, e, 1, adjust);
-                        printLine(0, 0, 2 * targetDrawingPixelsWidth, (_Y * ratio) + targetDrawingPixelsHeight * 0.6f - lineRatio * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight,
-                            2 * targetDrawingPixelsWidth, _Y2 + _tmpY, e, 1, Color.Black, adjust);
+                        printLine(0, 0, 2 * targetDrawingPixelsWidth, (imageWidth * ratio) + targetDrawingPixelsHeight * 0.6f - lineRatio * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight,
+                            2.68F * targetDrawingPixelsWidth, (imageWidth * ratio) + targetDrawingPixelsHeight * 0.6f - lineRatio * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight, e, 1, adjust);
+                        printLine(0, 0, 2 * targetDrawingPixelsWidth, (imageWidth * ratio) + targetDrawingPixelsHeight * 0.6f - lineRatio * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight,
+                            2 * targetDrawingPixelsWidth, _Y2 + baselineHeight, e, 1, Color.Black, adjust);
                         if (printArray.system.project.projectSpace.viewSettings.pipeSize)
                         {
                             string strPipeSize = "";
@@ -352,7 +352,7 @@ namespace Melvirix
                                 strPipeSize = strSuction + ", " + strDischarge + ", " + strLiquid;
                             }
                             printText(3.8F * targetDrawingPixelsWidth + .02f * targetDrawingPixelsWidth,
-                                       (_Y * ratio) + targetDrawingPixelsHeight * 0.6f - .45f * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight, strPipeSize,
+                                       (imageWidth * ratio) + targetDrawingPixelsHeight * 0.6f - .45f * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight, strPipeSize,
                                        e, Color.Black, adjust);
                         }
 
@@ -360,114 +360,114 @@ namespace Melvirix
                         {
                             string strLength = printArray.system.project.projectRegion.formatPipeLength(printArray.system.La, true);
                             printText(3.8F * targetDrawingPixelsWidth + .02f * targetDrawingPixelsWidth,
-                                       (_Y * ratio) + targetDrawingPixelsHeight * .61f - .25f * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight, strLength,
+                                       (imageWidth * ratio) + targetDrawingPixelsHeight * .61f - .25f * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight, strLength,
                                        e, Color.Black, adjust);
                         }
                         // branch kit B to C
-                        printLine(0, 0, 2.75F * targetDrawingPixelsWidth, (_Y * ratio) + targetDrawingPixelsHeight * 0.6f + 0.175f * targetDrawingPixelsHeight,
-                            3.58F * targetDrawingPixelsWidth + 0.25f * targetDrawingPixelsWidth, (_Y * ratio) + targetDrawingPixelsHeight * 0.6f + 0.175f * targetDrawingPixelsHeight, e, 1, Color.Black, adjust);
+                        printLine(0, 0, 2.75F * targetDrawingPixelsWidth, (imageWidth * ratio) + targetDrawingPixelsHeight * 0.6f + 0.175f * targetDrawingPixelsHeight,
+                            3.58F * targetDrawingPixelsWidth + 0.25f * targetDrawingPixelsWidth, (imageWidth * ratio) + targetDrawingPixelsHeight * 0.6f + 0.175f * targetDrawingPixelsHeight, e, 1, Color.Black, adjust);
 
                         // The branch kit is placed in cell units: x 2.75 cells, y converted back
                         // from page units by dividing by the cell height.
-                        printBackwardsBranchKit(2.75f, _Y * ratio / targetDrawingPixelsHeight + 0.6f + 0.175f, e, targetDrawingPixelsWidth, targetDrawingPixelsHeight, adjust);
+                        printBackwardsBranchKit(2.75f, imageWidth * ratio / targetDrawingPixelsHeight + 0.6f + 0.175f, e, targetDrawingPixelsWidth, targetDrawingPixelsHeight, adjust);
 
                         if (printArray.system.project.projectSpace.viewSettings.unitName)
                         {
                             printText(3.18F * targetDrawingPixelsWidth - .05F * targetDrawingPixelsWidth,
-                                (_Y * ratio) + 1.25F * targetDrawingPixelsHeight - .35F * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight, printArray.system.outdoorBranchKit, e, Color.Black, adjust);
+                                (imageWidth * ratio) + 1.25F * targetDrawingPixelsHeight - .35F * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight, printArray.system.outdoorBranchKit, e, Color.Black, adjust);
                         }
 
                         //branch kit B
                         printLine(0, 0, 3.5F * targetDrawingPixelsWidth,
-                            (_Y * ratio) + targetDrawingPixelsHeight * 0.9f + 0.175f * targetDrawingPixelsHeight,
+                            (imageWidth * ratio) + targetDrawingPixelsHeight * 0.9f + 0.175f * targetDrawingPixelsHeight,
                             3.75F * targetDrawingPixelsWidth + 0.05f * targetDrawingPixelsWidth,
-                            (_Y * ratio) + targetDrawingPixelsHeight * 0.9f, e, 1, Color.Black, adjust);
+                            (imageWidth * ratio) + targetDrawingPixelsHeight * 0.9f, e, 1, Color.Black, adjust);
                         //branch kit A
                         printLine(0, 0, 3.1F * targetDrawingPixelsWidth,
-                            (_Y * ratio) + targetDrawingPixelsHeight * 0.9f + 0.175f * targetDrawingPixelsHeight,
+                            (imageWidth * ratio) + targetDrawingPixelsHeight * 0.9f + 0.175f * targetDrawingPixelsHeight,
                             2.75F * targetDrawingPixelsWidth + 0.05f * targetDrawingPixelsWidth,
-                            (_Y * ratio) + targetDrawingPixelsHeight * 0.9f, e, 1, Color.Black, adjust);
+                            (imageWidth * ratio) + targetDrawingPixelsHeight * 0.9f, e, 1, Color.Black, adjust);
 
                         //branch kit B vertical line
                         printLine(0, 0, 4.5F * targetDrawingPixelsWidth,
-                            (_Y * ratio) + targetDrawingPixelsHeight * 1.2F + 0.175f * targetDrawingPixelsHeight,
+                            (imageWidth * ratio) + targetDrawingPixelsHeight * 1.2F + 0.175f * targetDrawingPixelsHeight,
                             4.5F * targetDrawingPixelsWidth,
-                            (_Y * ratio) + targetDrawingPixelsHeight * 0.6F + 0.175f * targetDrawingPixelsHeight, e, 1, Color.Black, adjust);
-                        printLine(0, 0, _X + 0.75F * (_Y - _X),
-                            (_Y * ratio) + targetDrawingPixelsHeight * 1.2F + 0.175f * targetDrawingPixelsHeight,
+                            (imageWidth * ratio) + targetDrawingPixelsHeight * 0.6F + 0.175f * targetDrawingPixelsHeight, e, 1, Color.Black, adjust);
+                        printLine(0, 0, _X + 0.75F * (imageWidth - _X),
+                            (imageWidth * ratio) + targetDrawingPixelsHeight * 1.2F + 0.175f * targetDrawingPixelsHeight,
                             4.5F * targetDrawingPixelsWidth,
-                            (_Y * ratio) + targetDrawingPixelsHeight * 1.2F + 0.175f * targetDrawingPixelsHeight, e, 1, Color.Black, adjust);
+                            (imageWidth * ratio) + targetDrawingPixelsHeight * 1.2F + 0.175f * targetDrawingPixelsHeight, e, 1, Color.Black, adjust);
 
                         //branch kit A vertical line
-                        printLine(0, 0, _X + 1.05f * (_Y - _X), _Y2 + _tmpY + 0.15F * targetDrawingPixelsHeight,
-                            2.25F * targetDrawingPixelsWidth, _Y2 + _tmpY + 0.15F * targetDrawingPixelsHeight, e, 1, Color.Black, adjust);
-                        printLine(0, 0, _X + 1.05f * (_Y - _X), _Y2 + _tmpY + 0.15F * targetDrawingPixelsHeight,
-                            _X + 1.05f * (_Y - _X), _Y2 + _tmpY, e, 1, Color.Black, adjust);
-                        printLine(0, 0, 2.15f * targetDrawingPixelsWidth, _Y2 + _tmpY + 0.15F * targetDrawingPixelsHeight,
-                            2.15f * targetDrawingPixelsWidth, _Y2 + _tmpY, e, 1, Color.Black, adjust);
+                        printLine(0, 0, _X + 1.05f * (imageWidth - _X), _Y2 + baselineHeight + 0.15F * targetDrawingPixelsHeight,
+                            2.25F * targetDrawingPixelsWidth, _Y2 + baselineHeight + 0.15F * targetDrawingPixelsHeight, e, 1, Color.Black, adjust);
+                        printLine(0, 0, _X + 1.05f * (imageWidth - _X), _Y2 + baselineHeight + 0.15F * targetDrawingPixelsHeight,
+                            _X + 1.05f * (imageWidth - _X), _Y2 + baselineHeight, e, 1, Color.Black, adjust);
+                        printLine(0, 0, 2.15f * targetDrawingPixelsWidth, _Y2 + baselineHeight + 0.15F * targetDrawingPixelsHeight,
+                            2.15f * targetDrawingPixelsWidth, _Y2 + baselineHeight, e, 1, Color.Black, adjust);
                         // Each label is centred horizontally on the midpoint of its pipe span by
                         // subtracting half its measured width.
                         float pointX;
                         float lengthx;
-                        pointX = _X + 1.05f * (_Y - _X) + (1.95f * targetDrawingPixelsWidth - (_X + 1.05f * (_Y - _X))) / 2;
+                        pointX = _X + 1.05f * (imageWidth - _X) + (1.95f * targetDrawingPixelsWidth - (_X + 1.05f * (imageWidth - _X))) / 2;
                         if (printArray.system.project.projectSpace.viewSettings.pipeSize)
                         {
                             string tmp = printArray.system.project.projectRegion.formatPipeDiameter(printArray.system.Lo2Diameter, true);
                             lengthx = e.Graph.MeasureString(tmp).Width;
-                            printText(pointX - lengthx / 2, _Y2 + _tmpY - .02F * targetDrawingPixelsHeight,
+                            printText(pointX - lengthx / 2, _Y2 + baselineHeight - .02F * targetDrawingPixelsHeight,
                                         tmp, e, Color.Black, adjust);
                         }
                         if (printArray.system.project.projectSpace.viewSettings.pipeLength)
                         {
                             string tmp = printArray.system.project.projectRegion.formatPipeLength(printArray.system.Lo2, true);
                             lengthx = e.Graph.MeasureString(tmp).Width;
-                            printText(pointX - lengthx / 2, _Y2 + _tmpY + .185F * targetDrawingPixelsHeight, tmp,
+                            printText(pointX - lengthx / 2, _Y2 + baselineHeight + .185F * targetDrawingPixelsHeight, tmp,
                                         e, Color.Black, adjust);
                         }
 
-                        printLine(0, 0, _X + 7f * (_Y - _X), _Y2 + _tmpY + 0.15F * targetDrawingPixelsHeight, 3.7F * targetDrawingPixelsWidth,
-                            _Y2 + _tmpY + 0.15F * targetDrawingPixelsHeight, e, 1, Color.Black, adjust);
-                        pointX = _X + 7.05F * (_Y - _X) + (1.95F * targetDrawingPixelsWidth - (_X + 1.05F * (_Y - _X))) / 2F;
+                        printLine(0, 0, _X + 7f * (imageWidth - _X), _Y2 + baselineHeight + 0.15F * targetDrawingPixelsHeight, 3.7F * targetDrawingPixelsWidth,
+                            _Y2 + baselineHeight + 0.15F * targetDrawingPixelsHeight, e, 1, Color.Black, adjust);
+                        pointX = _X + 7.05F * (imageWidth - _X) + (1.95F * targetDrawingPixelsWidth - (_X + 1.05F * (imageWidth - _X))) / 2F;
                         if (printArray.system.project.projectSpace.viewSettings.pipeSize)
                         {
                             string tmp = printArray.system.project.projectRegion.formatPipeDiameter(printArray.system.Lo1Diameter, true);
                             lengthx = e.Graph.MeasureString(tmp).Width;
-                            printText(pointX - lengthx / 2, _Y2 + _tmpY - .02F * targetDrawingPixelsHeight,
+                            printText(pointX - lengthx / 2, _Y2 + baselineHeight - .02F * targetDrawingPixelsHeight,
                                         tmp, e, Color.Black, adjust);
                         }
                         if (printArray.system.project.projectSpace.viewSettings.pipeLength)
                         {
                             string tmp = printArray.system.project.projectRegion.formatPipeLength(printArray.system.Lo1, true);
                             lengthx = e.Graph.MeasureString(tmp).Width;
-                            printText(pointX - lengthx / 2, _Y2 + _tmpY + .185F * targetDrawingPixelsHeight, tmp,
+                            printText(pointX - lengthx / 2, _Y2 + baselineHeight + .185F * targetDrawingPixelsHeight, tmp,
                                         e, Color.Black, adjust);
                         }
-                        printLine(0, 0, 3.7F * targetDrawingPixelsWidth, _Y2 + _tmpY + 0.15F * targetDrawingPixelsHeight,
-                            3.7F * targetDrawingPixelsWidth, _Y2 + _tmpY, e, 1, Color.Black, adjust);
+                        printLine(0, 0, 3.7F * targetDrawingPixelsWidth, _Y2 + baselineHeight + 0.15F * targetDrawingPixelsHeight,
+                            3.7F * targetDrawingPixelsWidth, _Y2 + baselineHeight, e, 1, Color.Black, adjust);
 
-                        pointX = _X + 5.00F * (_Y - _X) + (1.95F * targetDrawingPixelsWidth - (_X + 1.05F * (_Y - _X))) / 2F;
+                        pointX = _X + 5.00F * (imageWidth - _X) + (1.95F * targetDrawingPixelsWidth - (_X + 1.05F * (imageWidth - _X))) / 2F;
                         if (printArray.system.project.projectSpace.viewSettings.pipeSize)
                         {
                             string tmp = printArray.system.project.projectRegion.formatPipeDiameter(printArray.system.Lo3Diameter, true);
                             lengthx = e.Graph.MeasureString(tmp).Width;
-                            printText(pointX - lengthx / 2, _Y2 + _tmpY - .1F * targetDrawingPixelsHeight,
+                            printText(pointX - lengthx / 2, _Y2 + baselineHeight - .1F * targetDrawingPixelsHeight,
                                         tmp, e, Color.Black, adjust);
                         }
                         if (printArray.system.project.projectSpace.viewSettings.pipeLength)
                         {
                             string tmp = printArray.system.project.projectRegion.formatPipeLength(printArray.system.Lo3, true);
                             lengthx = e.Graph.MeasureString(tmp).Width;
-                            printText(pointX - lengthx / 2, _Y2 + _tmpY, tmp,
+                            printText(pointX - lengthx / 2, _Y2 + baselineHeight, tmp,
                                         e, Color.Black, adjust);
                         }
                         // branch kit C to D
-                        printLine(0, 0, 3.8F * targetDrawingPixelsWidth, (_Y * ratio) + targetDrawingPixelsHeight * 0.6f - lineRatio * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight,
-                            3.83F * targetDrawingPixelsWidth, (_Y * ratio) + targetDrawingPixelsHeight * 0.6f - lineRatio * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight, e, 1, Color.Black, adjust);
-                        printLine(0, 0, 3.8F * targetDrawingPixelsWidth, (_Y * ratio) + targetDrawingPixelsHeight * 0.6f - lineRatio * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight,
-                            3.8F * targetDrawingPixelsWidth, _Y2 + _tmpY, e, 1, Color.Black, adjust);
-                        printBackwardsBranchKit(3.9f, _Y * ratio / targetDrawingPixelsHeight + 0.6f + 0.175f, e, targetDrawingPixelsWidth, targetDrawingPixelsHeight, adjust);
-                        printLine(0, 0, 3.9F * targetDrawingPixelsWidth, (_Y * ratio) + targetDrawingPixelsHeight * 0.6f + 0.175f * targetDrawingPixelsHeight,
-                            (4.25F * targetDrawingPixelsWidth) + 0.25f * targetDrawingPixelsWidth, (_Y * ratio) + targetDrawingPixelsHeight * 0.6f + 0.175f * targetDrawingPixelsHeight, e, 1, Color.Black, adjust);
+                        printLine(0, 0, 3.8F * targetDrawingPixelsWidth, (imageWidth * ratio) + targetDrawingPixelsHeight * 0.6f - lineRatio * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight,
+                            3.83F * targetDrawingPixelsWidth, (imageWidth * ratio) + targetDrawingPixelsHeight * 0.6f - lineRatio * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight, e, 1, Color.Black, adjust);
+                        printLine(0, 0, 3.8F * targetDrawingPixelsWidth, (imageWidth * ratio) + targetDrawingPixelsHeight * 0.6f - lineRatio * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight,
+                            3.8F * targetDrawingPixelsWidth, _Y2 + baselineHeight, e, 1, Color.Black, adjust);
+                        printBackwardsBranchKit(3.9f, imageWidth * ratio / targetDrawingPixelsHeight + 0.6f + 0.175f, e, targetDrawingPixelsWidth, targetDrawingPixelsHeight, adjust);
+                        printLine(0, 0, 3.9F * targetDrawingPixelsWidth, (imageWidth * ratio) + targetDrawingPixelsHeight * 0.6f + 0.175f * targetDrawingPixelsHeight,
+                            (4.25F * targetDrawingPixelsWidth) + 0.25f * targetDrawingPixelsWidth, (imageWidth * ratio) + targetDrawingPixelsHeight * 0.6f + 0.175f * targetDrawingPixelsHeight, e, 1, Color.Black, adjust);
 
                         if (printArray.system.project.projectSpace.viewSettings.pipeSize)
                         {
@@ -485,14 +485,14 @@ namespace Melvirix
                                 string strLiquid = printArray.system.project.projectRegion.formatPipeDiameter(printArray.system.LcLiquid);
                                 strPipeSize = strSuction + ", " + strDischarge + ", " + strLiquid;
                             }
-                            printText(_X + 0.775f * (_Y - _X), (_Y * ratio) + targetDrawingPixelsHeight * .64f - .125f * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight, strPipeSize,
+                            printText(_X + 0.775f * (imageWidth - _X), (imageWidth * ratio) + targetDrawingPixelsHeight * .64f - .125f * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight, strPipeSize,
                                 e, Color.Black, adjust);
                         }
 
                         if (printArray.system.project.projectSpace.viewSettings.pipeLength)
                         {
                             string strLength = printArray.system.project.projectRegion.formatPipeLength(printArray.system.Lc, true);
-                            printText(_X + 0.775f * (_Y - _X), (_Y * ratio) + targetDrawingPixelsHeight * 0.6f + .085F * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight, strLength,
+                            printText(_X + 0.775f * (imageWidth - _X), (imageWidth * ratio) + targetDrawingPixelsHeight * 0.6f + .085F * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight, strLength,
                                 e, Color.Black, adjust);
                         }
 
@@ -513,23 +513,23 @@ namespace Melvirix
                                 string strLiquid = printArray.system.project.projectRegion.formatPipeDiameter(printArray.system.LdLiquid);
                                 strPipeSize = strSuction + ", " + strDischarge + ", " + strLiquid;
                             }
-                            printText(3.1f * targetDrawingPixelsWidth + .02f * targetDrawingPixelsWidth, (_Y * ratio) + targetDrawingPixelsHeight * .64f - .45f * targetDrawingPixelsHeight + 0.425f * targetDrawingPixelsHeight, strPipeSize,
+                            printText(3.1f * targetDrawingPixelsWidth + .02f * targetDrawingPixelsWidth, (imageWidth * ratio) + targetDrawingPixelsHeight * .64f - .45f * targetDrawingPixelsHeight + 0.425f * targetDrawingPixelsHeight, strPipeSize,
                                     e, Color.Black, adjust);
                         }
 
                         if (printArray.system.project.projectSpace.viewSettings.pipeLength)
                         {
                             string strLength = printArray.system.project.projectRegion.formatPipeLength(printArray.system.Ld, true);
-                            printText(3.1f * targetDrawingPixelsWidth + .02f * targetDrawingPixelsWidth, (_Y * ratio) + targetDrawingPixelsHeight * 0.6f - .25f * targetDrawingPixelsHeight + 0.425f * targetDrawingPixelsHeight, strLength,
+                            printText(3.1f * targetDrawingPixelsWidth + .02f * targetDrawingPixelsWidth, (imageWidth * ratio) + targetDrawingPixelsHeight * 0.6f - .25f * targetDrawingPixelsHeight + 0.425f * targetDrawingPixelsHeight, strLength,
                                     e, Color.Black, adjust);
                         }
                     }
-                    else if (!bLogo1)// for pipework start at indoor Unit
+                    else if (!singleOutdoorUnit)// for pipework start at indoor Unit
                     {
-                        printLine(0, 0, _X + 0.75F * (_Y - _X), (_Y * ratio) + targetDrawingPixelsHeight * 0.6f + lineRatio * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight,
-                            2.68F * targetDrawingPixelsWidth, (_Y * ratio) + targetDrawingPixelsHeight * 0.6f + lineRatio * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight, e, 1, Color.Black, adjust);
-                        printLine(0, 0, _X + 0.75F * (_Y - _X), (_Y * ratio) + targetDrawingPixelsHeight * 0.6f + lineRatio * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight,
-                            _X + 0.75F * (_Y - _X), _Y2 + _tmpY, e, 1, Color.Black, adjust);
+                        printLine(0, 0, _X + 0.75F * (imageWidth - _X), (imageWidth * ratio) + targetDrawingPixelsHeight * 0.6f + lineRatio * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight,
+                            2.68F * targetDrawingPixelsWidth, (imageWidth * ratio) + targetDrawingPixelsHeight * 0.6f + lineRatio * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight, e, 1, Color.Black, adjust);
+                        printLine(0, 0, _X + 0.75F * (imageWidth - _X), (imageWidth * ratio) + targetDrawingPixelsHeight * 0.6f + lineRatio * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight,
+                            _X + 0.75F * (imageWidth - _X), _Y2 + baselineHeight, e, 1, Color.Black, adjust);
                         if (printArray.system.project.projectSpace.viewSettings.pipeSize)
                         {
                             string strPipeSize = "";
@@ -547,21 +547,21 @@ namespace Melvirix
                                 strPipeSize = strSuction + ", " + strDischarge + ", " + strLiquid;
                             }
                             printText(2.1f * targetDrawingPixelsWidth + .02f * targetDrawingPixelsWidth,
-                                        (_Y * ratio) + targetDrawingPixelsHeight * .6f - .45f * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight, strPipeSize,
+                                        (imageWidth * ratio) + targetDrawingPixelsHeight * .6f - .45f * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight, strPipeSize,
                                         e, Color.Black, adjust);
                         }
 
                         if (printArray.system.project.projectSpace.viewSettings.pipeLength)
                         {
                             string strLength = printArray.system.project.projectRegion.formatPipeLength(printArray.system.Lb, true);
-                            printText(_X + 0.775F * (_Y - _X), (_Y * ratio) + targetDrawingPixelsHeight * 0.6f + .085F * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight, strLength,
+                            printText(_X + 0.775F * (imageWidth - _X), (imageWidth * ratio) + targetDrawingPixelsHeight * 0.6f + .085F * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight, strLength,
                                         e, Color.Black, adjust);
                         }
 
                         //liquid A
-                        printLine(0, 0, 2.1F * targetDrawingPixelsWidth, (_Y * ratio) + targetDrawingPixelsHeight * 0.6f - lineRatio * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight, 2.68F * targetDrawingPixelsWidth, (_Y * ratio) + targetDrawingPixelsHeight * 0.6f - lineRatio * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight, e, 1, Color.Black, adjust);
-                        printLine(0, 0, 2.1F * targetDrawingPixelsWidth, (_Y * ratio) + targetDrawingPixelsHeight * 0.6f - lineRatio * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight,
-                            2.1f * targetDrawingPixelsWidth, _Y2 + _tmpY, e, 1, Color.Black, adjust);
+                        printLine(0, 0, 2.1F * targetDrawingPixelsWidth, (imageWidth * ratio) + targetDrawingPixelsHeight * 0.6f - lineRatio * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight, 2.68F * targetDrawingPixelsWidth, (imageWidth * ratio) + targetDrawingPixelsHeight * 0.6f - lineRatio * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight, e, 1, Color.Black, adjust);
+                        printLine(0, 0, 2.1F * targetDrawingPixelsWidth, (imageWidth * ratio) + targetDrawingPixelsHeight * 0.6f - lineRatio * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight,
+                            2.1f * targetDrawingPixelsWidth, _Y2 + baselineHeight, e, 1, Color.Black, adjust);
                         if (printArray.system.project.projectSpace.viewSettings.pipeSize)
                         {
                             string strPipeSize = "";
@@ -578,7 +578,7 @@ namespace Melvirix
                                 string strLiquid = printArray.system.project.projectRegion.formatPipeDiameter(printArray.system.LaLiquid);
                                 strPipeSize = strSuction + ", " + strDischarge + ", " + strLiquid;
                             }
-                            printText(_X + 0.775F * (_Y - _X), (_Y * ratio) + targetDrawingPixelsHeight * .6F - .125f * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight,
+                            printText(_X + 0.775F * (imageWidth - _X), (imageWidth * ratio) + targetDrawingPixelsHeight * .6F - .125f * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight,
                                         strPipeSize, e, Color.Black, adjust);
                         }
 
@@ -586,54 +586,54 @@ namespace Melvirix
                         {
                             string strLength = printArray.system.project.projectRegion.formatPipeLength(printArray.system.La, true);
                             printText(2.1f * targetDrawingPixelsWidth + .02f * targetDrawingPixelsWidth,
-                                        (_Y * ratio) + targetDrawingPixelsHeight * .6F - .25f * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight, strLength,
+                                        (imageWidth * ratio) + targetDrawingPixelsHeight * .6F - .25f * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight, strLength,
                                         e, Color.Black, adjust);
                         }
 
                         //branch kit A
-                        printLine(0, 0, 3f * targetDrawingPixelsWidth - 5, (_Y * ratio) + targetDrawingPixelsHeight * 0.6f + 0.175f * targetDrawingPixelsHeight,
-                            2.5f * targetDrawingPixelsWidth + 0.25f * targetDrawingPixelsWidth, (_Y * ratio) + targetDrawingPixelsHeight * 0.6f + 0.175f * targetDrawingPixelsHeight, e, 1, Color.Black, adjust);
+                        printLine(0, 0, 3f * targetDrawingPixelsWidth - 5, (imageWidth * ratio) + targetDrawingPixelsHeight * 0.6f + 0.175f * targetDrawingPixelsHeight,
+                            2.5f * targetDrawingPixelsWidth + 0.25f * targetDrawingPixelsWidth, (imageWidth * ratio) + targetDrawingPixelsHeight * 0.6f + 0.175f * targetDrawingPixelsHeight, e, 1, Color.Black, adjust);
 
-                        printBackwardsBranchKit(2.75f, _Y * ratio / targetDrawingPixelsHeight + 0.6f + 0.175f, e, targetDrawingPixelsWidth, targetDrawingPixelsHeight, adjust);
+                        printBackwardsBranchKit(2.75f, imageWidth * ratio / targetDrawingPixelsHeight + 0.6f + 0.175f, e, targetDrawingPixelsWidth, targetDrawingPixelsHeight, adjust);
 
                         if (printArray.system.project.projectSpace.viewSettings.unitName)
                         {
                             printText(2.75F * targetDrawingPixelsWidth - .05F * targetDrawingPixelsWidth,
-                                (_Y * ratio) + .6F * targetDrawingPixelsHeight - .35F * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight, printArray.system.outdoorBranchKit, e, Color.Black, adjust);
+                                (imageWidth * ratio) + .6F * targetDrawingPixelsHeight - .35F * targetDrawingPixelsHeight + 0.175f * targetDrawingPixelsHeight, printArray.system.outdoorBranchKit, e, Color.Black, adjust);
                         }
 
-                        printLine(0, 0, 3f * targetDrawingPixelsWidth - 5, (_Y * ratio) + targetDrawingPixelsHeight * 1.2f + 0.175f * targetDrawingPixelsHeight, 3f * targetDrawingPixelsWidth - 5, (_Y * ratio) + targetDrawingPixelsHeight * 0.6f + 0.175f * targetDrawingPixelsHeight, e, 1, Color.Black, adjust);
-                        printLine(0, 0, _X + 0.75F * (_Y - _X), (_Y * ratio) + targetDrawingPixelsHeight * 1.2f + 0.175f * targetDrawingPixelsHeight, 3f * targetDrawingPixelsWidth - 5, (_Y * ratio) + targetDrawingPixelsHeight * 1.2f + 0.175f * targetDrawingPixelsHeight, e, 1, Color.Black, adjust);
+                        printLine(0, 0, 3f * targetDrawingPixelsWidth - 5, (imageWidth * ratio) + targetDrawingPixelsHeight * 1.2f + 0.175f * targetDrawingPixelsHeight, 3f * targetDrawingPixelsWidth - 5, (imageWidth * ratio) + targetDrawingPixelsHeight * 0.6f + 0.175f * targetDrawingPixelsHeight, e, 1, Color.Black, adjust);
+                        printLine(0, 0, _X + 0.75F * (imageWidth - _X), (imageWidth * ratio) + targetDrawingPixelsHeight * 1.2f + 0.175f * targetDrawingPixelsHeight, 3f * targetDrawingPixelsWidth - 5, (imageWidth * ratio) + targetDrawingPixelsHeight * 1.2f + 0.175f * targetDrawingPixelsHeight, e, 1, Color.Black, adjust);
 
                         //branch kit B vertical line
-                        printLine(0, 0, _X + 1.05f * (_Y - _X), _Y2 + _tmpY + 0.15F * targetDrawingPixelsHeight,
-                            1.95f * targetDrawingPixelsWidth, _Y2 + _tmpY + 0.15F * targetDrawingPixelsHeight, e, 1, Color.Black, adjust);
-                        printLine(0, 0, _X + 1.05f * (_Y - _X), _Y2 + _tmpY + 0.15F * targetDrawingPixelsHeight,
-                            _X + 1.05f * (_Y - _X), _Y2 + _tmpY, e, 1, Color.Black, adjust);
-                        printLine(0, 0, 1.95f * targetDrawingPixelsWidth, _Y2 + _tmpY + 0.15F * targetDrawingPixelsHeight,
-                                1.95f * targetDrawingPixelsWidth, _Y2 + _tmpY, e, 1, Color.Black, adjust);
+                        printLine(0, 0, _X + 1.05f * (imageWidth - _X), _Y2 + baselineHeight + 0.15F * targetDrawingPixelsHeight,
+                            1.95f * targetDrawingPixelsWidth, _Y2 + baselineHeight + 0.15F * targetDrawingPixelsHeight, e, 1, Color.Black, adjust);
+                        printLine(0, 0, _X + 1.05f * (imageWidth - _X), _Y2 + baselineHeight + 0.15F * targetDrawingPixelsHeight,
+                            _X + 1.05f * (imageWidth - _X), _Y2 + baselineHeight, e, 1, Color.Black, adjust);
+                        printLine(0, 0, 1.95f * targetDrawingPixelsWidth, _Y2 + baselineHeight + 0.15F * targetDrawingPixelsHeight,
+                                1.95f * targetDrawingPixelsWidth, _Y2 + baselineHeight, e, 1, Color.Black, adjust);
 
                         float pointX;
                         float lengthx;
-                        pointX = _X + 1.05F * (_Y - _X) + (1.95F * targetDrawingPixelsWidth - (_X + 1.05F * (_Y - _X))) / 2F;
+                        pointX = _X + 1.05F * (imageWidth - _X) + (1.95F * targetDrawingPixelsWidth - (_X + 1.05F * (imageWidth - _X))) / 2F;
                         if (printArray.system.project.projectSpace.viewSettings.pipeSize)
                         {
                             string tmp = printArray.system.project.projectRegion.formatPipeDiameter(printArray.system.Lo1Diameter, true);
                             lengthx = e.Graph.MeasureString(tmp).Width;
-                            printText(pointX - lengthx / 2, _Y2 + _tmpY - .02F * targetDrawingPixelsHeight,
+                            printText(pointX - lengthx / 2, _Y2 + baselineHeight - .02F * targetDrawingPixelsHeight,
                                         tmp, e, Color.Black, adjust);
                         }
                         if (printArray.system.project.projectSpace.viewSettings.pipeLength)
                         {
                             string tmp = printArray.system.project.projectRegion.formatPipeLength(printArray.system.Lo1, true);
                             lengthx = e.Graph.MeasureString(tmp).Width;
-                            printText(pointX - lengthx / 2, _Y2 + _tmpY + .185F * targetDrawingPixelsHeight, tmp,
+                            printText(pointX - lengthx / 2, _Y2 + baselineHeight + .185F * targetDrawingPixelsHeight, tmp,
                                         e, Color.Black, adjust);
                         }
                     }
                     // A single outdoor unit gets its model name at the top-left. The component is
                     // attached at the top of its image's baseline.
-                    if (bLogo1 == true)
+                    if (singleOutdoorUnit == true)
                     {
                         // display name of device
                         if (printArray.system.project.projectSpace.viewSettings.unitName && printArray.system.ouModel != null
@@ -641,20 +641,20 @@ namespace Melvirix
                         {
                             printText(0, 0, printArray.system.ouModel, e, Color.Black, adjust);
                         }
-                        printItem(((TDrawingComponent2)list[i]), e, targetDrawingPixelsWidth, targetDrawingPixelsHeight, _X + 0.75F * (_Y - _X), _Y2 + _tmpY, true, pageNumber, false, printArray.system, printArray, showCautions, adjust);
+                        printItem(((TDrawingComponent2)list[i]), e, targetDrawingPixelsWidth, targetDrawingPixelsHeight, _X + 0.75F * (imageWidth - _X), _Y2 + baselineHeight, true, pageNumber, false, printArray.system, printArray, showCautions, adjust);
                     }
                     else
                     {
                         
                         // Combinations attach the indoor pipework at the lower collector line (1.2
                         // cells down), not at the image baseline.
-                        printItem(((TDrawingComponent2)list[i]), e, targetDrawingPixelsWidth, targetDrawingPixelsHeight, _X + 0.75F * (_Y - _X), (_Y * ratio) + targetDrawingPixelsHeight * 1.2f + 0.175f * targetDrawingPixelsHeight, true, pageNumber, false, printArray.system, printArray, showCautions, adjust);
+                        printItem(((TDrawingComponent2)list[i]), e, targetDrawingPixelsWidth, targetDrawingPixelsHeight, _X + 0.75F * (imageWidth - _X), (imageWidth * ratio) + targetDrawingPixelsHeight * 1.2f + 0.175f * targetDrawingPixelsHeight, true, pageNumber, false, printArray.system, printArray, showCautions, adjust);
 
                         if (printArray.system.project.projectSpace.viewSettings.unitName)
                         {
                             printText(0, 0, printArray.system.ouCominationModelA, e, Color.Black, adjust);
                             printText(_X + 1.8F * targetDrawingPixelsWidth, 0, printArray.system.ouCominationModelB, e, Color.Black, adjust);
-                            if (bLogo2 == true)
+                            if (hasUnitC == true)
                             {
                                 printText(_X + 3.5F * targetDrawingPixelsWidth, 0, printArray.system.ouCominationModelC, e, Color.Black, adjust);
                             }
@@ -684,11 +684,11 @@ namespace Melvirix
                         float cautionSize = ((0.225F * targetDrawingPixelsWidth) / 2.5F);
 
 
-                        float _XX = _Y + targetDrawingPixelsHeight * 0.35F;
+                        float _XX = imageWidth + targetDrawingPixelsHeight * 0.35F;
                         float _XX1 = _XX + 1.75F * targetDrawingPixelsWidth;
                         float _XX2 = _XX + 3.5F * targetDrawingPixelsWidth;
 
-                        float _YY = (_Y * ratio) - targetDrawingPixelsHeight * .1F + adjust.Y1;
+                        float _YY = (imageWidth * ratio) - targetDrawingPixelsHeight * .1F + adjust.Y1;
 
                         // The capacity checks form an else-if chain, so at most one capacity icon
                         // is shown, and the first matching condition wins. The order of the
@@ -699,7 +699,7 @@ namespace Melvirix
                             e.Graph.DrawImage(TImages.WarningCapacity,
                                         new RectangleF(_XX, _YY, cautionSize, cautionSize),
                                         BorderSide.None, Color.Transparent);
-                            if (bLogo1 == false)
+                            if (singleOutdoorUnit == false)
                             {
                                 e.Graph.DrawImage(TImages.WarningCapacity,
                                             new RectangleF(_XX1, _YY, cautionSize, cautionSize), 
@@ -715,7 +715,7 @@ namespace Melvirix
                             e.Graph.DrawImage(TImages.WarningCapacity,
                                         new RectangleF(_XX, _YY, cautionSize, cautionSize), 
                                         BorderSide.None, Color.Transparent);
-                            if (bLogo1 == false)
+                            if (singleOutdoorUnit == false)
                             {
                                 e.Graph.DrawImage(TImages.WarningCapacity,
                                             new RectangleF(_XX1, _YY, cautionSize, cautionSize), 
@@ -730,13 +730,13 @@ namespace Melvirix
                             e.Graph.DrawImage(TImages.WarningCapacity,
                                         new RectangleF(_XX, _YY, cautionSize, cautionSize),
                                         BorderSide.None, Color.Transparent);
-                            if (bLogo1 == false)
+                            if (singleOutdoorUnit == false)
                             {
                                 e.Graph.DrawImage(TImages.WarningCapacity,
                                             new RectangleF(_XX1, _YY, cautionSize, cautionSize), 
                                             BorderSide.None, Color.Transparent);
                             }
-                            if (bLogo2 == true)
+                            if (hasUnitC == true)
                             {
                                 e.Graph.DrawImage(TImages.WarningCapacity,
                                             new RectangleF(_XX2, _YY, cautionSize, cautionSize), 
@@ -753,7 +753,7 @@ namespace Melvirix
                             e.Graph.DrawImage(TImages.WarningCapacity,
                                         new RectangleF(_XX, _YY, cautionSize, cautionSize), 
                                         BorderSide.None, Color.Transparent);
-                            if (bLogo1 == false)
+                            if (singleOutdoorUnit == false)
                             {
                                 e.Graph.DrawImage(TImages.WarningCapacity,
                                             new RectangleF(_XX1, _YY, cautionSize, cautionSize), 
@@ -769,7 +769,7 @@ namespace Melvirix
                             e.Graph.DrawImage(TImages.WarningCapacity,
                                         new RectangleF(_XX, _YY, cautionSize, cautionSize), 
                                         BorderSide.None, Color.Transparent);
-                            if (bLogo1 == false)
+                            if (singleOutdoorUnit == false)
                             {
                                 e.Graph.DrawImage(TImages.WarningCapacity,
                                             new RectangleF(_XX1, _YY, cautionSize, cautionSize), 
@@ -786,7 +786,7 @@ namespace Melvirix
                             e.Graph.DrawImage(TImages.WarningCapacity,
                                         new RectangleF(_XX, _YY, cautionSize, cautionSize), 
                                         BorderSide.None, Color.Transparent);
-                            if (bLogo1 == false)
+                            if (singleOutdoorUnit == false)
                             {
                                 e.Graph.DrawImage(TImages.WarningCapacity,
                                             new RectangleF(_XX1, _YY, cautionSize, cautionSize), 
@@ -802,13 +802,13 @@ namespace Melvirix
                             e.Graph.DrawImage(TImages.WarningCapacity,
                                         new RectangleF(_XX, _YY, cautionSize, cautionSize), 
                                         BorderSide.None, Color.Transparent);
-                            if (bLogo1 == false)
+                            if (singleOutdoorUnit == false)
                             {
                                 e.Graph.DrawImage(TImages.WarningCapacity,
                                             new RectangleF(_XX1, _YY, cautionSize, cautionSize), 
                                             BorderSide.None, Color.Transparent);
                             }
-                            if (bLogo2 == true)
+                            if (hasUnitC == true)
                             {
                                 e.Graph.DrawImage(TImages.WarningCapacity,
                                             new RectangleF(_XX2, _YY, cautionSize, cautionSize), 
@@ -836,7 +836,7 @@ namespace Melvirix
                             e.Graph.DrawImage(TImages.WarningAddress,
                                         new RectangleF(_XX, _YY, cautionSize, cautionSize), 
                                         BorderSide.None, Color.Transparent);
-                            if (bLogo1 == false)
+                            if (singleOutdoorUnit == false)
                             {
                                 e.Graph.DrawImage(TImages.WarningAddress,
                                             new RectangleF(_XX1, _YY, cautionSize, cautionSize),
@@ -850,7 +850,7 @@ namespace Melvirix
                             e.Graph.DrawImage(TImages.WarningAddress,
                                         new RectangleF(_XX, _YY, cautionSize, cautionSize), 
                                         BorderSide.None, Color.Transparent);
-                            if (bLogo1 == false)
+                            if (singleOutdoorUnit == false)
                             {
                                 e.Graph.DrawImage(TImages.WarningAddress,
                                             new RectangleF(_XX1, _YY, cautionSize, cautionSize),
@@ -868,7 +868,7 @@ namespace Melvirix
                             e.Graph.DrawImage(TImages.WarningLength,
                                         new RectangleF(_XX, _YY, cautionSize, cautionSize), 
                                         BorderSide.None, Color.Transparent);
-                            if (bLogo1 == false)
+                            if (singleOutdoorUnit == false)
                             {
                                 e.Graph.DrawImage(TImages.WarningLength,
                                             new RectangleF(_XX1, _YY, cautionSize, cautionSize), 
@@ -881,7 +881,7 @@ namespace Melvirix
                             e.Graph.DrawImage(TImages.WarningLength,
                                         new RectangleF(_XX, _YY, cautionSize, cautionSize), 
                                         BorderSide.None, Color.Transparent);
-                            if (bLogo1 == false)
+                            if (singleOutdoorUnit == false)
                             {
                                 e.Graph.DrawImage(TImages.WarningLength,
                                             new RectangleF(_XX1, _YY, cautionSize, cautionSize), 
@@ -900,11 +900,11 @@ namespace Melvirix
                     !((list[i] as TDrawingComponent2).ParentObject is TRemoteControllerFreeEnd))
                 {
                     float _X = 0.05F * targetDrawingPixelsWidth; // X 
-                    float _Y = 0.35F * targetDrawingPixelsWidth; // Y 
+                    float imageWidth = 0.35F * targetDrawingPixelsWidth;
                     float _Y2 = 0.5F * targetDrawingPixelsWidth; // Y - offset 
 
                     printItem(((TDrawingComponent2)list[i]), e, targetDrawingPixelsWidth, targetDrawingPixelsHeight,
-                        _X + 0.75F * (_Y - _X), _Y2, true, pageNumber, false, printArray.system, printArray, showCautions, adjust);
+                        _X + 0.75F * (imageWidth - _X), _Y2, true, pageNumber, false, printArray.system, printArray, showCautions, adjust);
 
                 }
             }
@@ -1197,9 +1197,9 @@ namespace Melvirix
 					float connectorX=Convert.ToSingle(connector.X)/Convert.ToSingle(150)*targetDrawingPixelsWidth+0.2f*targetDrawingPixelsWidth;
                     float connectorY = Convert.ToSingle(connector.Y) / Convert.ToSingle(75) * targetDrawingPixelsHeight - .1F * targetDrawingPixelsHeight + topOffset;
 					
-					float a=(float)Math.PI/(float)180;
+					float a=(float)Math.PI/180;
 					float radius=(7.2f/Convert.ToSingle(150))*targetDrawingPixelsWidth;
-					float step=(float)5;
+					float step=5;
 
                     // As with pipe connectors, a mark on the page edge is moved in by one radius.
                     if (connectorX == 0)

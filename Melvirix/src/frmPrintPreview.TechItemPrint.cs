@@ -13,10 +13,10 @@ namespace Melvirix
         /// </summary>
         private bool genericTechItemPrint(CreateAreaEventArgs e, string model, string fileType, ArrayList printedDocs, ref bool firstPage, float paperWidth, float paperHeight, float pageAspect)
         {
-            bool genericTechItemPrint = false;
-            // In project mode 0, RC-EX1 is printed as RC-EX1A; every other case goes through the
+            bool found = false;
+            // In 50 Hz projects, RC-EX1 is printed as RC-EX1A; every other case goes through the
             // alternative-controller lookup.
-            if ((model == "RC-EX1") && (this._project.ProjectMode == 0))
+            if ((model == "RC-EX1") && (this._project.ProjectMode == (int)eProjectMode.Hz50))
             {
                 model = "RC-EX1A";
             }
@@ -42,26 +42,25 @@ namespace Melvirix
             // plain KXE6, stopping at the first that prints.
             if (model.Contains("KXE6D"))
             {
-                genericTechItemPrint = this._genericTechItemPrint(e, model, fileType, printedDocs, ref firstPage, paperWidth, paperHeight, pageAspect);
-                if (!genericTechItemPrint)
+                found = this._genericTechItemPrint(e, model, fileType, printedDocs, ref firstPage, paperWidth, paperHeight, pageAspect);
+                if (!found)
                 {
-                    string str = model.Replace("KXE6D", "KXE6B");
-                    genericTechItemPrint = this._genericTechItemPrint(e, str, fileType, printedDocs, ref firstPage, paperWidth, paperHeight, pageAspect);
-                    if (!genericTechItemPrint)
+                    string newModel = model.Replace("KXE6D", "KXE6B");
+                    found = this._genericTechItemPrint(e, newModel, fileType, printedDocs, ref firstPage, paperWidth, paperHeight, pageAspect);
+                    if (!found)
                     {
-                        str = model.Replace("KXE6D", "KXE6A");
-                        genericTechItemPrint = this._genericTechItemPrint(e, str, fileType, printedDocs, ref firstPage, paperWidth, paperHeight, pageAspect);
-                        if (!genericTechItemPrint)
+                        newModel = model.Replace("KXE6D", "KXE6A");
+                        found = this._genericTechItemPrint(e, newModel, fileType, printedDocs, ref firstPage, paperWidth, paperHeight, pageAspect);
+                        if (!found)
                         {
-                            str = model.Replace("KXE6D", "KXE6");
-                            genericTechItemPrint = this._genericTechItemPrint(e, str, fileType, printedDocs, ref firstPage, paperWidth, paperHeight, pageAspect);
+                            newModel = model.Replace("KXE6D", "KXE6");
+                            found = this._genericTechItemPrint(e, newModel, fileType, printedDocs, ref firstPage, paperWidth, paperHeight, pageAspect);
                         }
                     }
                 }
-                return genericTechItemPrint;
+                return found;
             }
-            genericTechItemPrint = this._genericTechItemPrint(e, model, fileType, printedDocs, ref firstPage, paperWidth, paperHeight, pageAspect);
-            return genericTechItemPrint;
+            return this._genericTechItemPrint(e, model, fileType, printedDocs, ref firstPage, paperWidth, paperHeight, pageAspect);
         }
     }
 }

@@ -161,14 +161,14 @@ namespace Melvirix
 		private bool genericTechItemPDF(DevExpress.XtraPrinting.CreateAreaEventArgs e, string model, string fileType, ref int fileCount, ref bool firstPage, float paperWidth, float paperHeight, float pageAspect)
 		{
 			bool ret = false;
-            // In project mode 0, RC-EX1 and RC-EX3 are printed with the A variant's sheets.
-            if (model == "RC-EX1" && _project.ProjectMode == 0)
+            // In 50 Hz projects, RC-EX1 and RC-EX3 are printed with the A variant's sheets.
+            if (model == "RC-EX1" && _project.ProjectMode == (int)eProjectMode.Hz50)
 			{
 				model = "RC-EX1A";
 			}
 			// The else branch also runs after the RC-EX1 rename, so
 			// alternativeRemoteControllerModel still sees RC-EX1A in that case.
-			if(model== "RC-EX3" && _project.ProjectMode == 0)
+			if(model== "RC-EX3" && _project.ProjectMode == (int)eProjectMode.Hz50)
 			{
 				model = "RC-EX3A";
 			}
@@ -469,7 +469,7 @@ namespace Melvirix
 		}
 
 		/// <summary>
-		/// Every file type is mapped. Of the KXZ conversions shown, only the print path calls this
+		/// Every file type is mapped. Of the KXZ conversions, only the print path calls this
 		/// method.
 		/// </summary>
 		private string GetIUFDTCKXZTechnicalDocumentationName(string model, string fileType)
@@ -790,7 +790,7 @@ namespace Melvirix
 			// When no new page was drawn, the user is told and the form closes.
 			if (fileCount == 0)
 			{
-				_project.projectSpace.translator.translateDialog(339,340,MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
+				_project.projectSpace.translator.translateDialog(TranslatorKeys.NoPdfAvailable,TranslatorKeys.PopupHeaderNoPdfAvailable,MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 				this.Close();
 			}
 		}
@@ -979,7 +979,7 @@ namespace Melvirix
 			float pageAspect = paperWidth / paperHeight;
 			float ypos;
 			float itemH;
-			bool printedBMS = false;
+			bool printedControllers = false;
 			e.Graph.Font = TImages.printUL;
 			itemH = e.Graph.Font.GetHeight();
 			ypos = 0;
@@ -995,7 +995,7 @@ namespace Melvirix
 			CurrentItems = getBMSControllers();
 			if (CurrentItems.Count > 0)
 			{
-				printedBMS = true;
+				printedControllers = true;
 				
 				e.Graph.Font = TImages.printUL;
 				itemH = e.Graph.Font.GetHeight();
@@ -1016,7 +1016,7 @@ namespace Melvirix
 			CurrentItems = getCentralControllers();
 			if (CurrentItems.Count > 0)
 			{
-				printedBMS = true;
+				printedControllers = true;
 				
 				e.Graph.Font = TImages.printUL;
 				itemH = e.Graph.Font.GetHeight();
@@ -1027,9 +1027,9 @@ namespace Melvirix
 			}
 			sortList.Clear();
 			sortList.TrimToSize();
-			// printedBMS is set by either section. The "none" text appears only when both lists
+			// printedControllers is set by either section. The "none" text appears only when both lists
 			// are empty.
-			if (!printedBMS)
+			if (!printedControllers)
 				printText(0,ypos,_project.projectSpace.translator.getString(345),e,Color.Black);
 		}
 	}

@@ -22,12 +22,12 @@ namespace Melvirix
         /// Every size is derived from unit, so one value scales the whole sketch: the box, terminal
         /// labels, remote, pump-down switch and any filter box to the right.
         /// </summary>
-        private void printWiringIdoorUnit(float xxx, float y, CreateAreaEventArgs e, TIndoor indoorunit, bool drawRemote, float unit, ArrayList PFDs, TSystem _system, bool firstIDU, bool addSlaveRemote = false)
+        private void printWiringIdoorUnit(float x, float y, CreateAreaEventArgs e, TIndoor indoorunit, bool drawRemote, float unit, ArrayList PFDs, TSystem system, bool firstIDU, bool addSlaveRemote = false)
         {
 
             RectangleF rect = new RectangleF();
             RectangleF rect2 = new RectangleF();
-            rect.X = xxx;
+            rect.X = x;
             rect.Y = y;
             // A square of side unit/3 * 1.6, e.g. unit = 120 gives 64.
             rect.Width = unit / 3 * 1.6f;
@@ -36,15 +36,15 @@ namespace Melvirix
             // model text switches it to Near/Far, and the remote block must set Center again.
             e.Graph.StringFormat = e.Graph.StringFormat.ChangeAlignment(StringAlignment.Center);
             e.Graph.StringFormat = e.Graph.StringFormat.ChangeLineAlignment(StringAlignment.Center);
-            string text = "Out" + _system.ouAddress.ToString("00") + "\r\nIn " + indoorunit.address.ToString("00");
+            string text = "Out" + system.ouAddress.ToString("00") + "\r\nIn " + indoorunit.address.ToString("00");
             e.Graph.Font = TImages.wiringIndoor;
             // The box is sized from "Out00" rather than the real text, so every unit gets the same
             // label width; the doubled height holds the two lines. ToString("00") pads 5 to "05",
             // and three-digit values print in full.
-            RectangleF r = new RectangleF(xxx + (rect.Width - e.Graph.MeasureString("Out00").Width) / 2, rect.Top + rect.Height / 2.4f, e.Graph.MeasureString("Out00").Width, e.Graph.MeasureString("Out00").Height * 2);
+            RectangleF r = new RectangleF(x + (rect.Width - e.Graph.MeasureString("Out00").Width) / 2, rect.Top + rect.Height / 2.4f, e.Graph.MeasureString("Out00").Width, e.Graph.MeasureString("Out00").Height * 2);
             e.Graph.DrawString(text, Color.Black, r, BorderSide.None);
-            RectangleF rect3 = new RectangleF(xxx + unit / 40f, y, e.Graph.MeasureString("12").Width * 1.25f, e.Graph.MeasureString("12").Height * 1.1f);
-            RectangleF rect4 = new RectangleF(xxx - unit/40f + rect.Width - e.Graph.MeasureString("AB").Width, y, e.Graph.MeasureString("AB").Width, e.Graph.MeasureString("AB").Height);
+            RectangleF rect3 = new RectangleF(x + unit / 40f, y, e.Graph.MeasureString("12").Width * 1.25f, e.Graph.MeasureString("12").Height * 1.1f);
+            RectangleF rect4 = new RectangleF(x - unit/40f + rect.Width - e.Graph.MeasureString("AB").Width, y, e.Graph.MeasureString("AB").Width, e.Graph.MeasureString("AB").Height);
             printText(rect3.X, rect3.Y, "12", e, Color.Black);
             printText(rect4.X, rect4.Y, "AB", e, Color.Black);
 
@@ -74,7 +74,7 @@ namespace Melvirix
             printLine(0, 0, rect.X + rect.Width, rect.Y, rect.X + rect.Width, rect.Y + rect.Height, e,1);
             printLine(0, 0, rect.X, rect.Y + rect.Height, rect.X + rect.Width, rect.Y + rect.Height, e, 1);
             printLine(0, 0, rect.X, rect.Y, rect.X, rect.Y + rect.Height, e, 1);
-            #region change wiering drawing
+            #region unit attachments
 
             #region remote
             if (drawRemote)
@@ -166,13 +166,13 @@ namespace Melvirix
                 TSortItem sortItem = (TSortItem)PFDs[i];
                 if (indoorunit.unitNo == sortItem.order)
                 {
-                    for (int j = 0; j < _system.pipingComponents.Count; j++)
+                    for (int j = 0; j < system.pipingComponents.Count; j++)
                     {
                         // The first TPFD or TMultiPFD with the matching id wins and ends the
                         // search.
-                        if (_system.pipingComponents[j] is TPFD && ((TPipingObject)_system.pipingComponents[j]).id == sortItem.id)
+                        if (system.pipingComponents[j] is TPFD && ((TPipingObject)system.pipingComponents[j]).id == sortItem.id)
                         {
-                            TPFD pfd = (TPFD)_system.pipingComponents[j];
+                            TPFD pfd = (TPFD)system.pipingComponents[j];
 
 
                             float left = rect.X + rect.Width + unit / 1.5f;
@@ -205,9 +205,9 @@ namespace Melvirix
                             printDottedLine(0, 0, rect.X + rect.Width, top + unit / 5 + width / 2, rect.X + rect.Width + unit / 1.5f, top + unit / 5 + width / 2, e, 1, Color.Black, false);
                             break;
                         }
-                        if (_system.pipingComponents[j] is TMultiPFD && ((TPipingObject)_system.pipingComponents[j]).id == sortItem.id)
+                        if (system.pipingComponents[j] is TMultiPFD && ((TPipingObject)system.pipingComponents[j]).id == sortItem.id)
                         {
-                            TMultiPFD pfd = (TMultiPFD)_system.pipingComponents[j];
+                            TMultiPFD pfd = (TMultiPFD)system.pipingComponents[j];
 
 
                             float left = rect.X + rect.Width + unit / 1.5f;
@@ -274,7 +274,7 @@ namespace Melvirix
             {
                 string str = _project.projectSpace.translator.getString(397);
                 printText(x + 10, y, str, e, Color.Black);
-                if (_project.ProjectMode == 1)
+                if (_project.ProjectMode == (int)eProjectMode.Hz60)
                 {
                     // Note lines use the notes font, and "X" is measured in that font for the line
                     // spacing. The wiring font must be restored afterwards because later drawing
@@ -302,7 +302,7 @@ namespace Melvirix
             {
                 string str = _project.projectSpace.translator.getString(397);
                 printText(x + 10, y, str, e, Color.Black);
-                if (_project.ProjectMode == 1)
+                if (_project.ProjectMode == (int)eProjectMode.Hz60)
                 {
                     printText(x + 10, y + e.Graph.MeasureString("X").Height, _project.projectSpace.translator.getString(815), e, Color.Black);
                 }
@@ -386,11 +386,11 @@ namespace Melvirix
         {
             Image img = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, System.IO.Path.Combine("Resources", "PELTETIX_header.jpg")));
             float ratio = Convert.ToSingle(img.Width) / Convert.ToSingle( img.Height);
-            Image.GetThumbnailImageAbort tt = new Image.GetThumbnailImageAbort(ThumbnailCallback);
+            Image.GetThumbnailImageAbort thumbnailAbort = new Image.GetThumbnailImageAbort(ThumbnailCallback);
             Bitmap img2 = new Bitmap(System.IO.Path.Combine(Application.StartupPath, System.IO.Path.Combine("Resources", "PELTETIX_header.jpg")));
             // Thumbnails are taken 200 px high but drawn 50 high, keeping four times the
             // resolution. The width follows the aspect ratio, e.g. a 4:1 image gives 800x200.
-            Image thumbB = img.GetThumbnailImage(Convert.ToInt32(200 * ratio), 200, tt, new System.IntPtr());
+            Image thumbB = img.GetThumbnailImage(Convert.ToInt32(200 * ratio), 200, thumbnailAbort, new System.IntPtr());
             // The drawn thumbnail is a copy, so the pictures loaded from the file are let go.
             img.Dispose();
             img2.Dispose();
@@ -401,15 +401,14 @@ namespace Melvirix
                 try {
             Image img3 = Image.FromFile(TImages.distributerLogo);
             float ratio3 = Convert.ToSingle( img3.Width)/ Convert.ToSingle(img3.Height);
-            float height3 = 50 * ratio3;
+            float logoWidth = 50 * ratio3;
             Bitmap img4 = new Bitmap(TImages.distributerLogo);
-            Image thumbC = img4.GetThumbnailImage(Convert.ToInt32(200 * ratio3), 200, tt, new System.IntPtr());
+            Image thumbC = img4.GetThumbnailImage(Convert.ToInt32(200 * ratio3), 200, thumbnailAbort, new System.IntPtr());
             img3.Dispose();
             img4.Dispose();
-            // Despite its name, height3 is the drawn width (50 * ratio3). The logo is
-            // right-aligned with a 5% gap: a 400x100 logo has ratio 4 and is drawn 200x50 at page
-            // width - 210.
-            RectangleF rec3 = new RectangleF(e.Graph.ClientPageSize.Width - height3 * 1.05f, 0, height3, 50);
+            // The logo is right-aligned with a 5% gap: a 400x100 logo has ratio 4 and is drawn
+            // 200x50 at page width - 210.
+            RectangleF rec3 = new RectangleF(e.Graph.ClientPageSize.Width - logoWidth * 1.05f, 0, logoWidth, 50);
             e.Graph.DrawImage(thumbC, rec3, BorderSide.None, Color.White);
        
                
@@ -466,7 +465,7 @@ namespace Melvirix
         /// The default file name is the project name when all systems print, the system name
         /// otherwise, and empty without a system. The dialog is disposed even if the export throws.
         /// </summary>
-        private void barButtonItem1_ItemClick(object sender, ItemClickEventArgs e)
+        private void btnSavePDF_ItemClick(object sender, ItemClickEventArgs e)
         {
             System.Windows.Forms.SaveFileDialog dlgSave = new System.Windows.Forms.SaveFileDialog();
 			try {
@@ -492,7 +491,7 @@ namespace Melvirix
                 this.printingSystem1.ExportToPdf(dlgSave.FileName);
 			}
 			} finally {
-				((IDisposable)dlgSave).Dispose();
+				dlgSave.Dispose();
 			}
         }
 

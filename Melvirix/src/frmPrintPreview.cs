@@ -231,7 +231,7 @@ namespace Melvirix
                 x2 = pointX;
 
                 if (incrementPoints > 1)
-                    printLine((float)centreX * zoomx, (float)centreY * zoomy, x2, y2, x1, y1, e, 1, adjustment);
+                    printLine(centreX * zoomx, centreY * zoomy, x2, y2, x1, y1, e, 1, adjustment);
 
                 pointX = x1;
                 pointY = y1;
@@ -500,21 +500,21 @@ namespace Melvirix
                 if (showCautions)
                 {
                     float cautionSize = ((0.225F * zoomx) / 2.5F);
-                    float _XX = px + boxWidth + 0.02f * zoomx;
-                    float _YY = py - boxHeight / 2 + adjustment.Y1;
+                    float iconX = px + boxWidth + 0.02f * zoomx;
+                    float iconY = py - boxHeight / 2 + adjustment.Y1;
                     if (component.warningCapacity)
                     {
-                        e.Graph.DrawImage(TImages.WarningCapacity, new RectangleF(_XX, _YY, cautionSize, cautionSize), BorderSide.None, Color.Transparent);
-                        _XX += cautionSize;
+                        e.Graph.DrawImage(TImages.WarningCapacity, new RectangleF(iconX, iconY, cautionSize, cautionSize), BorderSide.None, Color.Transparent);
+                        iconX += cautionSize;
                     }
                     if (component.warningAddress || component.warningMasterSlave)
                     {
-                        e.Graph.DrawImage(TImages.WarningAddress, new RectangleF(_XX, _YY, cautionSize, cautionSize), BorderSide.None, Color.Transparent);
-                        _XX += cautionSize;
+                        e.Graph.DrawImage(TImages.WarningAddress, new RectangleF(iconX, iconY, cautionSize, cautionSize), BorderSide.None, Color.Transparent);
+                        iconX += cautionSize;
                     }
                     if (component.warningLength || component.warningHeight || component.warningHeightSpecial)
                     {
-                        e.Graph.DrawImage(TImages.WarningLength, new RectangleF(_XX, _YY, cautionSize, cautionSize), BorderSide.None, Color.Transparent);
+                        e.Graph.DrawImage(TImages.WarningLength, new RectangleF(iconX, iconY, cautionSize, cautionSize), BorderSide.None, Color.Transparent);
                     }
                 }
                 outX = px + boxWidth / 2;

@@ -116,7 +116,7 @@ namespace Melvirix
 						item.id = ((TDrawingComponent2)curList[j]).ParentObject.id;
 						item.value = ((TIndoor)((TDrawingComponent2)curList[j]).ParentObject).unitNo;
 						item.value2 = 1;
-						inUnits.Add((TDrawingComponent2)curList[j]);
+						inUnits.Add(curList[j]);
 						inUnitPriority.Add(item);
 					}
 				}
@@ -151,8 +151,8 @@ namespace Melvirix
 								if (curController.masterIndoor == curIndoor.id)
 								{
 									preventControllerOutOfWhack = true;
-									bool curNewPage = false;
-									bool checkForNewPage = false;
+									bool newRow = false;
+									bool newPage = false;
 									// This is the same row-break test used for every placement: on
 									// the first slot of a new row, the code either moves down a
 									// row or starts a new page.
@@ -162,13 +162,13 @@ namespace Melvirix
 										Math.DivRem(index, rowLimit, out rem);
 										if (rem == 1)
 										{
-											curNewPage = true;
+											newRow = true;
 										}
 									}
-									if (curNewPage)
+									if (newRow)
 									{
-										checkForNewPage = this.wiringCheckForNewPage(landscape, false, false, e, unit, middleY);
-										if (checkForNewPage == true)
+										newPage = this.wiringCheckForNewPage(landscape, false, false, e, unit, middleY);
+										if (newPage == true)
 										{
 											// The outgoing connectors have to be drawn before
 											// pageBreak, while startX and startY still hold the
@@ -300,21 +300,21 @@ namespace Melvirix
 											TIndoor curS = (TIndoor)((TDrawingComponent2)inUnits[jj]).ParentObject;
 											if (curS.id == ((TSortItem)slaveList[iii]).id)
 											{
-												curNewPage = false;
-												checkForNewPage = false;
+												newRow = false;
+												newPage = false;
 												if (index > 1)
 												{
 													int rem;
 													Math.DivRem(index, rowLimit, out rem);
 													if (rem == 1)
 													{
-														curNewPage = true;
+														newRow = true;
 													}
 												}
-												if (curNewPage)
+												if (newRow)
 												{
-													checkForNewPage = this.wiringCheckForNewPage(landscape, false, false, e, unit, middleY);
-													if (checkForNewPage)
+													newPage = this.wiringCheckForNewPage(landscape, false, false, e, unit, middleY);
+													if (newPage)
 													{
 														printWiringOFFConnectors(controllerUnitLocation, unit, e, middleY, startY, startX, false);
 														this.pageBreak(e);
@@ -470,21 +470,21 @@ namespace Melvirix
 						}
 						else
 						{
-							bool curNewPage = false;
-							bool checkForNewPage = false;
+							bool newRow = false;
+							bool newPage = false;
 							if (index > 1)
 							{
 								int rem;
 								Math.DivRem(index, rowLimit, out rem);
 								if (rem == 1)
 								{
-									curNewPage = true;
+									newRow = true;
 								}
 							}
-							if (curNewPage)
+							if (newRow)
 							{
-								checkForNewPage = this.wiringCheckForNewPage(landscape, false, false, e, unit, middleY);
-								if (checkForNewPage == true)
+								newPage = this.wiringCheckForNewPage(landscape, false, false, e, unit, middleY);
+								if (newPage == true)
 								{
 									printWiringOFFConnectors(controllerUnitLocation, unit, e, middleY, startY, startX, false);
 									this.pageBreak(e);
@@ -592,25 +592,25 @@ namespace Melvirix
 			bool firstCentral = true;
 			for (int i = 0; i < printArray.centralControls.Count; i++)
 			{
-				bool curNewPage = false;
-				bool checkForNewPage = false;
+				bool newRow = false;
+				bool newPage = false;
 				if (index > 1)
 				{
 					int rem;
 					Math.DivRem(index, rowLimit, out rem);
 					if (rem == 1)
 					{
-						curNewPage = true;
+						newRow = true;
 					}
 				}
 
-				if (curNewPage)
+				if (newRow)
 				{
 					// firstCentral is true only for the first central row break, which checks for
 					// 1.5 rows of space. Later breaks check for one row.
-					checkForNewPage = this.wiringCheckForNewPage(landscape, true, firstCentral, e, unit, middleY);
+					newPage = this.wiringCheckForNewPage(landscape, true, firstCentral, e, unit, middleY);
 					firstCentral = false;
-					if (checkForNewPage == true)
+					if (newPage == true)
 					{
 						printWiringOFFConnectors(controllerUnitLocation, unit, e, middleY, startY, startX, false);
 						this.pageBreak(e);
