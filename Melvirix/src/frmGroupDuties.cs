@@ -95,7 +95,7 @@ namespace Melvirix
         {
             float reqTotal = 0;
             float reqSen = 0;
-            float reqColling = 0;
+            float reqHeating = 0;
             float entered;
 
             if ((tbTotalCooling.Text != "" && !float.TryParse(tbTotalCooling.Text, out entered)) || (tbSensCooling.Text != "" && !float.TryParse(tbSensCooling.Text, out entered)) || (tbTotalHeating.Text != "" && !float.TryParse(tbTotalHeating.Text, out entered)))
@@ -117,13 +117,12 @@ namespace Melvirix
 
             if (tbTotalHeating.Text != "")
             {
-                // reqColling carries the heating share.
-                reqColling = system.project.projectRegion.saveCapacity(Convert.ToSingle(tbTotalHeating.Text)) / Convert.ToSingle(numIDU);
+                reqHeating = system.project.projectRegion.saveCapacity(Convert.ToSingle(tbTotalHeating.Text)) / Convert.ToSingle(numIDU);
             }
 
             indoor.requiredTotalCapacity = reqTotal;
             indoor.requiredSensibleCapacity = reqSen;
-            indoor.requiredHeatingCapacity = reqColling;
+            indoor.requiredHeatingCapacity = reqHeating;
 
             for (int p = 0; p < system.palette.Tables["Palette"].Rows.Count; p++)
             {
@@ -157,18 +156,18 @@ namespace Melvirix
                             // of 1000, equals this row's Order. With Order 3000, in-use rows 3000
                             // to 3999 match. If this row's Order is not a multiple of 1000,
                             // nothing matches.
-                            if ((long)rowItem["Order"] == Math.DivRem((long)rowPalette["Order"], 1000, out long isIDU) * 1000)
+                            if ((long)rowItem["Order"] == Math.DivRem((long)rowPalette["Order"], 1000, out long remainder) * 1000)
                             {
-                                for (int puis = 0; puis < system.pipingComponents.Count; puis++)
+                                for (int j = 0; j < system.pipingComponents.Count; j++)
                                 {
-                                    if (system.pipingComponents[puis] is TIndoor)
+                                    if (system.pipingComponents[j] is TIndoor)
                                     {
-                                        TIndoor uid = (TIndoor)system.pipingComponents[puis];
-                                        if (uid.paletteID == (int)rowPalette["ID"])
+                                        TIndoor groupUnit = (TIndoor)system.pipingComponents[j];
+                                        if (groupUnit.paletteID == (int)rowPalette["ID"])
                                         {
-                                            uid.requiredTotalCapacity = reqTotal;
-                                            uid.requiredSensibleCapacity = reqSen;
-                                            uid.requiredHeatingCapacity = reqColling;
+                                            groupUnit.requiredTotalCapacity = reqTotal;
+                                            groupUnit.requiredSensibleCapacity = reqSen;
+                                            groupUnit.requiredHeatingCapacity = reqHeating;
                                             // Only the first indoor unit with that paletteID
                                             // receives the shares.
                                             break;
@@ -189,7 +188,7 @@ namespace Melvirix
             // in.
             requiredCooling = reqTotal;
             requiredSensible = reqSen;
-            requiredHeating = reqColling;
+            requiredHeating = reqHeating;
 
             this.DialogResult = DialogResult.OK;
         }

@@ -407,18 +407,18 @@ namespace Melvirix
 						// case, and all other models only see rows where it is not, so the two
 						// families never share panels.
 						bool isDXP = this.cboModelName.Text.Contains("KXE6") || this.cboModelName.Text.Contains("SAF-DX");
-						bool isIndoorDXUnit = false;
+						bool panelFamilyMatches = false;
 						if (isDXP && ((string)dr["KX6"]).ToUpper() == "YES")
 						{
-							isIndoorDXUnit = true;
+							panelFamilyMatches = true;
 						}
 						else if (!isDXP && ((string)dr["KX6"]).ToUpper() != "YES")
 						{
-							isIndoorDXUnit = true;
+							panelFamilyMatches = true;
 						}
 
 						// if they are not of match type, don't show anything in the list
-						if (isIndoorDXUnit)
+						if (panelFamilyMatches)
 						{
 							if (i == 1) // see if there is exact match first!
 							{
@@ -500,43 +500,43 @@ namespace Melvirix
 
         
         #region 1.[Subcool] 2.[Scap] 3.[Tent.Cap.]
-        public void checkTC(double replace, double actualCapability)
+        public void checkTC(double required, double actualCapability)
 		{
 			picTCWarning.Visible = false;
 			if (!_project.projectSpace.peltetixData.isIndoorTypeOA(_project.projectSpace.peltetixData.getIndoorTypeFromTypeName(this.cboModelType.Text, _project.projectSpace.translator)))
 			{
 				double actualCap = Math.Round(actualCapability, 2);
-				double replaceCap = Math.Round(replace, 2);
+				double requiredCap = Math.Round(required, 2);
 
 				// Both values are rounded to 2 decimals before comparing, so small float
 				// differences do not raise a warning. For example, 4.999 rounds to 5.00 and does
 				// not warn against a requirement of 5. An actual capability of zero or less is
 				// treated as not yet calculated and never warns. OA types never warn.
-				if (actualCap < replaceCap && actualCapability > 0)
+				if (actualCap < requiredCap && actualCapability > 0)
 				{
 					picTCWarning.Image = imageList1.Images[1];
 					picTCWarning.Visible = true;
 				}
 			}
 		}
-		public void checkSH(double replace, double actualCapability)
+		public void checkSH(double required, double actualCapability)
 		{
 			picSCWarning.Visible = false;
 			if (!_project.projectSpace.peltetixData.isIndoorTypeOA(_project.projectSpace.peltetixData.getIndoorTypeFromTypeName(this.cboModelType.Text, _project.projectSpace.translator)))
 			{
-				if (Math.Round(actualCapability, 2) < Math.Round(replace, 2) && actualCapability > 0)
+				if (Math.Round(actualCapability, 2) < Math.Round(required, 2) && actualCapability > 0)
 				{
 					picSCWarning.Image = imageList1.Images[1];
 					picSCWarning.Visible = true;
 				}
 			}
 		}
-		public void checkTH(double replace, double actualCapability)
+		public void checkTH(double required, double actualCapability)
 		{
 			picTHWarning.Visible = false;
 			if (!_project.projectSpace.peltetixData.isIndoorTypeOA(_project.projectSpace.peltetixData.getIndoorTypeFromTypeName(this.cboModelType.Text, _project.projectSpace.translator)))
 			{
-				if (Math.Round(actualCapability, 2) < Math.Round(replace, 2) && actualCapability > 0)
+				if (Math.Round(actualCapability, 2) < Math.Round(required, 2) && actualCapability > 0)
 				{
 					picTHWarning.Image = imageList1.Images[1];
 					picTHWarning.Visible = true;
@@ -613,10 +613,8 @@ namespace Melvirix
         #region duplicate IU address validation
         public void checkDuplicateIUAddress(int replacementAddress)
 		{
-			int newAddress = 0;
             // The unit's own id is used to skip comparing the unit with itself.
-            int iduAddress = _indoor.id;
-				newAddress = replacementAddress;
+            int ownId = _indoor.id;
 			picIUWarning.Visible = false;
             // flag addresses duplicated on any system of the same superlink
             for (int i = 0; i < _project.systems.Count; i++)
@@ -630,9 +628,9 @@ namespace Melvirix
                         {
                             if (temp_system.pipingComponents[k] is TIndoor)
                             {
-                                if (((TIndoor)temp_system.pipingComponents[k]).id != iduAddress || (temp_system.superlink != _system.superlink))
+                                if (((TIndoor)temp_system.pipingComponents[k]).id != ownId || (temp_system.superlink != _system.superlink))
                                 {
-                                    if (((TIndoor)temp_system.pipingComponents[k]).address == newAddress)
+                                    if (((TIndoor)temp_system.pipingComponents[k]).address == replacementAddress)
                                     {                                    
                                         picIUWarning.Image = imageList1.Images[2];
                                         picIUWarning.Visible = true;
@@ -661,8 +659,8 @@ namespace Melvirix
 			// The flag is true when the type is NOT available, so the branch below runs for units
 			// whose type has left the product list; loadModelsTypes then keeps exceptionType in
 			// the list even if its row is marked hidden.
-			bool indoorAvailable = !Project.projectSpace.peltetixData.isIndoorTypeAvailable(_indoorType);
-			if (indoorAvailable)
+			bool indoorUnavailable = !Project.projectSpace.peltetixData.isIndoorTypeAvailable(_indoorType);
+			if (indoorUnavailable)
 			{
 				// if indoor type is not available, then this unit is NOT part of the current product list
 				exceptionType = _indoorType;
@@ -673,8 +671,8 @@ namespace Melvirix
 				// Reached only when the type is still offered; this second test catches a single
 				// model that has been withdrawn while its type remains, and records only
 				// exceptionModel.
-				indoorAvailable = !Project.projectSpace.peltetixData.isIndoorUnitAvailable(_indoor.model);
-				if (indoorAvailable)
+				indoorUnavailable = !Project.projectSpace.peltetixData.isIndoorUnitAvailable(_indoor.model);
+				if (indoorUnavailable)
 				{
 					// this unit might be all right, but it is no longer listed.
 					// (The unit was dropped, but is still in the drawing.)
@@ -880,40 +878,40 @@ namespace Melvirix
 			System.Data.DataTable dataTable = _project.projectSpace.peltetixData.dsPELTETIXData.Tables["IndoorTypes"];
 			if (dataTable.Rows.Count > 0)
 			{
-				System.Data.DataTableReader dt = dataTable.CreateDataReader();
+				System.Data.DataTableReader reader = dataTable.CreateDataReader();
                 try
                 {
-					while (dt.Read())
+					while (reader.Read())
 					{
 						bool normalView = true;
 						// Hidden types are still listed when they match the type of the current
 						// unit, so an existing drawing can show its own type.
-						if (exceptionType == "" || (String)dt["Type"] != exceptionType) // exclude current type
+						if (exceptionType == "" || (String)reader["Type"] != exceptionType) // exclude current type
 						{
-							if (dt["Hidden"] != System.DBNull.Value && ((String)dt["Hidden"]).ToLower() == "yes")
+							if (reader["Hidden"] != System.DBNull.Value && ((String)reader["Hidden"]).ToLower() == "yes")
 							{
 								normalView = false;
 							}
 						}
 
                         // SAF-DX is not offered for superlink version 1
-                        if ((String)dt["Type"] == "SAF-DX" && _project.superLinkVersion == 1)
+                        if ((String)reader["Type"] == "SAF-DX" && _project.superLinkVersion == 1)
                         {
                             normalView = false;
                         }
 
                         if (normalView)
 						{
-							System.Data.DataTable dtModels = _project.projectSpace.peltetixData.getIndoorModels((String)dt["Type"], Project.ProjectMode);
+							System.Data.DataTable dtModels = _project.projectSpace.peltetixData.getIndoorModels((String)reader["Type"], Project.ProjectMode);
 							// Types that have no models in the current project mode are left out.
 							if (dtModels.Rows.Count > 0)
 							{
-                                cboModelType.Properties.Items.Add(_project.projectSpace.translator.getString(Convert.ToInt32((String)dt["TranslationID"])));
+                                cboModelType.Properties.Items.Add(_project.projectSpace.translator.getString(Convert.ToInt32((String)reader["TranslationID"])));
 							}
 						}
                     }
 				} finally {
-					dt.Dispose();
+					reader.Dispose();
 				}
 			}
 						

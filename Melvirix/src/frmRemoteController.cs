@@ -330,7 +330,7 @@ namespace Melvirix{
                 // contains "KXE6F" or matches the pattern. For example, "FDT56KXZE1" matches FD,
                 // one capital letter, two to four digits, then KXZE1.
                 if (!this.indoorModel.Contains("KXE6F") && 
-                    !System.Text.RegularExpressions.Regex.IsMatch(this.indoorModel.ToString(), @"^FD[A-Z]\d{2,4}KXZE1$") &&
+                    !System.Text.RegularExpressions.Regex.IsMatch(this.indoorModel, @"^FD[A-Z]\d{2,4}KXZE1$") &&
                     this.indoorIsSlave &&
                     this.chkSlave.Checked && this.comboRemoteType.Text.Contains("RC-EX")){
                     this.system.project.projectSpace.translator.translateDialog(749,97,MessageBoxButtons.OK,MessageBoxIcon.Error);
@@ -369,7 +369,7 @@ namespace Melvirix{
         /// <summary>
         /// Same mapping as btnPDF_Click, applied to the slave controller's text.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e){
+        private void btnPDF2_Click(object sender, EventArgs e){
             using (frmPrintPreview frm = new frmPrintPreview()){
                 frm._project = this.system.project;
                 frm.printTechPDFButton = true;
@@ -543,7 +543,7 @@ namespace Melvirix{
             this.btnPDF2.Tag = "alwaysEnabled";
             this.btnPDF2.Text = "View Technical Data (TRANSLATE)";
             this.btnPDF2.UseVisualStyleBackColor = true;
-            this.btnPDF2.Click += new System.EventHandler(this.button1_Click);
+            this.btnPDF2.Click += new System.EventHandler(this.btnPDF2_Click);
             // 
             // chkSlave
             // 
