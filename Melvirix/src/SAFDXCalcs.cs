@@ -108,16 +108,15 @@ namespace Melvirix
         /// </summary>
         private static double RH(double enthalpy, double DB)
         {
-            double dHigher = 3.89E-06 * Math.Pow(DB, 4) - 0.0005014 * Math.Pow(DB, 3) + 0.02672 * Math.Pow(DB, 2) - 0.7602 * DB + 10.59;
-            double dLower = 0.0001309 * Math.Pow(DB, 4) - 0.01482 * Math.Pow(DB, 3) + 0.6157 * Math.Pow(DB, 2) - 10.06 * DB - 0.05221;
-            return enthalpy * dHigher + dLower;
+            double slope = 3.89E-06 * Math.Pow(DB, 4) - 0.0005014 * Math.Pow(DB, 3) + 0.02672 * Math.Pow(DB, 2) - 0.7602 * DB + 10.59;
+            double intercept = 0.0001309 * Math.Pow(DB, 4) - 0.01482 * Math.Pow(DB, 3) + 0.6157 * Math.Pow(DB, 2) - 10.06 * DB - 0.05221;
+            return enthalpy * slope + intercept;
         }
 
         private static double WB(double RH, double DB)
         {
             // Passes through float, so precision drops to single precision here.
-            double result = Convert.ToDouble(frmDesignCondition.calcWB(Convert.ToSingle(RH), Convert.ToSingle(DB)));
-            return result;
+            return Convert.ToDouble(frmDesignCondition.calcWB(Convert.ToSingle(RH), Convert.ToSingle(DB)));
         }
 
 
@@ -131,9 +130,9 @@ namespace Melvirix
 
         private static double AbsoluteHumidity(double DB, double WB)
         {
-            double maxPsy;
-            frmDesignCondition.absolute_Humidity(out maxPsy, WB, DB);
-            return maxPsy;
+            double absoluteHumidity;
+            frmDesignCondition.absolute_Humidity(out absoluteHumidity, WB, DB);
+            return absoluteHumidity;
         }
     }
 }

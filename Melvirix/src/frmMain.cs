@@ -138,7 +138,7 @@ namespace Melvirix
 			mnuNewProject();
 		}
 
-		private void syToolStripMenuItem_Click_1(object sender, EventArgs e)
+		private void newSystemToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			mnuNewSystem();
 		}
@@ -340,8 +340,7 @@ namespace Melvirix
 
 		private void barButtonItem24_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			Form[] mdiChildren = base.MdiChildren;
-			foreach (Form form in mdiChildren)
+			foreach (Form form in base.MdiChildren)
 			{
 				form.Close();
 			}

@@ -63,7 +63,7 @@ namespace Melvirix
             // These are the Major, Minor and Build parts of this assembly's version.
             int core_major_version = Assembly.GetExecutingAssembly().GetName().Version.Major; core_major_version.ToString();
             int core_minor_version = Assembly.GetExecutingAssembly().GetName().Version.Minor; core_minor_version.ToString();
-            int queryMSGs = Assembly.GetExecutingAssembly().GetName().Version.Build; queryMSGs.ToString();
+            int core_build_version = Assembly.GetExecutingAssembly().GetName().Version.Build; core_build_version.ToString();
 
             ArrayList alstMessages = new ArrayList();
 
@@ -112,8 +112,8 @@ namespace Melvirix
             // The button stays off until both runs are done, so a click while they run cannot
             // start more.
             button1.Enabled = false;
-            InstallerExecuteThread jmteee = new InstallerExecuteThread("C:\\Program Files\\Jasc Software Inc\\Paint Shop Pro 8\\Paint Shop Pro.exe");
-            ThreadStart ts = new ThreadStart(jmteee.runThread);
+            InstallerExecuteThread installerThread = new InstallerExecuteThread("C:\\Program Files\\Jasc Software Inc\\Paint Shop Pro 8\\Paint Shop Pro.exe");
+            ThreadStart ts = new ThreadStart(installerThread.runThread);
             Thread t = new Thread(ts); t.Start();
 
 
@@ -131,8 +131,8 @@ namespace Melvirix
 
             MessageBox.Show("Done 1");
 
-            InstallerExecuteThread jmteee2 = new InstallerExecuteThread("C:\\Program Files\\Jasc Software Inc\\Paint Shop Pro 8\\Paint Shop Pro.exe");
-            ThreadStart ts2 = new ThreadStart(jmteee2.runThread);
+            InstallerExecuteThread installerThread2 = new InstallerExecuteThread("C:\\Program Files\\Jasc Software Inc\\Paint Shop Pro 8\\Paint Shop Pro.exe");
+            ThreadStart ts2 = new ThreadStart(installerThread2.runThread);
             Thread t2 = new Thread(ts2); t2.Start();
 
 
@@ -160,25 +160,25 @@ namespace Melvirix
 
             for (int i = 0; i < xml.Length; i++)
             {
-                string aa = xml.Substring(i, 1);
+                string ch = xml.Substring(i, 1);
 
                 if (blnStop) break;
 
                 if (blnReport)
                 {
-                    if (aa == "<")
+                    if (ch == "<")
                     {
                         blnStop = true;
                         break;
                     }
                     else
                     {
-                        strValue += aa;
+                        strValue += ch;
                     }
                 }
                 else
                 {
-                    if (aa == ">")
+                    if (ch == ">")
                     {
                         blnReport = true;
                     }
