@@ -125,8 +125,7 @@ namespace Melvirix
                     // override is passed.
                     if (indoorWB < 14 || indoorWB > 23 || outdoorDryBulb < 25 || outdoorDryBulb > 50)
                     {
-                        retVal = 0f;
-                        return retVal;
+                        return 0f;
                     }
                 }
 
@@ -233,8 +232,7 @@ namespace Melvirix
                     // is passed.
                     if (indoorWB < 14 || indoorWB > 26 || outdoorDryBulb < 10 || outdoorDryBulb > 43)
                     {
-                        retVal = 0;
-                        return retVal;
+                        return 0;
                     }
                 }
 
@@ -466,8 +464,7 @@ namespace Melvirix
                 {
                     if (indoorWB < 14 || indoorWB > 26 || outdoorDryBulb < 0 || outdoorDryBulb > 52f)
                     {
-                        retVal = 0;
-                        return retVal;
+                        return 0;
                     }
                 }
                 // ouCapacity is required on this path. .Value on a null nullable throws
@@ -484,8 +481,7 @@ namespace Melvirix
                     // 50, where capacity falls quickly.
                     if (indoorWB < 14 || indoorWB > 26 || outdoorDryBulb < 0 || outdoorDryBulb > 50)
                     {
-                        retVal = 0;
-                        return retVal;
+                        return 0;
                     }
                 }
 
@@ -738,8 +734,7 @@ namespace Melvirix
                     // applies up to 46.
                     if (indoorWB < 14 || indoorWB > 26 || outdoorDryBulb < 0 || outdoorDryBulb > 46)
                     {
-                        retVal = 0;
-                        return retVal;
+                        return 0;
                     }
                 }
 
@@ -965,8 +960,7 @@ namespace Melvirix
                     // inclusive. This is narrower than the other families.
                     if (indoorWB < 14 || indoorWB > 26 || outdoorDryBulb < 10 || outdoorDryBulb > 39)
                     {
-                        retVal = 0;
-                        return retVal;
+                        return 0;
                     }
                 }
 
@@ -1146,8 +1140,7 @@ namespace Melvirix
                 {
                     if (indoorWB < 14 || indoorWB > 26 || outdoorDryBulb < -5 || outdoorDryBulb > 45)
                     {
-                        retVal = 0;
-                        return retVal;
+                        return 0;
                     }
                 }
 
@@ -1159,7 +1152,7 @@ namespace Melvirix
                 if (indoorWB <= 14.0)
                 {
                     if (outdoorDryBulb < 20) retVal = 1.03f;
-                    else if (outdoorDryBulb >= 20) retVal = -0.000015716f * (float)Math.Pow((double)outdoorDryBulb, 3) + 0.0011211f * (float)Math.Pow((double)outdoorDryBulb, 2) - 0.038651f * outdoorDryBulb + 1.4808f;
+                    else if (outdoorDryBulb >= 20) retVal = -0.000015716f * (float)Math.Pow(outdoorDryBulb, 3) + 0.0011211f * (float)Math.Pow(outdoorDryBulb, 2) - 0.038651f * outdoorDryBulb + 1.4808f;
 
                 }
                 else if (indoorWB > 14.0 && indoorWB < 15.0)
@@ -1169,51 +1162,51 @@ namespace Melvirix
                     // those weights.
                     if (outdoorDryBulb < 20) retVal = (15 - indoorWB) * 1.03f + (indoorWB - 14) * 1.058f;
 
-                    else retVal = (15 - indoorWB) * (-0.000015716f * (float)Math.Pow((double)outdoorDryBulb, 3) + 0.0011211f * (float)Math.Pow((double)outdoorDryBulb, 2) - 0.038651f * outdoorDryBulb + 1.4808f) + (indoorWB - 14) * (-0.0000088296f * (float)Math.Pow((double)outdoorDryBulb, 3) + 0.00057597f * (float)Math.Pow((double)outdoorDryBulb, 2) - 0.023756f * outdoorDryBulb + 1.3735f);
+                    else retVal = (15 - indoorWB) * (-0.000015716f * (float)Math.Pow(outdoorDryBulb, 3) + 0.0011211f * (float)Math.Pow(outdoorDryBulb, 2) - 0.038651f * outdoorDryBulb + 1.4808f) + (indoorWB - 14) * (-0.0000088296f * (float)Math.Pow(outdoorDryBulb, 3) + 0.00057597f * (float)Math.Pow(outdoorDryBulb, 2) - 0.023756f * outdoorDryBulb + 1.3735f);
                 }
                 else if (indoorWB == 15.0)
                 {
                     if (outdoorDryBulb < 20) retVal = 1.058f;
-                    else retVal = -0.0000088296f * (float)Math.Pow((double)outdoorDryBulb, 3) + 0.00057597f * (float)Math.Pow((double)outdoorDryBulb, 2) - 0.023756f * outdoorDryBulb + 1.3735f;
+                    else retVal = -0.0000088296f * (float)Math.Pow(outdoorDryBulb, 3) + 0.00057597f * (float)Math.Pow(outdoorDryBulb, 2) - 0.023756f * outdoorDryBulb + 1.3735f;
                 }
                 else if (indoorWB > 15 && indoorWB < 16)
                 {
                     if (outdoorDryBulb < 20) retVal = (16 - indoorWB) * 1.058f + (indoorWB - 15) * 1.085f;
 
-                    else retVal = (16 - indoorWB) * (-0.0000088296f * (float)Math.Pow((double)outdoorDryBulb, 3) + 0.00057597f * (float)Math.Pow((double)outdoorDryBulb, 2) - 0.023756f * outdoorDryBulb + 1.3735f) + (indoorWB - 15) * (-0.0000079789f * (float)Math.Pow((double)outdoorDryBulb, 3) + 0.0005565f * (float)Math.Pow((double)outdoorDryBulb, 2) - 0.023981f * outdoorDryBulb + 1.4063f);
+                    else retVal = (16 - indoorWB) * (-0.0000088296f * (float)Math.Pow(outdoorDryBulb, 3) + 0.00057597f * (float)Math.Pow(outdoorDryBulb, 2) - 0.023756f * outdoorDryBulb + 1.3735f) + (indoorWB - 15) * (-0.0000079789f * (float)Math.Pow(outdoorDryBulb, 3) + 0.0005565f * (float)Math.Pow(outdoorDryBulb, 2) - 0.023981f * outdoorDryBulb + 1.4063f);
                 }
                 else if (indoorWB == 16.0)
                 {
                     if (outdoorDryBulb < 20) retVal = 1.085f;
-                    else retVal = -0.0000079789f * (float)Math.Pow((double)outdoorDryBulb, 3) + 0.0005565f * (float)Math.Pow((double)outdoorDryBulb, 2) - 0.023981f * outdoorDryBulb + 1.4063f;
+                    else retVal = -0.0000079789f * (float)Math.Pow(outdoorDryBulb, 3) + 0.0005565f * (float)Math.Pow(outdoorDryBulb, 2) - 0.023981f * outdoorDryBulb + 1.4063f;
                 }
                 else if (indoorWB > 16 && indoorWB < 17)
                 {
                     if (outdoorDryBulb < 20) retVal = (17 - indoorWB) * 1.085f + (indoorWB - 16) * 1.111f;
 
-                    else retVal = (17 - indoorWB) * (-0.0000079789f * (float)Math.Pow((double)outdoorDryBulb, 3) + 0.0005565f * (float)Math.Pow((double)outdoorDryBulb, 2) - 0.023981f * outdoorDryBulb + 1.4063f) + (indoorWB - 16) * (-0.0000063228f * (float)Math.Pow((double)outdoorDryBulb, 3) + 0.00044248f * (float)Math.Pow((double)outdoorDryBulb, 2) - 0.020963f * outdoorDryBulb + 1.4037f);
+                    else retVal = (17 - indoorWB) * (-0.0000079789f * (float)Math.Pow(outdoorDryBulb, 3) + 0.0005565f * (float)Math.Pow(outdoorDryBulb, 2) - 0.023981f * outdoorDryBulb + 1.4063f) + (indoorWB - 16) * (-0.0000063228f * (float)Math.Pow(outdoorDryBulb, 3) + 0.00044248f * (float)Math.Pow(outdoorDryBulb, 2) - 0.020963f * outdoorDryBulb + 1.4037f);
                 }
                 else if (indoorWB == 17.0)
                 {
                     if (outdoorDryBulb < 20) retVal = 1.111f;
-                    else retVal = -0.0000063228f * (float)Math.Pow((double)outdoorDryBulb, 3) + 0.00044248f * (float)Math.Pow((double)outdoorDryBulb, 2) - 0.020963f * outdoorDryBulb + 1.4037f;
+                    else retVal = -0.0000063228f * (float)Math.Pow(outdoorDryBulb, 3) + 0.00044248f * (float)Math.Pow(outdoorDryBulb, 2) - 0.020963f * outdoorDryBulb + 1.4037f;
                 }
                 else if (indoorWB > 17 && indoorWB < 18)
                 {
                     if (outdoorDryBulb < 20) retVal = (18 - indoorWB) * 1.111f + (indoorWB - 17) * 1.136f;
 
-                    else retVal = (18 - indoorWB) * (-0.0000063228f * (float)Math.Pow((double)outdoorDryBulb, 3) + 0.00044248f * (float)Math.Pow((double)outdoorDryBulb, 2) - 0.020963f * outdoorDryBulb + 1.4037f) + (indoorWB - 17) * (-0.0000053371f * (float)Math.Pow((double)outdoorDryBulb, 3) + 0.00038636f * (float)Math.Pow((double)outdoorDryBulb, 2) - 0.019749f * outdoorDryBulb + 1.4195f);
+                    else retVal = (18 - indoorWB) * (-0.0000063228f * (float)Math.Pow(outdoorDryBulb, 3) + 0.00044248f * (float)Math.Pow(outdoorDryBulb, 2) - 0.020963f * outdoorDryBulb + 1.4037f) + (indoorWB - 17) * (-0.0000053371f * (float)Math.Pow(outdoorDryBulb, 3) + 0.00038636f * (float)Math.Pow(outdoorDryBulb, 2) - 0.019749f * outdoorDryBulb + 1.4195f);
                 }
                 else if (indoorWB == 18.0)
                 {
                     if (outdoorDryBulb < 20) retVal = 1.136f;
-                    else retVal = -0.0000053371f * (float)Math.Pow((double)outdoorDryBulb, 3) + 0.00038636f * (float)Math.Pow((double)outdoorDryBulb, 2) - 0.019749f * outdoorDryBulb + 1.4195f;
+                    else retVal = -0.0000053371f * (float)Math.Pow(outdoorDryBulb, 3) + 0.00038636f * (float)Math.Pow(outdoorDryBulb, 2) - 0.019749f * outdoorDryBulb + 1.4195f;
                 }
                 else if (indoorWB > 18 && indoorWB < 19)
                 {
                     if (outdoorDryBulb < 20) retVal = (19 - indoorWB) * 1.136f + (indoorWB - 18) * 1.161f;
 
-                    else retVal = (19 - indoorWB) * (-0.0000053371f * (float)Math.Pow((double)outdoorDryBulb, 3) + 0.00038636f * (float)Math.Pow((double)outdoorDryBulb, 2) - 0.019749f * outdoorDryBulb + 1.4195f) + (indoorWB - 18) * (-0.0000031329f * (float)Math.Pow((double)outdoorDryBulb, 3) + 0.00020729f * (float)Math.Pow((double)outdoorDryBulb, 2) - 0.014693f * outdoorDryBulb + 1.3968f);
+                    else retVal = (19 - indoorWB) * (-0.0000053371f * (float)Math.Pow(outdoorDryBulb, 3) + 0.00038636f * (float)Math.Pow(outdoorDryBulb, 2) - 0.019749f * outdoorDryBulb + 1.4195f) + (indoorWB - 18) * (-0.0000031329f * (float)Math.Pow(outdoorDryBulb, 3) + 0.00020729f * (float)Math.Pow(outdoorDryBulb, 2) - 0.014693f * outdoorDryBulb + 1.3968f);
                 }
                 else if (indoorWB == 19.0)
                 {
@@ -1221,29 +1214,29 @@ namespace Melvirix
                     // evaluated, so the cubic's value there has no effect.
                     if (outdoorDryBulb < 20) retVal = 1.161f;
                     else if (outdoorDryBulb == 35) retVal = 1f;
-                    else retVal = -0.0000031329f * (float)Math.Pow((double)outdoorDryBulb, 3) + 0.00020729f * (float)Math.Pow((double)outdoorDryBulb, 2) - 0.014693f * outdoorDryBulb + 1.3968f;
+                    else retVal = -0.0000031329f * (float)Math.Pow(outdoorDryBulb, 3) + 0.00020729f * (float)Math.Pow(outdoorDryBulb, 2) - 0.014693f * outdoorDryBulb + 1.3968f;
                 }
                 else if (indoorWB > 19 && indoorWB < 20)
                 {
                     if (outdoorDryBulb < 20) retVal = (20 - indoorWB) * 1.161f + (indoorWB - 19) * 1.184f;
 
-                    else retVal = (20 - indoorWB) * (-0.0000031329f * (float)Math.Pow((double)outdoorDryBulb, 3) + 0.00020729f * (float)Math.Pow((double)outdoorDryBulb, 2) - 0.014693f * outdoorDryBulb + 1.3968f) + (indoorWB - 19) * (-0.0000013091f * (float)Math.Pow((double)outdoorDryBulb, 3) + 0.000050303f * (float)Math.Pow((double)outdoorDryBulb, 2) - 0.009977f * outdoorDryBulb + 1.3741f);
+                    else retVal = (20 - indoorWB) * (-0.0000031329f * (float)Math.Pow(outdoorDryBulb, 3) + 0.00020729f * (float)Math.Pow(outdoorDryBulb, 2) - 0.014693f * outdoorDryBulb + 1.3968f) + (indoorWB - 19) * (-0.0000013091f * (float)Math.Pow(outdoorDryBulb, 3) + 0.000050303f * (float)Math.Pow(outdoorDryBulb, 2) - 0.009977f * outdoorDryBulb + 1.3741f);
                 }
                 else if (indoorWB == 20.0)
                 {
                     if (outdoorDryBulb < 20) retVal = 1.184f;
-                    else retVal = -0.0000013091f * (float)Math.Pow((double)outdoorDryBulb, 3) + 0.000050303f * (float)Math.Pow((double)outdoorDryBulb, 2) - 0.009977f * outdoorDryBulb + 1.3741f;
+                    else retVal = -0.0000013091f * (float)Math.Pow(outdoorDryBulb, 3) + 0.000050303f * (float)Math.Pow(outdoorDryBulb, 2) - 0.009977f * outdoorDryBulb + 1.3741f;
                 }
                 else if (indoorWB > 20 && indoorWB < 21)
                 {
                     if (outdoorDryBulb < 20) retVal = (21 - indoorWB) * 1.184f + (indoorWB - 20) * 1.207f;
 
-                    else retVal = (21 - indoorWB) * (-0.0000013091f * (float)Math.Pow((double)outdoorDryBulb, 3) + 0.000050303f * (float)Math.Pow((double)outdoorDryBulb, 2) - 0.009977f * outdoorDryBulb + 1.3741f) + (indoorWB - 20) * (-0.00000078943f * (float)Math.Pow((double)outdoorDryBulb, 3) + 0.0000095571f * (float)Math.Pow((double)outdoorDryBulb, 2) - 0.0086555f * outdoorDryBulb + 1.383f);
+                    else retVal = (21 - indoorWB) * (-0.0000013091f * (float)Math.Pow(outdoorDryBulb, 3) + 0.000050303f * (float)Math.Pow(outdoorDryBulb, 2) - 0.009977f * outdoorDryBulb + 1.3741f) + (indoorWB - 20) * (-0.00000078943f * (float)Math.Pow(outdoorDryBulb, 3) + 0.0000095571f * (float)Math.Pow(outdoorDryBulb, 2) - 0.0086555f * outdoorDryBulb + 1.383f);
                 }
                 else if (indoorWB == 21)
                 {
                     if (outdoorDryBulb < 20) retVal = 1.207f;
-                    else retVal = -0.00000078943f * (float)Math.Pow((double)outdoorDryBulb, 3) + 0.0000095571f * (float)Math.Pow((double)outdoorDryBulb, 2) - 0.0086555f * outdoorDryBulb + 1.383f;
+                    else retVal = -0.00000078943f * (float)Math.Pow(outdoorDryBulb, 3) + 0.0000095571f * (float)Math.Pow(outdoorDryBulb, 2) - 0.0086555f * outdoorDryBulb + 1.383f;
                 }
                 else if (indoorWB > 21 && indoorWB < 22)
                 {
@@ -1252,34 +1245,34 @@ namespace Melvirix
                     // term with its signs.
                     if (outdoorDryBulb < 20) retVal = (22 - indoorWB) * 1.207f + (indoorWB - 21) * 1.23f;
 
-                    else retVal = (22 - indoorWB) * (-0.00000078943f * (float)Math.Pow((double)outdoorDryBulb, 3) + 0.0000095571f * (float)Math.Pow((double)outdoorDryBulb, 2) - 0.0086555f * outdoorDryBulb + 1.383f) + (indoorWB - 21) * (-0.00000031702f * (float)Math.Pow((double)outdoorDryBulb, 3) - 0.000031282f * (float)Math.Pow((double)outdoorDryBulb, 2) - 0.0072123f * outdoorDryBulb + 1.3889f);
+                    else retVal = (22 - indoorWB) * (-0.00000078943f * (float)Math.Pow(outdoorDryBulb, 3) + 0.0000095571f * (float)Math.Pow(outdoorDryBulb, 2) - 0.0086555f * outdoorDryBulb + 1.383f) + (indoorWB - 21) * (-0.00000031702f * (float)Math.Pow(outdoorDryBulb, 3) - 0.000031282f * (float)Math.Pow(outdoorDryBulb, 2) - 0.0072123f * outdoorDryBulb + 1.3889f);
                 }
                 else if (indoorWB == 22.0)
                 {
                     if (outdoorDryBulb < 20) retVal = 1.23f;
-                    else retVal = -0.00000031702f * (float)Math.Pow((double)outdoorDryBulb, 3) - 0.000031282f * (float)Math.Pow((double)outdoorDryBulb, 2) - 0.0072123f * outdoorDryBulb + 1.3889f;
+                    else retVal = -0.00000031702f * (float)Math.Pow(outdoorDryBulb, 3) - 0.000031282f * (float)Math.Pow(outdoorDryBulb, 2) - 0.0072123f * outdoorDryBulb + 1.3889f;
                 }
                 else if (indoorWB > 22 && indoorWB < 23)
                 {
                     if (outdoorDryBulb < 20) retVal = (23 - indoorWB) * 1.23f + (indoorWB - 22) * 1.253f;
 
-                    else retVal = (23 - indoorWB) * (-0.00000031702f * (float)Math.Pow((double)outdoorDryBulb, 3) - 0.000031282f * (float)Math.Pow((double)outdoorDryBulb, 2) - 0.0072123f * outdoorDryBulb + 1.3889f) + (indoorWB - 22) * (-0.0000016559f * (float)Math.Pow((double)outdoorDryBulb, 3) + 0.00010314f * (float)Math.Pow((double)outdoorDryBulb, 2) - 0.011297f * outdoorDryBulb + 1.4509f);
+                    else retVal = (23 - indoorWB) * (-0.00000031702f * (float)Math.Pow(outdoorDryBulb, 3) - 0.000031282f * (float)Math.Pow(outdoorDryBulb, 2) - 0.0072123f * outdoorDryBulb + 1.3889f) + (indoorWB - 22) * (-0.0000016559f * (float)Math.Pow(outdoorDryBulb, 3) + 0.00010314f * (float)Math.Pow(outdoorDryBulb, 2) - 0.011297f * outdoorDryBulb + 1.4509f);
                 }
                 else if (indoorWB == 23.0)
                 {
                     if (outdoorDryBulb < 20) retVal = 1.253f;
-                    else retVal = -0.0000016559f * (float)Math.Pow((double)outdoorDryBulb, 3) + 0.00010314f * (float)Math.Pow((double)outdoorDryBulb, 2) - 0.011297f * outdoorDryBulb + 1.4509f;
+                    else retVal = -0.0000016559f * (float)Math.Pow(outdoorDryBulb, 3) + 0.00010314f * (float)Math.Pow(outdoorDryBulb, 2) - 0.011297f * outdoorDryBulb + 1.4509f;
                 }
                 else if (indoorWB > 23 && indoorWB < 24)
                 {
                     if (outdoorDryBulb < 20) retVal = (24 - indoorWB) * 1.253f + (indoorWB - 23) * 1.274f;
 
-                    else retVal = (24 - indoorWB) * (-0.0000016559f * (float)Math.Pow((double)outdoorDryBulb, 3) + 0.00010314f * (float)Math.Pow((double)outdoorDryBulb, 2) - 0.011297f * outdoorDryBulb + 1.4509f) + (indoorWB - 23) * (-0.00000038912f * (float)Math.Pow((double)outdoorDryBulb, 3) - 0.000010583f * (float)Math.Pow((double)outdoorDryBulb, 2) - 0.0077551f * outdoorDryBulb + 1.4367f);
+                    else retVal = (24 - indoorWB) * (-0.0000016559f * (float)Math.Pow(outdoorDryBulb, 3) + 0.00010314f * (float)Math.Pow(outdoorDryBulb, 2) - 0.011297f * outdoorDryBulb + 1.4509f) + (indoorWB - 23) * (-0.00000038912f * (float)Math.Pow(outdoorDryBulb, 3) - 0.000010583f * (float)Math.Pow(outdoorDryBulb, 2) - 0.0077551f * outdoorDryBulb + 1.4367f);
                 }
                 else if (indoorWB == 24.0)
                 {
                     if (outdoorDryBulb < 20) retVal = 1.274f;
-                    else retVal = -0.00000038912f * (float)Math.Pow((double)outdoorDryBulb, 3) - 0.000010583f * (float)Math.Pow((double)outdoorDryBulb, 2) - 0.0077551f * outdoorDryBulb + 1.4367f;
+                    else retVal = -0.00000038912f * (float)Math.Pow(outdoorDryBulb, 3) - 0.000010583f * (float)Math.Pow(outdoorDryBulb, 2) - 0.0077551f * outdoorDryBulb + 1.4367f;
                 }
                 else if (indoorWB > 24 && indoorWB < 26)
                 {
@@ -1287,7 +1280,7 @@ namespace Melvirix
                     // has a positive cubic coefficient, unlike the lower curves.
                     if (outdoorDryBulb < 20) retVal = (26 - indoorWB) * 0.5f * 1.274f + (indoorWB - 24) * 0.5f * 1.309f;
 
-                    else retVal = (26 - indoorWB) * 0.5f * (-0.00000038912f * (float)Math.Pow((double)outdoorDryBulb, 3) - 0.000010583f * (float)Math.Pow((double)outdoorDryBulb, 2) - 0.0077551f * outdoorDryBulb + 1.4367f) + (indoorWB - 24) * 0.5f * (0.0000025709f * (float)Math.Pow((double)outdoorDryBulb, 3) - 0.00032108f * (float)Math.Pow((double)outdoorDryBulb, 2) + 0.0033933f * outdoorDryBulb + 1.3486f);
+                    else retVal = (26 - indoorWB) * 0.5f * (-0.00000038912f * (float)Math.Pow(outdoorDryBulb, 3) - 0.000010583f * (float)Math.Pow(outdoorDryBulb, 2) - 0.0077551f * outdoorDryBulb + 1.4367f) + (indoorWB - 24) * 0.5f * (0.0000025709f * (float)Math.Pow(outdoorDryBulb, 3) - 0.00032108f * (float)Math.Pow(outdoorDryBulb, 2) + 0.0033933f * outdoorDryBulb + 1.3486f);
 
                 }
                 else if (indoorWB >= 26)
@@ -1295,7 +1288,7 @@ namespace Melvirix
                     // Wet bulbs of 26 and above use the 26 curve: 1.309 below 20 outdoor,
                     // otherwise the cubic.
                     if (outdoorDryBulb < 20) retVal = 1.309f;
-                    else retVal = 0.0000025709f * (float)Math.Pow((double)outdoorDryBulb, 3) - 0.00032108f * (float)Math.Pow((double)outdoorDryBulb, 2) + 0.0033933f * outdoorDryBulb + 1.3486f;
+                    else retVal = 0.0000025709f * (float)Math.Pow(outdoorDryBulb, 3) - 0.00032108f * (float)Math.Pow(outdoorDryBulb, 2) + 0.0033933f * outdoorDryBulb + 1.3486f;
                 }
             }
 

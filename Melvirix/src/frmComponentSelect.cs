@@ -12,7 +12,7 @@ namespace Melvirix
         #region internal classes
 
         /// <summary>
-        /// Pairs an outdoor unit with a line number; the values are stored unchecked.
+        /// Pairs an outdoor unit with a SuperLink number; the values are stored unchecked.
         /// </summary>
         private class OUSL
         {

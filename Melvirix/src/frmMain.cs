@@ -442,7 +442,7 @@ namespace Melvirix
 				pallete = new frmPalette();
 				pallete.Owner = this;
 				pallete.dsPalette = canvas.system.palette;
-				pallete._currentForm = canvas;
+				pallete._currentCanvas = canvas;
 				pallete.parentMainForm = this;
 				pallete.currentSystem = canvas.system;
 				pallete.buildPalleteItem();
@@ -460,7 +460,7 @@ namespace Melvirix
 			else
 			{
 				pallete.dsPalette = canvas.system.palette;
-				pallete._currentForm = canvas;
+				pallete._currentCanvas = canvas;
 				pallete.parentMainForm = this;
 				pallete.currentSystem = canvas.system;
 				pallete.buildPalleteItem();

@@ -29,7 +29,7 @@ namespace Melvirix
         /// </summary>
         private bool paletteEmpty;
 
-        public TCanvas _currentForm; //var for main diagram/        item
+        public TCanvas _currentCanvas; //var for main diagram/        item
         private System.Data.DataSet _dsPalette;         //dataset to store unit list
         private int _currentY;
         private TSystem _currentSystem;                 //current system for this palette
@@ -151,11 +151,11 @@ namespace Melvirix
             // Column count is the form width divided by 175. A width of 380 gives 2 columns, so
             // the third visible item wraps to row 1. Hidden items take no cell, so visible ones
             // close the gaps. Below 175 the count is 0 and each item gets its own row.
-            int pXmax = 175;
-            int pYw36max = boundsWidth / pXmax;
+            int cellWidth = 175;
+            int columnCount = boundsWidth / cellWidth;
 
-            int pX = 0;
-            int pYw36 = 0;
+            int column = 0;
+            int row = 0;
 
             #region loop controls
             for (int i = 0; i < panel1.Controls.Count; i++)
@@ -167,14 +167,14 @@ namespace Melvirix
                     if (palleteItem.Visible)
                     {
                         // Left steps by the item's own width, not by 175, plus a 6-pixel margin.
-                        palleteItem.Left = pX * (palleteItem.Width) + 6;
-                        palleteItem.Top = palleteItem.Height * (pYw36);
+                        palleteItem.Left = column * (palleteItem.Width) + 6;
+                        palleteItem.Top = palleteItem.Height * (row);
 
-                        pX++;
-                        if (pX >= (pYw36max))
+                        column++;
+                        if (column >= (columnCount))
                         {
-                            pX = 0;
-                            pYw36++;
+                            column = 0;
+                            row++;
                         }
                     }
                 }
@@ -286,15 +286,15 @@ namespace Melvirix
                 // Only rows with InUse true become items; a null InUse counts as not in use.
                 if (_dsPalette.Tables != null && _dsPalette.Tables["Palette"].Rows.Count > 0)
                 {
-                    using (var table = _dsPalette.Tables["Palette"].CreateDataReader())
+                    using (var reader = _dsPalette.Tables["Palette"].CreateDataReader())
                     {
-                        while (table.Read())
+                        while (reader.Read())
                         {
-                            if (table["InUse"] != System.DBNull.Value && (bool)table["InUse"])
+                            if (reader["InUse"] != System.DBNull.Value && (bool)reader["InUse"])
                             {
                                 TSortItem sortItem = new TSortItem();
-                                sortItem.id = (int)table["ID"];
-                                sortItem.value = (int)table["UnitNo"];
+                                sortItem.id = (int)reader["ID"];
+                                sortItem.value = (int)reader["UnitNo"];
 
                                 idsToLoad.Add(sortItem);
                             }
@@ -540,24 +540,24 @@ namespace Melvirix
         {
         }
 
-        public string getImageString(string type)                           //compare unit type and image file string
+        public string getImageString(string model)                           //compare unit model and image file string
         {
-            int q = 0;
+            int firstDigit = 0;
             // The FDU test runs first, so a model containing both FDUT and FKXE6 maps to "FDU-F".
-            if (type.Contains("FDU") && type.Contains("FKXE6"))
+            if (model.Contains("FDU") && model.Contains("FKXE6"))
             {
                 return "FDU-F";
             }
-            else if (type.Contains("FDUT") && type.Contains("KXE6"))
+            else if (model.Contains("FDUT") && model.Contains("KXE6"))
             {
                 return "FDUT";
             }
             
-            for (int i = 0; i <= type.Length - 1; i++)
+            for (int i = 0; i <= model.Length - 1; i++)
             {
-                if (type[i] == '0' || type[i] == '1' || type[i] == '2' || type[i] == '3' || type[i] == '4' || type[i] == '5' || type[i] == '6' || type[i] == '7' || type[i] == '8' || type[i] == '9')
+                if (model[i] == '0' || model[i] == '1' || model[i] == '2' || model[i] == '3' || model[i] == '4' || model[i] == '5' || model[i] == '6' || model[i] == '7' || model[i] == '8' || model[i] == '9')
                 {
-                    q = i;
+                    firstDigit = i;
                     break;
                 }
             }
@@ -565,10 +565,10 @@ namespace Melvirix
 
             // Keeps the prefix before the first digit and appends "A" unless it already ends in A
             // or is one of the four listed prefixes: "ABC25" gives "ABCA" and "FDK25" gives "FDK".
-            // No digit at all, or a digit at index 0, leaves q at 0 and returns null.
-            if (q > 0)
+            // No digit at all, or a digit at index 0, leaves firstDigit at 0 and returns null.
+            if (firstDigit > 0)
             {
-                String newType = type.Substring(0, q);
+                String newType = model.Substring(0, firstDigit);
                 if (newType.Substring(newType.Length - 1) != "A" && newType != "FDUH" && newType != "FDFW" && newType != "FDK" && newType != "FDT")
                 {
                     newType = newType + "A";
@@ -609,7 +609,7 @@ namespace Melvirix
         {
             System.Data.DataRow dataRow;
             // The dragged component must wrap a TIndoor, or the cast throws.
-            TIndoor iDataRow = (TIndoor)di.ParentObject;
+            TIndoor indoor = (TIndoor)di.ParentObject;
 
             try
             {
@@ -617,7 +617,7 @@ namespace Melvirix
                 {
                     dataRow = _dsPalette.Tables["Palette"].Rows[i];                     //getdataRow
 
-                    if (System.Convert.ToInt32(dataRow["UnitNo"]) == iDataRow.unitNo)
+                    if (System.Convert.ToInt32(dataRow["UnitNo"]) == indoor.unitNo)
                     {
                         dataRow.BeginEdit();
                         dataRow["InDiagram"] = false;
@@ -663,7 +663,7 @@ namespace Melvirix
                 // diagram. The palette is then rebuilt from the dataset.
                 if ((!paletteItem.isPalette) && (paletteItem.itemPipingObject is TIndoor))
                 {
-                    _currentForm.ComponentFieldToDiagram(paletteItem, paletteItem.itemPipingObject, false);
+                    _currentCanvas.ComponentFieldToDiagram(paletteItem, paletteItem.itemPipingObject, false);
                     buildPalleteItem();
                 }
             }
@@ -718,10 +718,10 @@ namespace Melvirix
                     int IUCount = _currentSystem.getIDUCount() - 1;
 
                     IDs.Add(selectedIndoor.id);
-                    bool cont = _currentSystem.PipeworkContainsSize15NonKXZ(IDs, false, "", true, false, null);
+                    bool containsSize15 = _currentSystem.PipeworkContainsSize15NonKXZ(IDs, false, "", true, false, null);
 
-                    String tmp = "";
-                    if (_currentSystem.minimumCapacityCodeAndIndoorCountCheck(totalIUCapacityCode, IUCount, false, out tmp, cont))
+                    String message = "";
+                    if (_currentSystem.minimumCapacityCodeAndIndoorCountCheck(totalIUCapacityCode, IUCount, false, out message, containsSize15))
                     {
                         // The free end takes over the unit's id, order, parent, pipe length and
                         // bends, so the pipe run stays in place with an open end where the unit
@@ -757,7 +757,7 @@ namespace Melvirix
                                     }
                                 }
 
-                                _currentSystem.controllers.Remove((TRemoteController)_currentSystem.controllers[i]);
+                                _currentSystem.controllers.Remove(_currentSystem.controllers[i]);
                                 break;
                             }
                         }
@@ -767,7 +767,7 @@ namespace Melvirix
                         _currentSystem.pipingComponents.Add(fend);
                         AddItemToPallete(drawItem);
                         _currentSystem.createSnapshot(true);
-                        _currentForm.reBuild(false, -1);
+                        _currentCanvas.reBuild(false, -1);
                     }
                 }
                 else
@@ -814,10 +814,10 @@ namespace Melvirix
                         }
                     }
 
-                    bool cont = _currentSystem.PipeworkContainsSize15NonKXZ(IDs, false, "", true, false, null);
+                    bool containsSize15 = _currentSystem.PipeworkContainsSize15NonKXZ(IDs, false, "", true, false, null);
 
-                    String tmp = "";
-                    if (_currentSystem.minimumCapacityCodeAndIndoorCountCheck(totalIUCapacityCode, IUCount, false, out tmp, cont))
+                    String message = "";
+                    if (_currentSystem.minimumCapacityCodeAndIndoorCountCheck(totalIUCapacityCode, IUCount, false, out message, containsSize15))
                     {
                         foreach (TDrawingComponent2 drawItem in selection)
                         {
@@ -852,7 +852,7 @@ namespace Melvirix
                                             }
                                         }
 
-                                        _currentSystem.controllers.Remove((TRemoteController)_currentSystem.controllers[i]);
+                                        _currentSystem.controllers.Remove(_currentSystem.controllers[i]);
                                         break;
                                     }
                                 }
@@ -865,7 +865,7 @@ namespace Melvirix
                         }
 
                         _currentSystem.createSnapshot(true);
-                        _currentForm.reBuild(false, -1);
+                        _currentCanvas.reBuild(false, -1);
                     }
                 }
             }

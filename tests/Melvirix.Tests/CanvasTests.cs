@@ -50,7 +50,7 @@ namespace Melvirix.Tests
 			projectForm.scSystem.Panel2.Controls.Add(canvas);
 			frmPalette palette = new frmPalette();
 			palette.dsPalette = system.palette;
-			palette._currentForm = canvas;
+			palette._currentCanvas = canvas;
 			palette.parentMainForm = main;
 			palette.currentSystem = system;
 			canvas._paletteForm = palette;

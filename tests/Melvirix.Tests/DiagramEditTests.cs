@@ -40,7 +40,7 @@ namespace Melvirix.Tests
 			projectForm.scSystem.Panel2.Controls.Add(canvas);
 			frmPalette palettForm = new frmPalette();
 			palettForm.dsPalette = system.palette;
-			palettForm._currentForm = canvas;
+			palettForm._currentCanvas = canvas;
 			palettForm.parentMainForm = main;
 			palettForm.currentSystem = system;
 			canvas._paletteForm = palettForm;
