@@ -504,7 +504,7 @@ namespace Melvirix
                     frm.rdoBelowOU.Text = _project.projectSpace.translator.getString(23);
                     // The unit label shows the project region's length unit, matching the
                     // saveLength conversion used on the typed value.
-                    frm.lbMeters.Text = _system.project.projectRegion.length;
+                    frm.lbMeters.Text = _system.project.projectRegion.lengthUnit;
                     frm.btnOk.Text = _project.projectSpace.translator.getString(2);
                     frm.btnCancel.Text = _project.projectSpace.translator.getString(3);
 

@@ -27,7 +27,7 @@ namespace Melvirix
 		/// <summary>
 		/// The capacity unit label.
 		/// </summary>
-		public string capacity
+		public string capacityUnit
 		{
 			get { return metric ? "kW" : "Btu/h"; }
 		}
@@ -35,7 +35,7 @@ namespace Melvirix
 		/// <summary>
 		/// The length unit label.
 		/// </summary>
-		public string length
+		public string lengthUnit
 		{
 			get { return metric ? "m" : "ft"; }
 		}
@@ -50,7 +50,7 @@ namespace Melvirix
 				text = kW.ToString("0.0", CultureInfo.CurrentCulture);
 			else
 				text = (kW * btuPerKW).ToString("0", CultureInfo.CurrentCulture);
-			return withUnit ? text + " " + capacity : text;
+			return withUnit ? text + " " + capacityUnit : text;
 		}
 
 		/// <summary>
@@ -65,7 +65,7 @@ namespace Melvirix
 		{
 			float shown = metric ? metres : metres * feetPerMetre;
 			string text = shown.ToString("0.0", CultureInfo.CurrentCulture);
-			return withUnit ? text + " " + length : text;
+			return withUnit ? text + " " + lengthUnit : text;
 		}
 
 		/// <summary>

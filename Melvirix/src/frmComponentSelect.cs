@@ -515,7 +515,7 @@ namespace Melvirix
             this.Text = translator.getString(965);
             btnOk.Text = translator.getString(2);
             button2.Text = translator.getString(3);
-            gridBand19.Caption = string.Format(translator.getString(1300), project.projectRegion.capacity);
+            gridBand19.Caption = string.Format(translator.getString(1300), project.projectRegion.capacityUnit);
             gridBand8.Caption = gridBand19.Caption;
             gridBand2.Caption = translator.getString(46);
             gridBand12.Caption = translator.getString(375);

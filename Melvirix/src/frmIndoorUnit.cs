@@ -756,9 +756,9 @@ namespace Melvirix
 				this.rdoBelowOU.Checked = true;
 			
 			this.tbMeters.Text = _project.projectRegion.formatPipeLength(_indoor.height, false);
-			this.label1.Text = _project.projectRegion.capacity;
-			this.label2.Text = _project.projectRegion.capacity;
-			this.label4.Text = _project.projectRegion.capacity;
+			this.label1.Text = _project.projectRegion.capacityUnit;
+			this.label2.Text = _project.projectRegion.capacityUnit;
+			this.label4.Text = _project.projectRegion.capacityUnit;
 
             // show required capacities
             if (_project.projectSpace.peltetixData.isIndoorUnitDX(cboModelName.Text))
