@@ -540,7 +540,7 @@ namespace Melvirix
         {
         }
 
-        public string getImageString(string model)                           //compare unit model and image file string
+        public string getImageString(string model)                           //compare unit type and image file string
         {
             int firstDigit = 0;
             // The FDU test runs first, so a model containing both FDUT and FKXE6 maps to "FDU-F".
